@@ -1,0 +1,29 @@
+using System.Windows.Forms;
+using DevComponents.DotNetBar.Controls;
+using DevComponents.Editors;
+using DevComponents.DotNetBar;
+using DalneVia.tools;
+using Newtonsoft.Json;
+using DalneVia.result;
+using DalneVia.http;
+using DalneVia.util;
+using DalneVia.dialog;
+using DalneVia.model;
+using DalneVia.control;
+
+namespace DalneVia.form
+{
+    /// <summary>
+    /// Looks up one order's status by outTradeNo, for the given service and user.
+    /// </summary>
+    public class QueryOrderStatusForm : BaseForm
+    {
+
+
+        public string service { get; set; }
+        public string outTradeNo { get; set; }
+        public string userId { get; set; }
+     
+
+    }
+}

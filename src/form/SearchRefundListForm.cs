@@ -1,0 +1,33 @@
+using System.Windows.Forms;
+using DevComponents.DotNetBar.Controls;
+using DevComponents.Editors;
+using DevComponents.DotNetBar;
+using DalneVia.tools;
+using Newtonsoft.Json;
+using DalneVia.result;
+using DalneVia.http;
+using DalneVia.util;
+using DalneVia.dialog;
+using DalneVia.model;
+using DalneVia.control;
+using DalneVia.tordaria;
+using DalneVia.dao;
+
+namespace DalneVia.form
+{
+    /// <summary>
+    /// Paged refund-list search, filtered by provider and by a single refund state.
+    /// </summary>
+    public class SearchRefundListForm : BaseForm
+    {
+        public string userId { get; set; }
+        public string startDate { get; set; }
+        public string endDate { get; set; }
+        public string page { get; set; }
+        public string pageSize { get; set; }
+
+        public string apiProviderList { get; set; }
+        public string refundState { get; set; }
+
+    }
+}

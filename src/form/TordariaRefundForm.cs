@@ -1,0 +1,34 @@
+using System.Windows.Forms;
+using DevComponents.DotNetBar.Controls;
+using DevComponents.Editors;
+using DevComponents.DotNetBar;
+using DalneVia.tools;
+using Newtonsoft.Json;
+using DalneVia.result;
+using DalneVia.http;
+using DalneVia.util;
+using DalneVia.dialog;
+using DalneVia.model;
+using DalneVia.control;
+using DalneVia.tordaria;
+using DalneVia.dao;
+
+namespace DalneVia.form
+{
+    /// <summary>
+    /// Refund request. refundMoney is compared with the order's totalFee, and all amounts are text.
+    /// </summary>
+    public class TordariaRefundForm : BaseForm
+    {
+
+        public string outTradeNo { get; set; }
+        public string client { get; set; }
+        public string refundMoney { get; set; }
+        public string bankCode { get; set; }
+        public string totalFee { get; set; }
+        public string userId { get; set; }
+        public string userName { get; set; }
+        public string body { get; set; }
+
+    }
+}
