@@ -1,16 +1,9 @@
 using System.Windows.Forms;
-using DevComponents.DotNetBar.Controls;
-using DevComponents.Editors;
-using DevComponents.DotNetBar;
 using DalneVia.tools;
 using Newtonsoft.Json;
 using DalneVia.result;
-using DalneVia.http;
-using DalneVia.util;
-using DalneVia.dialog;
 using DalneVia.model;
 using DalneVia.print;
-using DalneVia.control;
 
 namespace DalneVia.form
 {

@@ -1,14 +1,7 @@
 using DalneVia.tools;
 using Newtonsoft.Json;
 using DalneVia.result;
-using DalneVia.http;
-using DevComponents.DotNetBar;
-using DalneVia.dialog;
-using DevComponents.DotNetBar.Controls;
-using DevComponents.Editors;
-using DalneVia.control;
 using System.Windows.Forms;
-using DalneVia.util;
 using DalneVia.model;
 
 namespace DalneVia.form

@@ -1,13 +1,7 @@
 using System;
 using DalneVia.tools;
 using DalneVia.result;
-using DalneVia.http;
-using DevComponents.DotNetBar;
-using DalneVia.dialog;
-using DevComponents.DotNetBar.Controls;
-using DevComponents.Editors;
 using DalneVia.model;
-using DalneVia.control;
 using System.Windows.Forms;
 
 namespace DalneVia.form

@@ -9,89 +9,12 @@ using DalneVia.widget;
 using DalneVia.contant;
 using DalneVia.inter;
 using DalneVia.form;
-using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Charts.Style;
 using DalneVia.model;
-using DevComponents.DotNetBar.Events;
 
 namespace DalneVia.page
 {
     public partial class MainForm
     {
-        private SearchPayListResult searchPayListResult = null;
-        private SearchRefundListResult searchRefundListResult = null;
-
-        public Widget_TabControl tabControl;
-        
-        public Widget_Button button_flow_pay_pgdn;
-        public Widget_Button button_flow_pay_pgup;
-
-        public Widget_ShowPanel panel_flow_pay_data_6;
-        public Label label_flow_pay_data_6_4;
-        public Label label_flow_pay_data_6_5;
-        public Label label_flow_pay_data_6_2;
-        public Label label_flow_pay_data_6_1;
-
-        public Widget_ShowPanel panel_flow_pay_data_5;
-        public Label label_flow_pay_data_5_4;
-        public Label label_flow_pay_data_5_5;
-        public Label label_flow_pay_data_5_2;
-        public Label label_flow_pay_data_5_1;
-
-
-        public Widget_ShowPanel panel_flow_pay_data_4;
-        public Label label_flow_pay_data_4_4;
-        public Label label_flow_pay_data_4_5;
-        public Label label_flow_pay_data_4_2;
-        public Label label_flow_pay_data_4_1;
-
-        public Widget_ShowPanel panel_flow_pay_data_3;
-        public Label label_flow_pay_data_3_4;
-        public Label label_flow_pay_data_3_5;
-        public Label label_flow_pay_data_3_2;
-        public Label label_flow_pay_data_3_1;
-
-        public Widget_ShowPanel panel_flow_pay_data_2;
-        public Label label_flow_pay_data_2_4;
-        public Label label_flow_pay_data_2_5;
-        public Label label_flow_pay_data_2_2;
-        public Label label_flow_pay_data_2_1;
-
-        public Widget_ShowPanel panel_flow_pay_data_1;
-        public Label label_flow_pay_data_1_4;
-        public Label label_flow_pay_data_1_5;
-        public Label label_flow_pay_data_1_2;
-        public Label label_flow_pay_data_1_1;
-
-        public Label label_flow_pay_currentpage;
-
-        public Label label_flow_refund_currentpage;
-
-        public Widget_Button button_flow_refund_pgdn;
-        public Widget_Button button_flow_refund_pgup;
-
-        public Widget_ComboBox comboBox_refundlisttype;
-        public Widget_DateTimePicker dtPicker_flow_refund;
-
-        public Label label_flow_refund_money;
-        public Label label_flow_refund_count;
-        
-        public TextBox textBox_flow_pay_data_1_3;
-        public TextBox textBox_flow_pay_data_6_3;
-        public TextBox textBox_flow_pay_data_5_3;
-        public TextBox textBox_flow_pay_data_4_3;
-        public TextBox textBox_flow_pay_data_3_3;
-        public TextBox textBox_flow_pay_data_2_3;
-
-        /// <summary>
-        /// Static, so one flag is shared by every MainForm instance and by both the pay and refund
-        /// search buttons. It is cleared when a search starts and set back to true only by paging,
-        /// order-detail clicks or other handlers, so a second search click is ignored until one of
-        /// those runs.
-        /// </summary>
-        private static Boolean IsEnterSearchList = true;
-        
-
 
         /// <summary>
         /// 设置 收款流水 翻页按钮

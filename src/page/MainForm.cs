@@ -1,17 +1,13 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using DalneVia.constant;
-using DalneVia.page.widget;
 using DalneVia.widget;
 using DalneVia.result;
 using DalneVia.model;
-using DalneVia.object1;
 using log4net;
 using DalneVia.page;
 using ZXing;
 using System.Security.Cryptography;
-using DalneVia.util;
 using Newtonsoft.Json;
 
 namespace DalneVia.page

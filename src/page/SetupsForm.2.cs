@@ -5,6 +5,7 @@ namespace DalneVia.page
     using DalneVia.form;
     using DalneVia.inter;
     using DalneVia.model;
+    using DalneVia.print;
     using DalneVia.result;
     using DalneVia.tools;
     using DalneVia.widget;
@@ -12,6 +13,7 @@ namespace DalneVia.page
     using System.Collections.Generic;
     using System.Drawing;
     using System.Windows.Forms;
+    using Microsoft.VisualBasic;
 
     public partial class SetupsForm : Widget_Form
     {
@@ -339,7 +341,7 @@ namespace DalneVia.page
         {
             // This flag stays false while the combo boxes are being filled at start-up. Without
             // it, loading the lists would write their initial selections back to the config.
-            if (this.isNotStartCombobox)
+            if (isNotStartCombobox)
             {
                 ComboboxModel model = (ComboboxModel)comboBox_printlist.SelectedItem;
                 // An item with an empty id stands for "no printer" and stores an empty printer
@@ -357,7 +359,7 @@ namespace DalneVia.page
 
         private void comboBox_printpages_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (this.isNotStartCombobox)
+            if (isNotStartCombobox)
             {
                 ComboboxModel model = (ComboboxModel)comboBox_printpages.SelectedItem;
                 ConfigUtil.setValue("PRINT_PAGE", model.id);
@@ -366,7 +368,7 @@ namespace DalneVia.page
 
         private void comboBox_autoprint_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (this.isNotStartCombobox)
+            if (isNotStartCombobox)
             {
                 ComboboxModel model = (ComboboxModel)comboBox_autoprint.SelectedItem;
                 ConfigUtil.setValue("PRINT_AUTOPRINT", model.id);
@@ -376,7 +378,7 @@ namespace DalneVia.page
 
         private void comboBox_returnpage_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (this.isNotStartCombobox)
+            if (isNotStartCombobox)
             {
                 ComboboxModel model = (ComboboxModel)comboBox_returnpage.SelectedItem;
                 ConfigUtil.setValue("PRINT_RETURNPAGE", model.id);
@@ -385,7 +387,7 @@ namespace DalneVia.page
 
         private void comboBox_printpics_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (this.isNotStartCombobox)
+            if (isNotStartCombobox)
             {
                 ComboboxModel model = (ComboboxModel)comboBox_printpics.SelectedItem;
                 ConfigUtil.setValue("PRINT_PICTYPE", model.id);
@@ -523,7 +525,7 @@ namespace DalneVia.page
 
         private void comboBox_showWindow_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (this.isNotStartCombobox)
+            if (isNotStartCombobox)
             {
                 ComboboxModel model = (ComboboxModel)comboBox_showWindow.SelectedItem;
                 ConfigUtil.setValue("COMMON_ISSHOWWINDOW", model.id);
@@ -541,7 +543,7 @@ namespace DalneVia.page
 
         private void comboBox_isTop_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (this.isNotStartCombobox)
+            if (isNotStartCombobox)
             {
                 ComboboxModel model = (ComboboxModel)comboBox_isTop.SelectedItem;
                 ConfigUtil.setValue("COMMON_ISTOP", model.id);
@@ -713,6 +715,260 @@ namespace DalneVia.page
                 HotKeyUtil.UnRegisterCommonHotKey(this.mainForm, HotKeyUtil.HOTKEY_WPARAM_8801);
                 OperateMonitor(false);
             }
+        }
+            /// <summary>
+        /// 给支付助手的单选按钮加上点击事件（用Click，加载时设置Checked不会写配置）
+        /// </summary>
+        private void AddPayCheckedEvent()
+        {
+            RadioButton[] radioButtons = { radioButton_assistant_used, radioButton_assistant_noused,
+                radioButton_getmoney_hand, radioButton_getmoney_text, radioButton_getmoney_screen, radioButton_getmoney_kexian,
+                radioButton_whitefont_used, radioButton_whitefont_noused, radioButton_moneyunit_yuan, radioButton_moneyunit_fen };
+            foreach (RadioButton radioButton in radioButtons)
+            {
+                radioButton.Click += new EventHandler(radioButton_assistant_Click);
+            }
+        }
+
+        /// <summary>
+        /// 根据PAY_GETMONEY选中提取金额方式
+        /// </summary>
+        private void SetSelectGetMoney(ConfigModel configModel)
+        {
+            if ("0".Equals(configModel.PAY_GETMONEY))
+            {
+                radioButton_getmoney_hand.Checked = true;
+            }
+            else if ("1".Equals(configModel.PAY_GETMONEY))
+            {
+                radioButton_getmoney_text.Checked = true;
+            }
+            else if ("2".Equals(configModel.PAY_GETMONEY))
+            {
+                radioButton_getmoney_screen.Checked = true;
+            }
+            else if ("3".Equals(configModel.PAY_GETMONEY))
+            {
+                radioButton_getmoney_kexian.Checked = true;
+            }
+            IsEnableScreen("2".Equals(configModel.PAY_GETMONEY));
+        }
+
+        /// <summary>
+        /// 支付助手开启时其设置项才可用
+        /// </summary>
+        private void IsEnableAssistant(bool isEnable)
+        {
+            button_payquickkey.Enabled = isEnable;
+            groupBox_getmoney.Enabled = isEnable;
+            groupBox_whitefont.Enabled = isEnable;
+            groupBox_moneyunit.Enabled = isEnable;
+            numericUpDown_clarity.Enabled = isEnable;
+            numericUpDown_hidetime.Enabled = isEnable;
+            IsEnableScreen(isEnable && radioButton_getmoney_screen.Checked);
+            comboBox_kexiancom.Enabled = isEnable && radioButton_getmoney_kexian.Checked;
+            button_kexian_setup.Enabled = isEnable && radioButton_getmoney_kexian.Checked;
+        }
+
+        /// <summary>
+        /// 屏幕抓取时坐标和屏幕等级才可用
+        /// </summary>
+        private void IsEnableScreen(bool isEnable)
+        {
+            button_getpoint.Enabled = isEnable;
+            comboBox_screenlevel.Enabled = isEnable;
+        }
+
+        /// <summary>
+        /// 打开或关闭剪切板监控
+        /// </summary>
+        private void OperateMonitor(bool isOpen)
+        {
+            MonitorUtil.IS_MONITOR_ACTIVE = isOpen;
+        }
+
+        private Label[] GetNoticeLabels()
+        {
+            return new Label[] { label_data_1, label_data_2, label_data_3, label_data_4, label_data_5, label_data_6, label_data_7, label_data_8, label_data_9, label_data_10 };
+        }
+
+        private Label[] GetNoticeUrlLabels()
+        {
+            return new Label[] { label_data_url_1, label_data_url_2, label_data_url_3, label_data_url_4, label_data_url_5, label_data_url_6, label_data_url_7, label_data_url_8, label_data_url_9, label_data_url_10 };
+        }
+
+        private PictureBox[] GetNoticeLines()
+        {
+            return new PictureBox[] { pictureBox_notice_line_1, pictureBox_notice_line_2, pictureBox_notice_line_3, pictureBox_notice_line_4, pictureBox_notice_line_5, pictureBox_notice_line_6, pictureBox_notice_line_7, pictureBox_notice_line_8, pictureBox_notice_line_9, pictureBox_notice_line_10 };
+        }
+
+        /// <summary>
+        /// 清空公告，第一行显示暂无公告
+        /// </summary>
+        private void ClearNoticeList()
+        {
+            Label[] labels = GetNoticeLabels();
+            Label[] urls = GetNoticeUrlLabels();
+            PictureBox[] lines = GetNoticeLines();
+            for (int i = 0; i < labels.Length; i++)
+            {
+                labels[i].Text = "";
+                urls[i].Text = "";
+                lines[i].Visible = i == 0;
+            }
+            label_data_1.Text = ResourceCulture.GetString("TORDARIA000266");
+        }
+
+        /// <summary>
+        /// 显示公告列表（最多10条）
+        /// </summary>
+        private void SetNoticeList(NoticeResult noticeResult)
+        {
+            ClearNoticeList();
+            Label[] labels = GetNoticeLabels();
+            Label[] urls = GetNoticeUrlLabels();
+            PictureBox[] lines = GetNoticeLines();
+            for (int i = 0; i < labels.Length && i < noticeResult.list.Count; i++)
+            {
+                labels[i].Text = noticeResult.list[i].title;
+                urls[i].Text = noticeResult.list[i].noticeContentUrl;
+                lines[i].Visible = true;
+            }
+        }
+
+        private void comboBox_screenlevel_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (isNotStartCombobox)
+            {
+                ComboboxModel model = (ComboboxModel)comboBox_screenlevel.SelectedItem;
+                ConfigUtil.setValue("PAY_SCREENLEVEL", model.id);
+            }
+        }
+
+        private void comboBox_kexianport_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (isNotStartCombobox)
+            {
+                ComboboxModel model = (ComboboxModel)comboBox_kexiancom.SelectedItem;
+                // 加载时按名称匹配端口，"请选择"的id为空，存空值
+                ConfigUtil.setValue("PRINT_KEXIANCOM", StringsUtil.IsNullOrEmptyStr(model.id) ? "" : model.name);
+            }
+        }
+
+        /// <summary>
+        /// 客显高级设置：金额截取的起止位置，格式"起始:结束"
+        /// </summary>
+        private void button_kexian_setup_Click(object sender, EventArgs e)
+        {
+            ConfigModel configModel = ConfigUtil.getAgainClearConfigModel();
+            string value = Interaction.InputBox(label_title_kexiancom.Text, button_kexian_setup.Text, configModel.PAY_KEXIAN_STARTNUM + ":" + configModel.PAY_KEXIAN_ENDNUM, -1, -1);
+            string[] nums = value.Split(':');
+            if (nums.Length == 2 && StringsUtil.IsNumericOnly(nums[0]) && StringsUtil.IsNumericOnly(nums[1]))
+            {
+                Dictionary<String, String> dic = new Dictionary<string, string>();
+                dic.Add("PAY_KEXIAN_STARTNUM", nums[0]);
+                dic.Add("PAY_KEXIAN_ENDNUM", nums[1]);
+                ConfigUtil.setValue(dic);
+            }
+        }
+
+        private void button_checkversion_Click(object sender, EventArgs e)
+        {
+            // 有新版本时下载并弹出下载框，IsNewVersion随之置为false
+            LoginUtil.DoCheckVersion();
+            if (UpdateUtil.IsNewVersion)
+            {
+                DialogsUtil.ShowMessageBoxTips(ResourceCulture.GetString("TORDARIA000264"));
+            }
+        }
+
+        /// <summary>
+        /// 飞鹅打印机设置项是否可用
+        /// </summary>
+        private void IsOpenFeieEnabled(bool isEnable)
+        {
+            button_feieuser.Enabled = isEnable;
+            button_feieukey.Enabled = isEnable;
+            button_feiesn.Enabled = isEnable;
+            button_feieurl.Enabled = isEnable;
+            button_feietestprint.Enabled = isEnable;
+        }
+
+        private void comboBox_feieisopen_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (isNotStartCombobox)
+            {
+                ComboboxModel model = (ComboboxModel)comboBox_feieisopen.SelectedItem;
+                ConfigUtil.setValue("FEIE_ISOPEN", model.id);
+                IsOpenFeieEnabled("1".Equals(model.id));
+            }
+        }
+
+        /// <summary>
+        /// 输入飞鹅打印机参数，测试连接成功后才保存
+        /// </summary>
+        private void SetFeieValue(Button button, Label label)
+        {
+            string value = Interaction.InputBox(label.Text, label.Text, button.Text, -1, -1);
+            if (!StringsUtil.IsNullOrEmptyStr(value))
+            {
+                button.Text = value.Trim();
+            }
+        }
+
+        private void button_feieuser_Click(object sender, EventArgs e)
+        {
+            SetFeieValue(button_feieuser, label_title_isfeieuser);
+        }
+
+        private void button_feiesn_Click(object sender, EventArgs e)
+        {
+            SetFeieValue(button_feiesn, label_title_isfeiesn);
+        }
+
+        private void button_feieukey_Click(object sender, EventArgs e)
+        {
+            SetFeieValue(button_feieukey, label_title_isfeieukey);
+        }
+
+        private void button_feieurl_Click(object sender, EventArgs e)
+        {
+            SetFeieValue(button_feieurl, label_title_isfeieurl);
+        }
+
+        private void button_feietestprint_Click(object sender, EventArgs e)
+        {
+            PrintFeieModel model = new PrintFeieModel();
+            model.feie_user = button_feieuser.Text;
+            model.feie_ukey = button_feieukey.Text;
+            model.feie_sn = button_feiesn.Text;
+            model.feie_url = button_feieurl.Text;
+            string response = PrintFeie.queryPrinterStatus(model);
+            // 飞鹅接口返回 {"msg":..,"ret":0,"data":打印机状态}，ret为0才保存
+            Dictionary<string, object> map = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<Dictionary<string, object>>(response);
+            if (map != null && map.ContainsKey("ret") && "0".Equals(Convert.ToString(map["ret"])))
+            {
+                Dictionary<String, String> dic = new Dictionary<string, string>();
+                dic.Add("FEIE_USER", model.feie_user);
+                dic.Add("FEIE_UKEY", model.feie_ukey);
+                dic.Add("FEIE_SN", model.feie_sn);
+                dic.Add("FEIE_URL", model.feie_url);
+                ConfigUtil.setValue(dic);
+                DialogsUtil.ShowMessageBoxTips(ResourceCulture.GetString("TORDARIA000282") + "：" + Convert.ToString(map.ContainsKey("data") ? map["data"] : ""));
+            }
+            else if (map != null && map.ContainsKey("msg"))
+            {
+                DialogsUtil.ShowMessageBoxTips(Convert.ToString(map["msg"]));
+            }
+            else
+            {
+                DialogsUtil.ShowMessageBoxTips(StringsUtil.IsNullOrEmptyStr(response) ? ResourceCulture.GetString("TORDARIA000366") : response);
+            }
+        }
+
+        private void pictureBox_feieclose_Click(object sender, EventArgs e)
+        {
+            ConfigConstantUtil.CloseDialog(this);
         }
     }
 }

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DalneVia.contant;
 using DalneVia.model;
 using DalneVia.result;
-using DalneVia.service;
 using DalneVia.tools;
 using DalneVia.widget;
 using DalneVia.print;

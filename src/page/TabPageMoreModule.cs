@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using DalneVia.tools;
-using DalneVia.dialog;
 using DalneVia.result;
 using DalneVia.form;
 

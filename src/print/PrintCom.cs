@@ -1,5 +1,3 @@
-using DalneVia.dao;
-using DalneVia.font;
 using DalneVia.model;
 using DalneVia.result;
 using DalneVia.tools;

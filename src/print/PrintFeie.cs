@@ -1,6 +1,4 @@
-using DalneVia.dao;
 using DalneVia.feie;
-using DalneVia.font;
 using DalneVia.model;
 using DalneVia.result;
 using DalneVia.tools;

@@ -1,6 +1,5 @@
 using System.Reflection;
 using System.Text;
-using DalneVia.databll;
 using DalneVia.contant;
 
 

@@ -512,7 +512,7 @@ namespace DalneVia.tools
                 if (StringsUtil.IsNullOrEmptyStr(width)||!StringsUtil.IsNumericOnly(width))
                 {
                     // 写入默认值
-                    ConfigUtil.setValue("", Convert.ToString(194));
+                    ConfigUtil.setValue("PRINT_PIC_WIDTH", Convert.ToString(194));
                     return 194;
                 }
                 return int.Parse(width);
@@ -537,7 +537,7 @@ namespace DalneVia.tools
                 if (StringsUtil.IsNullOrEmptyStr(height) || !StringsUtil.IsNumericOnly(height))
                 {
                     // 写入默认值
-                    ConfigUtil.setValue("", Convert.ToString(70));
+                    ConfigUtil.setValue("PRINT_PIC_HEIGHT", Convert.ToString(70));
                     return 70;
                 }
                 return int.Parse(height);

@@ -2,10 +2,9 @@ using System;
 using System.Text;
 using System.IO;
 using System.Security.Cryptography;
-using SharpCompress.Archive;
 using System.Security.AccessControl;
 using System.Security.Principal;
-using SharpCompress.Reader;
+using SharpCompress.Readers;
 using SharpCompress.Common;
 
 namespace DalneVia.tools
@@ -119,13 +118,13 @@ namespace DalneVia.tools
 
                 using (Stream stream = File.OpenRead(rarPatch))
                 {
-                    var reader = SharpCompress.Reader.ReaderFactory.Open(stream, Options.KeepStreamsOpen);
+                    var reader = ReaderFactory.Open(stream, new ReaderOptions { LeaveStreamOpen = true });
 
                     while (reader.MoveToNextEntry())
                     {
                         if (!reader.Entry.IsDirectory)
                         {
-                            SharpCompress.Reader.IReaderExtensions.WriteEntryToDirectory(reader, unRarPatch, ExtractOptions.ExtractFullPath | ExtractOptions.Overwrite);
+                            IReaderExtensions.WriteEntryToDirectory(reader, unRarPatch, new ExtractionOptions { ExtractFullPath = true, Overwrite = true });
                         }
                     }
                 }

@@ -1,4 +1,3 @@
-using DevComponents.DotNetBar.Controls;
 using DalneVia.page;
 using DalneVia.result;
 using System;

@@ -2,7 +2,6 @@ using System;
 using System.Text.RegularExpressions;
 using DalneVia.contant;
 using System.Windows.Forms;
-using DalneVia.dialog;
 using System.Text;
 
 namespace DalneVia.tools

@@ -27,7 +27,7 @@ namespace DalneVia.tools
         /**
          * 下载目录地址
          */
-        public static readonly String UPDATE_TEMP_PATH = CommonUtil.getAppcationStartupPath() +"\\\\" + UPDATE_TEMP_DIR;
+        public static readonly String UPDATE_TEMP_PATH = System.IO.Path.Combine(CommonUtil.getAppcationStartupPath(), UPDATE_TEMP_DIR);
         /// <summary>
         /// Shared static flag that starts as true; nothing in this class reads or changes it.
         /// </summary>

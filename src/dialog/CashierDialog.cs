@@ -1,0 +1,301 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DalneVia.contant;
+using DalneVia.form;
+using DalneVia.inter;
+using DalneVia.model;
+using DalneVia.page;
+using DalneVia.result;
+using DalneVia.tools;
+using DalneVia.widget;
+
+namespace DalneVia.dialog
+{
+    /// <summary>
+    /// 添加/修改收银员：姓名、手机号码、门店，退款、流水和账号权限。
+    /// The edit form reports its result through the ModifyCashierModel it was given.
+    /// </summary>
+    public class CashierDialog : Widget_Form
+    {
+        /// <summary>
+        /// 修改时的收银员，添加时为null
+        /// </summary>
+        private readonly MchModel cashier;
+        private readonly ModifyCashierModel modifyModel;
+
+        private readonly Label label_title = new Label();
+        private readonly Label label_close = new Label();
+        private readonly Label label_info = new Label();
+        private readonly Label label_name = new Label();
+        private readonly Widget_Panel panel_name = new Widget_Panel();
+        private readonly Widget_TextBox textBox_name = new Widget_TextBox();
+        private readonly Label label_phone = new Label();
+        private readonly Widget_Panel panel_phone = new Widget_Panel();
+        private readonly Widget_TextBox textBox_phone = new Widget_TextBox();
+        private readonly Label label_dept = new Label();
+        private readonly Widget_Panel panel_dept = new Widget_Panel();
+        private readonly Widget_TextBox textBox_dept = new Widget_TextBox();
+        private readonly Label label_auth = new Label();
+        private readonly CheckBox checkBox_refund = new CheckBox();
+        private readonly Label label_refund_tips = new Label();
+        private readonly CheckBox checkBox_order = new CheckBox();
+        private readonly Label label_order_tips = new Label();
+        private readonly CheckBox checkBox_enabled = new CheckBox();
+        private readonly Label label_enabled_tips = new Label();
+        private readonly Widget_Button button_ok = new Widget_Button();
+        private readonly Widget_Button button_cancel = new Widget_Button();
+
+        /// <summary>
+        /// 添加收银员
+        /// </summary>
+        public CashierDialog(MainForm mainForm)
+        {
+            InitializeComponent();
+            label_title.Text = ResourceCulture.GetString("TORDARIA000097");
+            // A new cashier may log in unless the box is cleared.
+            checkBox_enabled.Checked = true;
+        }
+
+        /// <summary>
+        /// 修改收银员
+        /// </summary>
+        public CashierDialog(MchModel cashier, ModifyCashierModel modifyModel)
+        {
+            this.cashier = cashier;
+            this.modifyModel = modifyModel;
+            InitializeComponent();
+            label_title.Text = ResourceCulture.GetString("TORDARIA000096");
+            textBox_name.Text = cashier.realname ?? "";
+            textBox_phone.Text = cashier.phone ?? "";
+            textBox_dept.Text = cashier.deptname ?? "";
+            checkBox_refund.Checked = "1".Equals(cashier.isRefundAuth);
+            checkBox_order.Checked = "1".Equals(cashier.isOrderAuth);
+            checkBox_enabled.Checked = cashier.enabled;
+        }
+
+        private void InitializeComponent()
+        {
+            SuspendLayout();
+            FormBorderStyle = FormBorderStyle.None;
+            StartPosition = FormStartPosition.CenterScreen;
+            ShowInTaskbar = false;
+            TopMost = true;
+            KeyPreview = true;
+            BackColor = ContantColor.COLOR_255_255_255;
+            ClientSize = new Size(460, 440);
+
+            label_title.Font = new Font("宋体", 11F);
+            label_title.ForeColor = ContantColor.COLOR_102_102_102;
+            label_title.BackColor = ContantColor.COLOR_246_246_246;
+            label_title.TextAlign = ContentAlignment.MiddleLeft;
+            label_title.Padding = new Padding(10, 0, 0, 0);
+            label_title.Location = new Point(1, 1);
+            label_title.Size = new Size(458, 34);
+
+            label_close.Text = "×";
+            label_close.Font = new Font("宋体", 14F);
+            label_close.ForeColor = ContantColor.COLOR_102_102_102;
+            label_close.BackColor = ContantColor.COLOR_246_246_246;
+            label_close.TextAlign = ContentAlignment.MiddleCenter;
+            label_close.Cursor = Cursors.Hand;
+            label_close.Location = new Point(425, 1);
+            label_close.Size = new Size(34, 34);
+            label_close.Click += new EventHandler(button_cancel_Click);
+
+            //信息设置
+            SetSection(label_info, "TORDARIA000154", 45);
+            SetInput(label_name, "TORDARIA000148", panel_name, textBox_name, "TORDARIA000163", 75);
+            SetInput(label_phone, "TORDARIA000146", panel_phone, textBox_phone, "TORDARIA000162", 117);
+            textBox_phone.Custom_MaxLength = 11;
+            SetInput(label_dept, "TORDARIA000149", panel_dept, textBox_dept, "TORDARIA000164", 159);
+
+            //权限设置
+            SetSection(label_auth, "TORDARIA000155", 205);
+            SetAuth(checkBox_refund, "TORDARIA000156", label_refund_tips, "TORDARIA000157", 235);
+            SetAuth(checkBox_order, "TORDARIA000158", label_order_tips, "TORDARIA000159", 285);
+            SetAuth(checkBox_enabled, "TORDARIA000160", label_enabled_tips, "TORDARIA000161", 335);
+
+            button_ok.Text = ResourceCulture.GetString("TORDARIA000081");
+            button_ok.Font = new Font("宋体", 11F);
+            button_ok.Size = new Size(120, 36);
+            button_ok.Location = new Point(95, 390);
+            button_ok.Click += new EventHandler(button_ok_Click);
+
+            button_cancel.Text = ResourceCulture.GetString("TORDARIA000393");
+            button_cancel.Font = new Font("宋体", 11F);
+            button_cancel.BackColor = ContantColor.COLOR_240_240_240;
+            button_cancel.ForeColor = ContantColor.COLOR_102_102_102;
+            button_cancel.Size = new Size(120, 36);
+            button_cancel.Location = new Point(245, 390);
+            button_cancel.Click += new EventHandler(button_cancel_Click);
+
+            Controls.Add(label_close);
+            Controls.Add(label_title);
+            Controls.Add(button_ok);
+            Controls.Add(button_cancel);
+            AcceptButton = button_ok;
+            KeyDown += new KeyEventHandler(CashierDialog_KeyDown);
+            ResumeLayout(false);
+        }
+
+        private void SetSection(Label label, string key, int top)
+        {
+            label.Text = ResourceCulture.GetString(key);
+            label.Font = new Font("宋体", 11F, FontStyle.Bold);
+            label.ForeColor = CustomStyle.GetFontColor();
+            label.Location = new Point(30, top);
+            label.Size = new Size(400, 24);
+            Controls.Add(label);
+        }
+
+        private void SetInput(Label label, string key, Widget_Panel panel, Widget_TextBox textBox, string tipsKey, int top)
+        {
+            label.Text = ResourceCulture.GetString(key);
+            label.Font = ContantFont.Font_PLAIN_10;
+            label.ForeColor = ContantColor.COLOR_102_102_102;
+            label.TextAlign = ContentAlignment.MiddleLeft;
+            label.Location = new Point(30, top);
+            label.Size = new Size(90, 34);
+
+            panel.BackColor = ContantColor.COLOR_255_255_255;
+            panel.Location = new Point(120, top);
+            panel.Size = new Size(300, 34);
+            textBox.BorderStyle = BorderStyle.None;
+            textBox.Font = ContantFont.Font_PLAIN_10;
+            textBox.BackGroupText = ResourceCulture.GetString(tipsKey);
+            textBox.Custom_MaxLength = 32;
+            textBox.Location = new Point(8, 7);
+            textBox.Size = new Size(284, 20);
+            panel.Controls.Add(textBox);
+            Controls.Add(label);
+            Controls.Add(panel);
+        }
+
+        private void SetAuth(CheckBox checkBox, string key, Label tips, string tipsKey, int top)
+        {
+            checkBox.Text = ResourceCulture.GetString(key);
+            checkBox.Font = ContantFont.Font_PLAIN_10;
+            checkBox.ForeColor = ContantColor.COLOR_102_102_102;
+            checkBox.Location = new Point(30, top);
+            checkBox.Size = new Size(400, 24);
+
+            tips.Text = ResourceCulture.GetString(tipsKey);
+            tips.Font = new Font("宋体", 9F);
+            tips.ForeColor = ContantColor.COLOR_102_102_102;
+            tips.Location = new Point(48, top + 24);
+            tips.Size = new Size(390, 20);
+            Controls.Add(checkBox);
+            Controls.Add(tips);
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            textBox_name.Focus();
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            ControlPaint.DrawBorder(e.Graphics, ClientRectangle, ContantColor.COLOR_217_218_220, ButtonBorderStyle.Solid);
+        }
+
+        private void CashierDialog_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (ConfigConstantUtil.IsCloseDialog(e))
+            {
+                ConfigConstantUtil.CloseDialog(this);
+            }
+        }
+
+        private void button_cancel_Click(object sender, EventArgs e)
+        {
+            ConfigConstantUtil.CloseDialog(this);
+        }
+
+        private void button_ok_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                string realname = textBox_name.Text.Trim();
+                string phone = textBox_phone.Text.Trim();
+                string deptname = textBox_dept.Text.Trim();
+                if (StringsUtil.IsNullOrEmptyStr(realname))
+                {
+                    DialogsUtil.ShowMessageBoxTips(ResourceCulture.GetString("TORDARIA000305"));
+                    textBox_name.Focus();
+                    return;
+                }
+                if (StringsUtil.IsNullOrEmptyStr(phone))
+                {
+                    DialogsUtil.ShowMessageBoxTips(ResourceCulture.GetString("TORDARIA000304"));
+                    textBox_phone.Focus();
+                    return;
+                }
+                if (!StringsUtil.IsCheckPhone(phone))
+                {
+                    DialogsUtil.ShowMessageBoxTips(ResourceCulture.GetString("TORDARIA000303"));
+                    textBox_phone.Focus();
+                    return;
+                }
+                if (StringsUtil.IsNullOrEmptyStr(deptname))
+                {
+                    DialogsUtil.ShowMessageBoxTips(ResourceCulture.GetString("TORDARIA000306"));
+                    textBox_dept.Focus();
+                    return;
+                }
+
+                MchModel mchModel = CommonUtil.mchModel;
+                AddCashierForm form = new AddCashierForm();
+                form.mchId = mchModel.mchId;
+                form.signKey = mchModel.signKey;
+                form.phone = phone;
+                form.realname = realname;
+                form.deptname = deptname;
+                form.isRefundAuth = checkBox_refund.Checked ? "1" : "0";
+                form.isOrderAuth = checkBox_order.Checked ? "1" : "0";
+                // No box sets the statistics or activity rights; an edit keeps the statistics
+                // right the cashier had.
+                form.isTotalAuth = cashier == null ? "0" : cashier.isTotalAuth;
+                form.isActivityAuth = "0";
+                form.enabled = checkBox_enabled.Checked;
+                if (cashier != null)
+                {
+                    form.id = cashier.id;
+                }
+
+                BaseResult result = TordariaService.getInstance().saveOrUpdateTordariaUser(form);
+                if (result == null || Contant.RESULT_SUCCESS != result.result)
+                {
+                    // A message from the server takes priority over the generic tip.
+                    if (result != null && !StringsUtil.IsNullOrEmptyStr(result.message))
+                    {
+                        DialogsUtil.ShowMessageBoxTips(result.message);
+                        return;
+                    }
+                    DialogsUtil.ShowMessageBoxTips(ResourceCulture.GetString("TORDARIA000307"));
+                    return;
+                }
+
+                if (modifyModel != null)
+                {
+                    modifyModel.realname = form.realname;
+                    modifyModel.phone = form.phone;
+                    modifyModel.deptname = form.deptname;
+                    modifyModel.isRefundAuth = form.isRefundAuth;
+                    modifyModel.isOrderAuth = form.isOrderAuth;
+                    modifyModel.isTotalAuth = form.isTotalAuth;
+                    modifyModel.enabled = form.enabled;
+                    modifyModel.isUpdateSuccess = true;
+                }
+                DialogsUtil.ShowMessageBoxTips(ResourceCulture.GetString("TORDARIA000282"));
+                ConfigConstantUtil.CloseDialog(this);
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog("CashierDialog.button_ok_Click============" + ex);
+            }
+        }
+    }
+}
