@@ -491,6 +491,51 @@ namespace DalneVia.page
         }
 
         /// <summary>
+        /// 最小化
+        /// </summary>
+        private void pictureBox_main_mini_Click(object sender, EventArgs e)
+        {
+            CommonUtil.MiniForm(this);
+        }
+
+        /// <summary>
+        /// 退出程序：托盘图标和悬浮窗随之关闭
+        /// </summary>
+        private void pictureBox_main_close_Click(object sender, EventArgs e)
+        {
+            notifyIcon2.Visible = false;
+            CommonUtil.CloseSuspensionDialog();
+            Application.Exit();
+        }
+
+        /// <summary>
+        /// 托盘图标：左键显示或最小化主界面
+        /// </summary>
+        private void notifyIcon2_MouseClick(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left)
+            {
+                CommonUtil.OperateMainForm(this);
+            }
+        }
+
+        /// <summary>
+        /// 托盘菜单-最小化
+        /// </summary>
+        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            CommonUtil.MiniForm(this);
+        }
+
+        /// <summary>
+        /// 托盘菜单-退出
+        /// </summary>
+        private void toolStripMenuItem2_Click(object sender, EventArgs e)
+        {
+            pictureBox_main_close_Click(sender, e);
+        }
+
+        /// <summary>
         ///   选中其中一个TabPage时触发
         /// </summary>
         /// <param name="sender"> The sender. </param>

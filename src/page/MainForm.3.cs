@@ -505,6 +505,146 @@ namespace DalneVia.page
         }
 
         /// <summary>
+        /// 键盘快捷键：按各页面的提示和快捷键设置处理按键
+        /// </summary>
+        private void MainForm_KeyDown(object sender, KeyEventArgs e)
+        {
+            try {
+                bool handled = true;
+                // The detail panels are checked before the list pages, because a detail is shown
+                // over the flow, search and refund pages. Visible is false for a panel on a page
+                // that is not selected.
+                if (ConfigConstantUtil.IsOutLogin(e)) {
+                    LoginUtil.AgainLogin(this, formLogin);
+                } else if (tabControl.SelectedTab == tabPage_Left_Pay) {
+                    handled = PayKeyDown(e);
+                } else if (panel_order_success.Visible) {
+                    if (ConfigConstantUtil.IsToPrint(e)) {
+                        button_order_success_print_Click(sender, e);
+                    } else if (e.KeyCode == Keys.Back) {
+                        button_order_success_back_Click(sender, e);
+                    } else {
+                        handled = false;
+                    }
+                } else if (panel_order_nopay.Visible) {
+                    if (e.KeyCode == Keys.Enter && button_order_nopay_tongbu.Visible) {
+                        button_order_nopay_tongbu_Click(sender, e);
+                    } else if (e.KeyCode == Keys.Back) {
+                        button_order_nopay_back_Click(sender, e);
+                    } else {
+                        handled = false;
+                    }
+                } else if (panel_refund_detail.Visible) {
+                    if (ConfigConstantUtil.IsToPrint(e)) {
+                        button_refund_detail_print_Click(sender, e);
+                    } else if (e.KeyCode == Keys.Back) {
+                        button_refund_detail_back_Click(sender, e);
+                    } else {
+                        handled = false;
+                    }
+                } else if (tabControl.SelectedTab == tabPage_Left_Flow) {
+                    handled = FlowKeyDown(e);
+                } else if (tabControl.SelectedTab == tabPage_Left_SearchOrder && e.KeyCode == Keys.Enter) {
+                    button_searchorder_search_Click(sender, e);
+                } else if (tabControl.SelectedTab == tabPage_Left_Refund && e.KeyCode == Keys.Enter) {
+                    button_refund_search_Click(sender, e);
+                } else if (tabControl.SelectedTab == tabPage_Left_Banlance && e.KeyCode == Keys.Space) {
+                    button_banlance_search_Click(sender, e);
+                } else if (tabControl.SelectedTab == tabPage_Left_Banlance && ConfigConstantUtil.IsToPrint(e)) {
+                    button_banlance_print_Click(sender, e);
+                } else {
+                    handled = false;
+                }
+                if (handled) {
+                    e.SuppressKeyPress = true;
+                }
+            } catch (Exception ex) {
+                LogHelper.WriteLog("MainForm.MainForm_KeyDown==================" + ex);
+            }
+        }
+
+        /// <summary>
+        /// 收款页面按键：数字、小数点、删除键输入金额，确认支付键去支付，切换支付键切换支付方式
+        /// </summary>
+        private bool PayKeyDown(KeyEventArgs e)
+        {
+            Keys key = e.KeyCode;
+            // The keys of the black list only type the amount and are never read as quick keys.
+            if (QuickKeyUtil.GetPayBlackQuickKey().Contains(key)) {
+                if (key == Keys.Back) {
+                    button_pay_number_del_Click(this, e);
+                } else if (key == Keys.Delete) {
+                    button_pay_number_alldel_Click(this, e);
+                } else if (key == Keys.Decimal || key == Keys.OemPeriod) {
+                    button_pay_number_sign_Click(this, e);
+                } else {
+                    int number = key >= Keys.NumPad0 ? key - Keys.NumPad0 : key - Keys.D0;
+                    TabPagePayModule.PayInputMoney(Convert.ToString(number), true, this);
+                    NUM_COUNT = 0;//清空次数
+                }
+                return true;
+            }
+            if (ConfigConstantUtil.IsSurePay(e)) {
+                TabPagePayModule.SelectToPay(this);
+                tabControl.Focus();
+                return true;
+            }
+            if (ConfigConstantUtil.IsChangePay(e)) {
+                TabPagePayModule.ChangePayType(this);
+                return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// 流水页面按键：左右键切换订单类型，上下键切换订单，回车键查看订单
+        /// </summary>
+        private bool FlowKeyDown(KeyEventArgs e)
+        {
+            // A drop-down or date picker with focus keeps its own arrow keys.
+            if (ActiveControl is ComboBox || ActiveControl is DateTimePicker) {
+                return false;
+            }
+            switch (e.KeyCode) {
+                case Keys.Left:
+                case Keys.Right:
+                    IS_ENTER_FLOWPAGE = true;
+                    tabcontrol_flow.SelectedIndex = e.KeyCode == Keys.Left ? 0 : 1;
+                    tabcontrol_flow.Focus();
+                    return true;
+                case Keys.Up:
+                case Keys.Down:
+                    IS_ENTER_FLOWPAGE = true;
+                    // While a list is being loaded the rows are not moved.
+                    if (IsEnterSearchList) {
+                        if (e.KeyCode == Keys.Up) {
+                            TabPageFlowModule.UpRowEffect(this);
+                        } else {
+                            TabPageFlowModule.DownRowEffect(this);
+                        }
+                    }
+                    return true;
+                case Keys.Enter:
+                    if (!IsEnterSearchList) {
+                        return true;
+                    }
+                    if (tabcontrol_flow.SelectedTab == tabPage_flow_pay) {
+                        string orderNoMch = TabPageFlowModule.GetIdByQuickSearchPayDetail(this);
+                        if (!StringsUtil.IsNullOrEmptyStr(orderNoMch) && StringsUtil.IsNumericOnly(orderNoMch)) {
+                            TabPageSearchOrderModule.ToSearchPayOrderDetail(orderNoMch, OrderUtil.DETAIL_ORDER_PAY_LIST, this);
+                        }
+                    } else {
+                        Label label = TabPageFlowModule.GetIdByQuickSearchRefundDetail(this);
+                        if (label != null) {
+                            SearchRefundOrderDetail_Click(label, e);
+                        }
+                    }
+                    return true;
+            }
+            return false;
+        }
+
+        /// <summary>
         /// 收款-【固定收款码】按钮
         /// </summary>
         private void button_pay_fixdcode_Click(object sender, EventArgs e)
@@ -802,9 +942,8 @@ namespace DalneVia.page
                     if (this.InvokeRequired) {
                         MethodInvoker invoker = new MethodInvoker(UpdatePayList);
                         // MethodInvoker takes no parameters, and UpdatePayList reads the field
-                        // instead. Keep this argument array in step with that delegate if the
-                        // signature ever changes.
-                        this.Invoke(invoker, new object[]{ searchPayListResult });
+                        // instead, so no argument is passed.
+                        this.Invoke(invoker);
                     } else {
                         UpdatePayList();
                     }
@@ -833,7 +972,7 @@ namespace DalneVia.page
                     if (searchRefundListResult != null) {
                         if (this.InvokeRequired) {
                             MethodInvoker invoker = new MethodInvoker(UpdateRefundList);
-                            this.Invoke(invoker, new object[]{ searchRefundListResult });
+                            this.Invoke(invoker);
                         } else {
                             UpdateRefundList();
                         }

@@ -34,9 +34,6 @@ namespace DalneVia.page
             this.textBox_flow_refund_data_2_3.Click += new System.EventHandler(this.SearchRefundOrderDetail_Click);
             this.label_flow_refund_data_2_4.Click += new System.EventHandler(this.SearchRefundOrderDetail_Click);
             this.label_flow_refund_data_2_5.Click += new System.EventHandler(this.SearchRefundOrderDetail_Click);
-            // Row 2's panel is also subscribed just below, so a click on that panel runs the
-            // detail lookup twice.
-            this.panel_flow_refund_data_2.Click += new System.EventHandler(this.SearchRefundOrderDetail_Click);
             this.label_flow_refund_data_3_1.Click += new System.EventHandler(this.SearchRefundOrderDetail_Click);
             this.label_flow_refund_data_3_2.Click += new System.EventHandler(this.SearchRefundOrderDetail_Click);
             this.textBox_flow_refund_data_3_3.Click += new System.EventHandler(this.SearchRefundOrderDetail_Click);

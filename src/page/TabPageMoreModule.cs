@@ -25,7 +25,7 @@ namespace DalneVia.page
             try
             {
                 //根据支付码生成二维码
-                String codeUrl = QrCodeUtil.getFixdCode(DynamicDataUtil.UPLOAD_PC_FIXDCODE);
+                String codeUrl = QrCodeUtil.getFixdCode();
                 // An empty result means the code could not be produced; the user gets a tip and
                 // the panels are left unchanged.
                 if (StringsUtil.IsNullOrEmptyStr(codeUrl))

@@ -435,7 +435,7 @@ namespace DalneVia.page
                 }
 
                 QueryOrderStatusClass orderStatusClass = queryOrderStatusResult.messageClass;
-                string status = orderStatusClass.state;
+                string status = Convert.ToString(orderStatusClass.state);
                 // Only state "2" gives the success tip. The query only shows a tip and never
                 // refreshes the panel.
                 if ("2".Equals(status))

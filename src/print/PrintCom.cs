@@ -93,7 +93,7 @@ namespace DalneVia.print
         /// Rewrites amount entries for each receipt type. Any error, such as a missing key, leaves
         /// the map partly or wholly unchanged.
         /// </summary>
-        private static void DoOperateMap(Dictionary<string, object> map)
+        internal static void DoOperateMap(Dictionary<string, object> map)
         {
             try
             {

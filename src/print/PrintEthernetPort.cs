@@ -32,6 +32,7 @@ namespace DalneVia.print
 				}
 				else
 				{
+					PrintCom.DoOperateMap(map);
 					byte[] printDataMerchant = PrintEthernetPort.GetPrintDataMerchant(map);
 					Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 					// InterNetwork limits the endpoint to IPv4. int.Parse can still throw for a

@@ -8,8 +8,8 @@ namespace DalneVia.print
     public class PrinterRowUtils
     {
         /// <summary>
-        /// Width of one printer text line in bytes. Widths are measured with Encoding.Default but
-        /// the output is GBK, so the columns line up only where both give the same byte count.
+        /// Width of one printer text line in bytes. GetHeadRow and GetLRText measure in GBK, as
+        /// they send.
         /// </summary>
         private const int LINE_BYTE_SIZE = 48;
         /// <summary>
@@ -68,7 +68,7 @@ namespace DalneVia.print
         /// </summary>
         public static byte[] GetHeadRow(String orderNo)
         {
-            int len = System.Text.Encoding.Default.GetByteCount(orderNo);
+            int len = System.Text.Encoding.GetEncoding("gbk").GetByteCount(orderNo);
             // Centres the text. For example, a 20-byte text gets (48 - 20) / 2 = 14 leading
             // spaces; text over 48 bytes gets none.
             int pad = (LINE_BYTE_SIZE - len) / 2;
@@ -113,8 +113,8 @@ namespace DalneVia.print
         /// </summary>
         public static byte[] GetLRText(String leftText, String rightText)
         {
-            int left = System.Text.Encoding.Default.GetByteCount(leftText);
-            int right = System.Text.Encoding.Default.GetByteCount(rightText);
+            int left = System.Text.Encoding.GetEncoding("gbk").GetByteCount(leftText);
+            int right = System.Text.Encoding.GetEncoding("gbk").GetByteCount(rightText);
             // For example, a 4-byte left text and "100.00" leave 48 - 4 - 6 = 38 spaces. If the
             // texts are too wide, space goes negative and the line overflows unpadded.
             int space = LINE_BYTE_SIZE - left - right;

@@ -192,7 +192,7 @@ namespace DalneVia.tools
                     string path = CommonUtil.getAppcationStartupPath();
                     bmp = unCodebase.GrayByPixels();
                     bmp = unCodebase.GetBinaryzationImage();
-                    bmp.Save(path + "/pic/after_trans.bmp", ImageFormat.Jpeg);
+                    bmp.Save(path + "/pic/after_trans.bmp", System.Drawing.Imaging.ImageFormat.Jpeg);
                     using (var engine = new TesseractEngine(path + "/tessdata", "eng", EngineMode.Default))
                     {
                         engine.SetVariable("tessedit_char_whitelist", ".,0123456789");

@@ -390,9 +390,9 @@ namespace DalneVia.tools
             if (name.IsNullOrEmptyStr())
             {
                 // Without a name, a GUID with dashes removed gives a unique file name.
-                return path + "\\" + Guid.NewGuid().ToString().Replace("-", "") + ".png";
+                return Path.Combine(path, Guid.NewGuid().ToString().Replace("-", "") + ".png");
             }
-            return path + "\\" + name + ".png";
+            return Path.Combine(path, name + ".png");
         }
 
         /// <summary>
@@ -403,7 +403,7 @@ namespace DalneVia.tools
         /// <returns></returns>
         public static string CreateFileName(string path, string name)
         {
-            return path + "\\" + name;
+            return Path.Combine(path, name);
         }
 
         /// <summary>
@@ -419,11 +419,11 @@ namespace DalneVia.tools
             {
                 // Names look like "<32 hex digits>_QRCODE.png", so files from the same type never
                 // clash.
-                picname = path + "\\" + Guid.NewGuid().ToString().Replace("-", "") + "_" + pictype + ".png";
+                picname = Path.Combine(path, Guid.NewGuid().ToString().Replace("-", "") + "_" + pictype + ".png");
             }
             else
             {
-                picname = path + "\\" + Guid.NewGuid().ToString().Replace("-", "") + ".png";
+                picname = Path.Combine(path, Guid.NewGuid().ToString().Replace("-", "") + ".png");
             }
             return picname;
         }

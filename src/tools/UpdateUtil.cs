@@ -114,7 +114,7 @@ namespace DalneVia.tools
                 myproc.StartInfo.RedirectStandardError = true;
                 myproc.StartInfo.WindowStyle = ProcessWindowStyle.Minimized;
                 //执行更新程序
-                myproc.StartInfo.FileName = UPADTE_PROCESS;
+                myproc.StartInfo.FileName = System.IO.Path.Combine(CommonUtil.getAppcationStartupPath(), UPADTE_PROCESS);
                 // The arguments are passed through unchanged, so the caller must quote any value
                 // that contains spaces.
                 myproc.StartInfo.Arguments = processArgs;

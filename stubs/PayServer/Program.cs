@@ -235,17 +235,24 @@ namespace PayServer
                 string output;
                 lock (store)
                 {
-                    switch (w[0])
+                    try
                     {
-                        case "orders": output = ListOrders(); break;
-                        case "sms": output = ListSms(arg1); break;
-                        case "pay": output = PayNative(arg1); break;
-                        case "confirm": output = MicropayEnd(arg1, true); break;
-                        case "cancel": output = MicropayEnd(arg1, false); break;
-                        case "qr": output = QrLoginEnd(arg1, arg2, true); break;
-                        default:
-                            output = "commands: orders | sms [phone] | pay <outTradeNo> (native order) | confirm <outTradeNo> | cancel <outTradeNo> (waiting micropay) | qr <loginSeq> <mchId or phone> (confirm a QR login)";
-                            break;
+                        switch (w[0])
+                    {
+                            case "orders": output = ListOrders(); break;
+                            case "sms": output = ListSms(arg1); break;
+                            case "pay": output = PayNative(arg1); break;
+                            case "confirm": output = MicropayEnd(arg1, true); break;
+                            case "cancel": output = MicropayEnd(arg1, false); break;
+                            case "qr": output = QrLoginEnd(arg1, arg2, true); break;
+                            default:
+                                output = "commands: orders | sms [phone] | pay <outTradeNo> (native order) | confirm <outTradeNo> | cancel <outTradeNo> (waiting micropay) | qr <loginSeq> <mchId or phone> (confirm a QR login)";
+                                break;
+                        }
+                    }
+                    catch (Fail f)
+                    {
+                        output = f.Message;
                     }
                 }
                 Console.WriteLine(output);

@@ -17,7 +17,6 @@ import re
 import socket
 import struct
 import sys
-import threading
 import zlib
 
 ESC, GS, FS, LF = 0x1B, 0x1D, 0x1C, 0x0A
@@ -27,8 +26,6 @@ ESC_ARGS = {0x40: 0, 0x32: 0, 0x53: 0, 0x4C: 0, 0x33: 1, 0x61: 1, 0x45: 1, 0x21:
             0x55: 1, 0x72: 1, 0x24: 2, 0x5C: 2, 0x70: 3}
 GS_ARGS = {0x21: 1, 0x42: 1, 0x48: 1, 0x66: 1, 0x68: 1, 0x77: 1, 0x50: 2, 0x4C: 2, 0x57: 2}
 FS_ARGS = {0x26: 0, 0x2E: 0, 0x2D: 1, 0x53: 2}
-
-lock = threading.Lock()
 
 
 def write_png(path, width, rows):
@@ -159,12 +156,11 @@ class Printer:
         self.cut()
 
     def save(self):
-        with lock:
-            os.makedirs(self.outdir, exist_ok=True)
-            nums = [int(m.group(1)) for m in (re.match(r"receipt-(\d+)\.bin$", f) for f in os.listdir(self.outdir)) if m]
-            base = os.path.join(self.outdir, "receipt-%04d" % (max(nums, default=0) + 1))
-            with open(base + ".bin", "wb") as f:
-                f.write(self.raw)
+        os.makedirs(self.outdir, exist_ok=True)
+        nums = [int(m.group(1)) for m in (re.match(r"receipt-(\d+)\.bin$", f) for f in os.listdir(self.outdir)) if m]
+        base = os.path.join(self.outdir, "receipt-%04d" % (max(nums, default=0) + 1))
+        with open(base + ".bin", "wb") as f:
+            f.write(self.raw)
         out = []
         for line in self.lines:
             if isinstance(line, tuple):
@@ -187,8 +183,9 @@ def serve(port, outdir):
     srv.listen(5)
     print("escpos printer on 127.0.0.1:%d -> %s" % (port, outdir), flush=True)
     while True:
+        # One connection at a time, as a printer takes one job after another.
         conn, _ = srv.accept()
-        threading.Thread(target=handle, args=(conn, outdir), daemon=True).start()
+        handle(conn, outdir)
 
 
 def handle(conn, outdir):

@@ -1,0 +1,186 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using DalneVia.contant;
+using DalneVia.model;
+using DalneVia.page;
+using DalneVia.tools;
+using DalneVia.widget;
+
+namespace DalneVia.dialog
+{
+    /// <summary>
+    /// 设置快捷键：直接在键盘上按下新的快捷键。key.quickkeyType is the name of the settings button
+    /// that was clicked; the new key is saved as "mod@vk" (or "vk" alone), key.quickkey gets its
+    /// label and key.isModify is set. The two global hotkeys are then registered again.
+    /// </summary>
+    public class SetQuickKeyDialog : Widget_Form
+    {
+        /// <summary>
+        /// 设置按钮名称 → 配置项
+        /// </summary>
+        private static readonly Dictionary<string, string> CONFIG_KEYS = new Dictionary<string, string>
+        {
+            { "button_miniopen", "QUICKMINIOPEN" },
+            { "button_outlogin", "QUICKOUTLOGIN" },
+            { "button_surepay", "QUICKSUREPAY" },
+            { "button_changepay", "QUICKCHANGEPAY" },
+            { "button_closedialog", "QUICKCLOSEDIALOG" },
+            { "button_repayback", "QUICKREPAYBACK" },
+            { "button_goonsearch", "QUICKGOONSEARCH" },
+            { "button_print", "QUICKPRINT" },
+            { "button_payquickkey", "PAY_QUICKKEY" }
+        };
+
+        private readonly QuickKeyModel quickKeyModel;
+        private readonly MainForm mainForm;
+
+        private readonly Label label_title = new Label();
+        private readonly Label label_close = new Label();
+        private readonly Label label_key = new Label();
+        private readonly Widget_Button button_cancel = new Widget_Button();
+
+        public SetQuickKeyDialog(QuickKeyModel quickKeyModel, MainForm mainForm)
+        {
+            this.quickKeyModel = quickKeyModel;
+            this.mainForm = mainForm;
+
+            SuspendLayout();
+            FormBorderStyle = FormBorderStyle.None;
+            StartPosition = FormStartPosition.CenterScreen;
+            ShowInTaskbar = false;
+            TopMost = true;
+            BackColor = ContantColor.COLOR_255_255_255;
+            ClientSize = new Size(360, 170);
+
+            label_title.Text = ResourceCulture.GetString("TORDARIA000245");
+            label_title.Font = new Font("宋体", 11F);
+            label_title.ForeColor = ContantColor.COLOR_102_102_102;
+            label_title.BackColor = ContantColor.COLOR_246_246_246;
+            label_title.TextAlign = ContentAlignment.MiddleLeft;
+            label_title.Padding = new Padding(10, 0, 0, 0);
+            label_title.Location = new Point(1, 1);
+            label_title.Size = new Size(358, 34);
+
+            label_close.Text = "×";
+            label_close.Font = new Font("宋体", 14F);
+            label_close.ForeColor = ContantColor.COLOR_102_102_102;
+            label_close.BackColor = ContantColor.COLOR_246_246_246;
+            label_close.TextAlign = ContentAlignment.MiddleCenter;
+            label_close.Cursor = Cursors.Hand;
+            label_close.Location = new Point(325, 1);
+            label_close.Size = new Size(34, 34);
+            label_close.Click += new EventHandler(button_cancel_Click);
+
+            //当前快捷键
+            label_key.Text = quickKeyModel.quickkey;
+            label_key.Font = new Font("宋体", 16F, FontStyle.Bold);
+            label_key.ForeColor = CustomStyle.GetFontColor();
+            label_key.TextAlign = ContentAlignment.MiddleCenter;
+            label_key.Location = new Point(20, 55);
+            label_key.Size = new Size(320, 40);
+
+            button_cancel.Text = ResourceCulture.GetString("TORDARIA000393");
+            button_cancel.Font = new Font("宋体", 11F);
+            button_cancel.BackColor = ContantColor.COLOR_240_240_240;
+            button_cancel.ForeColor = ContantColor.COLOR_102_102_102;
+            button_cancel.TabStop = false;
+            button_cancel.Size = new Size(120, 36);
+            button_cancel.Location = new Point(120, 115);
+            button_cancel.Click += new EventHandler(button_cancel_Click);
+
+            Controls.Add(label_close);
+            Controls.Add(label_title);
+            Controls.Add(label_key);
+            Controls.Add(button_cancel);
+            ResumeLayout(false);
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            ControlPaint.DrawBorder(e.Graphics, ClientRectangle, ContantColor.COLOR_217_218_220, ButtonBorderStyle.Solid);
+        }
+
+        /// <summary>
+        /// Every key press reaches here first, so Enter, Space and Tab are taken as keys too and
+        /// never click the button. Esc closes without a change.
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            Keys keyCode = keyData & Keys.KeyCode;
+            Keys modifiers = keyData & Keys.Modifiers;
+            if (keyCode == Keys.Escape)
+            {
+                ConfigConstantUtil.CloseDialog(this);
+                return true;
+            }
+            //单独按下修改键时等待第二个键
+            if (keyCode == Keys.ShiftKey || keyCode == Keys.ControlKey || keyCode == Keys.Menu)
+            {
+                return true;
+            }
+            string keyValue;
+            if (modifiers == Keys.Shift)
+            {
+                keyValue = ConfigConstantUtil.KEY_SHIFT + QuickKeyUtil.SIGN_STRING + (int)keyCode;
+            }
+            else if (modifiers == Keys.Control)
+            {
+                keyValue = ConfigConstantUtil.KEY_CTRL + QuickKeyUtil.SIGN_STRING + (int)keyCode;
+            }
+            else if (modifiers == Keys.Alt)
+            {
+                keyValue = ConfigConstantUtil.KEY_ALT + QuickKeyUtil.SIGN_STRING + (int)keyCode;
+            }
+            else if (modifiers == Keys.None)
+            {
+                keyValue = Convert.ToString((int)keyCode);
+            }
+            else
+            {
+                //只支持一个修改键
+                return true;
+            }
+            SaveQuickKey(keyValue);
+            return true;
+        }
+
+        private void SaveQuickKey(string keyValue)
+        {
+            string configKey;
+            if (StringsUtil.IsNullOrEmptyStr(quickKeyModel.quickkeyType) || !CONFIG_KEYS.TryGetValue(quickKeyModel.quickkeyType, out configKey))
+            {
+                ConfigConstantUtil.CloseDialog(this);
+                return;
+            }
+            ConfigUtil.setValue(configKey, keyValue);
+            ConfigModel configModel = ConfigUtil.getAgainClearConfigModel();
+            quickKeyModel.quickkey = QuickKeyUtil.ConversionKeyCode(keyValue);
+            quickKeyModel.isModify = true;
+
+            //重新绑定快捷键
+            try
+            {
+                HotKeyUtil.UnRegisterCommonHotKey(mainForm, HotKeyUtil.HOTKEY_WPARAM_8802);
+                HotKeyUtil.RegisterCommonHotKey(mainForm, HotKeyUtil.HOTKEY_WPARAM_8802, configModel.QuickMiniOpen);
+                HotKeyUtil.UnRegisterCommonHotKey(mainForm, HotKeyUtil.HOTKEY_WPARAM_8801);
+                if ("1".Equals(configModel.PAY_ISOPEN))
+                {
+                    HotKeyUtil.RegisterCommonHotKey(mainForm, HotKeyUtil.HOTKEY_WPARAM_8801, configModel.PAY_QUICKKEY);
+                }
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog("SetQuickKeyDialog.SaveQuickKey============" + ex);
+            }
+            ConfigConstantUtil.CloseDialog(this);
+        }
+
+        private void button_cancel_Click(object sender, EventArgs e)
+        {
+            ConfigConstantUtil.CloseDialog(this);
+        }
+    }
+}

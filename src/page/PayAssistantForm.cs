@@ -1,0 +1,269 @@
+using System;
+using System.Drawing;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using DalneVia.contant;
+using DalneVia.dialog;
+using DalneVia.model;
+using DalneVia.tools;
+using DalneVia.widget;
+
+namespace DalneVia.page
+{
+    /// <summary>
+    /// 支付助手：支付快捷键（8801）打开的置顶小窗，带着从收银台读到的金额（可改）。
+    /// Enter in the code box (a scanner types the code and Enter) takes the payment through
+    /// MicropayDialog, which closes PAY_HIDETIME seconds after a successful payment; this window then
+    /// closes too and hands the focus back to the till's control (focusHandle, mode 1 only).
+    /// The caller sets Opacity from PAY_CLARITY and TopMost.
+    /// </summary>
+    public class PayAssistantForm : Widget_Form
+    {
+        [DllImport("user32.dll")]
+        private static extern IntPtr SetFocus(IntPtr hWnd);
+
+        private readonly MainForm mainForm;
+        private readonly int focusHandle;
+
+        private readonly Label label_title = new Label();
+        private readonly Label label_close = new Label();
+        private readonly Widget_Panel panel_money = new Widget_Panel();
+        private readonly Widget_TextBox textBox_money = new Widget_TextBox();
+        private readonly Widget_Panel panel_code = new Widget_Panel();
+        private readonly Widget_TextBox textBox_code = new Widget_TextBox();
+        private readonly Label label_paytype = new Label();
+        private readonly Label label_tips = new Label();
+
+        public PayAssistantForm(MainForm mainForm, string money, int focusHandle)
+        {
+            this.mainForm = mainForm;
+            this.focusHandle = focusHandle;
+            InitializeComponent();
+            textBox_money.Text = money ?? "";
+        }
+
+        private void InitializeComponent()
+        {
+            SuspendLayout();
+            FormBorderStyle = FormBorderStyle.None;
+            StartPosition = FormStartPosition.CenterScreen;
+            ShowInTaskbar = false;
+            KeyPreview = true;
+            BackColor = ContantColor.COLOR_255_255_255;
+            ClientSize = new Size(360, 220);
+
+            //标题
+            label_title.Text = ResourceCulture.GetString("TORDARIA000182");
+            label_title.Font = new Font("宋体", 11F);
+            label_title.ForeColor = ContantColor.COLOR_102_102_102;
+            label_title.BackColor = ContantColor.COLOR_246_246_246;
+            label_title.TextAlign = ContentAlignment.MiddleLeft;
+            label_title.Padding = new Padding(10, 0, 0, 0);
+            label_title.Location = new Point(1, 1);
+            label_title.Size = new Size(358, 34);
+
+            label_close.Text = "×";
+            label_close.Font = new Font("宋体", 14F);
+            label_close.ForeColor = ContantColor.COLOR_102_102_102;
+            label_close.BackColor = ContantColor.COLOR_246_246_246;
+            label_close.TextAlign = ContentAlignment.MiddleCenter;
+            label_close.Cursor = Cursors.Hand;
+            label_close.Location = new Point(325, 1);
+            label_close.Size = new Size(34, 34);
+            label_close.Click += new EventHandler(label_close_Click);
+
+            SetInput(panel_money, textBox_money, "TORDARIA000404", 50);
+            textBox_money.Custom_MaxLength = 13;
+            SetInput(panel_code, textBox_code, "TORDARIA000312", 96);
+            textBox_code.Custom_MaxLength = 32;
+
+            string payTypeMsg = DynamicDataUtil.GetMicroPayTypeMsg();
+            label_paytype.Text = StringsUtil.IsNullOrEmptyStr(payTypeMsg) ? ResourceCulture.GetString("TORDARIA000117") : payTypeMsg;
+            label_paytype.Font = new Font("宋体", 9F);
+            label_paytype.ForeColor = ContantColor.COLOR_102_102_102;
+            label_paytype.TextAlign = ContentAlignment.MiddleCenter;
+            label_paytype.Location = new Point(10, 140);
+            label_paytype.Size = new Size(340, 30);
+
+            label_tips.Text = QuickKeyUtil.GetTipsCloseDialog();
+            label_tips.Font = new Font("宋体", 9F);
+            label_tips.ForeColor = ContantColor.COLOR_102_102_102;
+            label_tips.TextAlign = ContentAlignment.MiddleCenter;
+            label_tips.Location = new Point(10, 180);
+            label_tips.Size = new Size(340, 30);
+
+            Controls.Add(label_close);
+            Controls.Add(label_title);
+            Controls.Add(panel_money);
+            Controls.Add(panel_code);
+            Controls.Add(label_paytype);
+            Controls.Add(label_tips);
+            KeyDown += new KeyEventHandler(PayAssistantForm_KeyDown);
+            ResumeLayout(false);
+        }
+
+        private void SetInput(Widget_Panel panel, Widget_TextBox textBox, string key, int top)
+        {
+            panel.BackColor = ContantColor.COLOR_255_255_255;
+            panel.Location = new Point(30, top);
+            panel.Size = new Size(300, 34);
+            textBox.BorderStyle = BorderStyle.None;
+            textBox.Font = ContantFont.Font_PLAIN_10;
+            textBox.BackGroupText = ResourceCulture.GetString(key);
+            textBox.Location = new Point(8, 7);
+            textBox.Size = new Size(284, 20);
+            panel.Controls.Add(textBox);
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            Activate();
+            // 已读到金额就等扫码，否则先输入金额
+            if (StringsUtil.IsNullOrEmptyStr(textBox_money.Text))
+            {
+                textBox_money.Focus();
+            }
+            else
+            {
+                textBox_code.Focus();
+            }
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            if (focusHandle != 0)
+            {
+                try
+                {
+                    SetFocus(new IntPtr(focusHandle));
+                }
+                catch (Exception ex)
+                {
+                    LogHelper.WriteLog("PayAssistantForm.SetFocus============" + ex.Message);
+                }
+            }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            ControlPaint.DrawBorder(e.Graphics, ClientRectangle, ContantColor.COLOR_217_218_220, ButtonBorderStyle.Solid);
+        }
+
+        private void label_close_Click(object sender, EventArgs e)
+        {
+            ConfigConstantUtil.CloseDialog(this);
+        }
+
+        private void PayAssistantForm_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (ConfigConstantUtil.IsCloseDialog(e))
+            {
+                ConfigConstantUtil.CloseDialog(this);
+            }
+            else if (e.KeyCode == Keys.Enter)
+            {
+                e.SuppressKeyPress = true;
+                if (textBox_money.Focused)
+                {
+                    if (GetMoneyFen() > 0)
+                    {
+                        textBox_code.Focus();
+                    }
+                }
+                else
+                {
+                    ToPay();
+                }
+            }
+        }
+
+        /// <summary>
+        /// 金额（分）；不合法时提示并返回 -1
+        /// </summary>
+        private long GetMoneyFen()
+        {
+            string money = textBox_money.Text.Trim();
+            string tips = null;
+            long moneyFen = -1;
+            if (StringsUtil.IsNullOrEmptyStr(money))
+            {
+                tips = ResourceCulture.GetString("TORDARIA000313");
+            }
+            else if (!StringsUtil.IsNumber(money))
+            {
+                tips = ResourceCulture.GetString("TORDARIA000268");
+            }
+            else
+            {
+                moneyFen = MoneyUtil.formatMoneyYuanZhFen(money);
+                if (moneyFen < 1L)
+                {
+                    tips = ResourceCulture.GetString("TORDARIA000267");
+                }
+                else if (moneyFen > 5000000L)
+                {
+                    tips = ResourceCulture.GetString("TORDARIA000294");
+                }
+            }
+            if (tips != null)
+            {
+                DialogsUtil.ShowMessageBoxTips(tips);
+                textBox_money.Focus();
+                return -1;
+            }
+            return moneyFen;
+        }
+
+        /// <summary>
+        /// 扫一扫收款：付款码交给 MicropayDialog 下单
+        /// </summary>
+        private void ToPay()
+        {
+            try
+            {
+                long moneyFen = GetMoneyFen();
+                if (moneyFen < 1L)
+                {
+                    return;
+                }
+                string code = textBox_code.Text.Trim();
+                if (StringsUtil.IsNullOrEmptyStr(code))
+                {
+                    DialogsUtil.ShowMessageBoxTips(ResourceCulture.GetString("TORDARIA000269"));
+                    textBox_code.Focus();
+                    return;
+                }
+
+                PayMoneyModel payMoneyModel = new PayMoneyModel();
+                payMoneyModel.moneyFen = moneyFen;
+                payMoneyModel.moneySymbol = MoneyUtil.formatSymbolMoney(textBox_money.Text.Trim());
+
+                ConfigModel configModel = ConfigUtil.getConfigModel();
+                int hideTime = 5;
+                if (configModel != null && !StringsUtil.IsNullOrEmptyStr(configModel.PAY_HIDETIME) && StringsUtil.IsNumericOnly(configModel.PAY_HIDETIME))
+                {
+                    hideTime = int.Parse(configModel.PAY_HIDETIME);
+                }
+
+                MicropayDialog micropayDialog = new MicropayDialog(mainForm, payMoneyModel, code);
+                micropayDialog.hideTime = hideTime;
+                micropayDialog.Opacity = Opacity;
+                micropayDialog.ShowDialog(this);
+                if (micropayDialog.isPaySuccess)
+                {
+                    ConfigConstantUtil.CloseDialog(this);
+                    return;
+                }
+                textBox_code.Text = "";
+                textBox_code.Focus();
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog("PayAssistantForm.ToPay============" + ex);
+            }
+        }
+    }
+}

@@ -1,0 +1,153 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
+using DalneVia.contant;
+using DalneVia.tools;
+using Xunit;
+
+namespace DalneVia.Tests
+{
+    /// <summary>
+    /// Starts the payment server's stand-in once for the whole run, points the program's settings
+    /// at it (the test host's config file plays DalneVia.exe.config) and loads the texts, as the
+    /// program's start does.
+    /// </summary>
+    public static class TestApp
+    {
+        public static readonly int PORT = FreePort();
+        public static readonly string ServerUrl = "http://127.0.0.1:" + PORT + "/";
+
+        public static int FreePort()
+        {
+            var l = new TcpListener(System.Net.IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        public static void Stop()
+        {
+            try { server?.Kill(); } catch (Exception) { }
+        }
+        public static readonly string Root = FindRoot();
+        private static Process server;
+        private static readonly object gate = new object();
+
+        private static string FindRoot()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (dir != null && !File.Exists(Path.Combine(dir, "DalneVia.csproj"))) dir = Path.GetDirectoryName(dir);
+            return dir;
+        }
+
+        public static void Start()
+        {
+            lock (gate)
+            {
+                if (server != null) return;
+                string dll = Directory.GetFiles(Path.Combine(Root, "stubs", "PayServer", "bin"), "PayServer.dll", SearchOption.AllDirectories).First();
+                var info = new ProcessStartInfo("dotnet", "\"" + dll + "\"") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+                info.EnvironmentVariables["PAYSERVER_PORT"] = PORT.ToString();
+                server = Process.Start(info);
+                server.OutputDataReceived += (s, e) => { if (e.Data != null) ServerOutput.Add(e.Data); };
+                server.BeginOutputReadLine();
+                for (int i = 0; i < 100 && !Listening(PORT); i++) Thread.Sleep(100);
+
+                File.Copy(Path.Combine(Root, "App.config"), AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, true);
+                ConfigUtil.getAgainClearConfigModel();
+                ConfigUtil.setValue("SERVERURL", ServerUrl);
+                ConfigUtil.getAgainClearConfigModel();
+                ContantLanguage.SetZhCnLanguage();
+                log4net.Config.XmlConfigurator.Configure();
+            }
+        }
+
+        /// <summary>what the stand-in printed, e.g. the SMS codes it issued</summary>
+        public static readonly List<string> ServerOutput = new List<string>();
+
+        public static bool Listening(int port)
+        {
+            try { using (var c = new TcpClient("127.0.0.1", port)) return true; } catch (Exception) { return false; }
+        }
+    }
+
+    /// <summary>
+    /// Drives windows as a user does: pumps the message loop until a condition holds, and answers
+    /// modal windows (the tips among them) that a step opens.
+    /// </summary>
+    public static class Ui
+    {
+        public static bool WaitFor(Func<bool> condition, int seconds = 20)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                if (condition()) return true;
+                Thread.Sleep(20);
+            }
+            return condition();
+        }
+
+        public static T Find<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible);
+        }
+
+        /// <summary>
+        /// Runs step, which may open modal windows; each modal window of type T that opens is
+        /// handed to answer on the UI thread (answer closes it). Returns the windows answered.
+        /// </summary>
+        public static List<string> Answering<T>(Action step, Action<T> answer) where T : Form
+        {
+            var seen = new List<string>();
+            var handled = new HashSet<Form>();
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (T f in Application.OpenForms.OfType<T>().ToList())
+                {
+                    if (!f.Visible || handled.Contains(f)) continue;
+                    handled.Add(f);
+                    seen.Add(TextOf(f));
+                    answer(f);
+                }
+            };
+            timer.Start();
+            try { step(); } finally { timer.Stop(); timer.Dispose(); }
+            return seen;
+        }
+
+        /// <summary>Runs step and closes every tip it shows; returns the tips' texts.</summary>
+        public static List<string> Tips(Action step)
+        {
+            return Answering<DalneVia.widget.Widget_Dialog>(step, f => f.Close());
+        }
+
+        public static string TextOf(Control c)
+        {
+            return string.Join("|", new[] { c.Text }.Concat(c.Controls.Cast<Control>().Select(TextOf)).Where(t => !string.IsNullOrEmpty(t)));
+        }
+
+        public static void Click(Control c)
+        {
+            c.GetType().GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+        }
+    }
+
+    /// <summary>Every test shares the one program state and the one stand-in, stopped at the end.</summary>
+    [CollectionDefinition("App")]
+    public class AppCollection : ICollectionFixture<AppFixture> { }
+
+    public class AppFixture : IDisposable
+    {
+        public AppFixture() { TestApp.Start(); }
+        public void Dispose() { TestApp.Stop(); }
+    }
+}
