@@ -18,7 +18,7 @@ namespace DalneVia.dialog
     /// While the customer enters a password the order is queried COMMON_SEARCHCOUNT times every
     /// COMMON_SEARCHINTERVAL seconds; when that runs out the cashier queries on (QUICKGOONSEARCH) or
     /// reverses the order (QUICKREPAYBACK). Closing an order that is neither paid nor reversed
-    /// reverses it. A paid order's receipt prints at once unless PRINT_AUTOPRINT is "2" (no).
+    /// reverses it. A paid order's receipt prints at once when PRINT_AUTOPRINT is "1" (yes).
     /// </summary>
     public class MicropayDialog : Widget_Form
     {
@@ -153,16 +153,16 @@ namespace DalneVia.dialog
             label_status.Font = ContantFont.Font_PLAIN_10;
             label_status.ForeColor = ContantColor.COLOR_102_102_102;
             label_status.TextAlign = ContentAlignment.MiddleCenter;
-            label_status.Location = new Point(10, 246);
-            label_status.Size = new Size(400, 52);
+            label_status.Location = new Point(10, 244);
+            label_status.Size = new Size(400, 62);
 
             //快捷键提示
             label_tips.Text = QuickKeyUtil.GetTipsCloseDialog();
             label_tips.Font = new Font("宋体", 9F);
             label_tips.ForeColor = ContantColor.COLOR_102_102_102;
             label_tips.TextAlign = ContentAlignment.TopLeft;
-            label_tips.Location = new Point(20, 304);
-            label_tips.Size = new Size(380, 90);
+            label_tips.Location = new Point(20, 310);
+            label_tips.Size = new Size(380, 86);
 
             Controls.Add(label_close);
             Controls.Add(label_title);
@@ -524,7 +524,7 @@ namespace DalneVia.dialog
         }
 
         /// <summary>
-        /// 支付成功：自动打印小票（PRINT_AUTOPRINT 不为 "2"），支付助手打开的弹框 hideTime 秒后关闭
+        /// 支付成功：PRINT_AUTOPRINT 为 "1" 时自动打印小票，支付助手打开的弹框 hideTime 秒后关闭
         /// </summary>
         private void PaySuccess()
         {
@@ -537,7 +537,7 @@ namespace DalneVia.dialog
             label_tips.Text = QuickKeyUtil.GetTipsPaySuccessDialog();
 
             ConfigModel configModel = ConfigUtil.getConfigModel();
-            if (configModel == null || !"2".Equals(configModel.PRINT_AUTOPRINT))
+            if (configModel != null && "1".Equals(configModel.PRINT_AUTOPRINT))
             {
                 PrintSuccessOrder();
             }
@@ -647,7 +647,7 @@ namespace DalneVia.dialog
             {
                 msg = ResourceCulture.GetString("TORDARIA000321");
                 label_title.Text = ResourceCulture.GetString("TORDARIA000272");
-                label_status.Text = ResourceCulture.GetString("TORDARIA000272");
+                label_status.Text = msg;
                 label_tips.Text = QuickKeyUtil.GetTipsCloseDialog();
             }
             else
@@ -663,9 +663,10 @@ namespace DalneVia.dialog
                     ShowButtons();
                 }
             }
-            DialogsUtil.ShowMessageBoxTips(msg);
+            // 弹框关闭时用提示框告知撤销结果，否则结果显示在弹框里
             if (isClose)
             {
+                DialogsUtil.ShowMessageBoxTips(msg);
                 ConfigConstantUtil.CloseDialog(this);
             }
         }

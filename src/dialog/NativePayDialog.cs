@@ -18,7 +18,7 @@ namespace DalneVia.dialog
     /// 二维码收款弹框：显示订单二维码，查询订单状态 COMMON_SEARCHCOUNT 次（间隔 COMMON_SEARCHINTERVAL 秒）
     /// until it is paid or the queries run out (then QUICKGOONSEARCH queries on). The print key prints
     /// the QR-payment slip while the order waits and the payment receipt once it is paid; a paid
-    /// order's receipt prints at once unless PRINT_AUTOPRINT is "2" (no).
+    /// order's receipt prints at once when PRINT_AUTOPRINT is "1" (yes).
     /// </summary>
     public class NativePayDialog : Widget_Form
     {
@@ -316,10 +316,11 @@ namespace DalneVia.dialog
             ShowButtons();
             orderNoMch = StringsUtil.IsNullOrEmptyStr(paidOrderNo) ? nativePayClass.outTradeNo : paidOrderNo;
             label_title.Text = ResourceCulture.GetString("TORDARIA000275");
+            label_money_title.Text = ResourceCulture.GetString("TORDARIA000092");
             label_status.Text = ResourceCulture.GetString("TORDARIA000275") + "\n"
                 + ResourceCulture.GetString("TORDARIA000055") + "：" + orderNoMch;
             ConfigModel configModel = ConfigUtil.getConfigModel();
-            if (configModel == null || !"2".Equals(configModel.PRINT_AUTOPRINT))
+            if (configModel != null && "1".Equals(configModel.PRINT_AUTOPRINT))
             {
                 DoPrint();
             }

@@ -86,9 +86,8 @@ namespace DalneVia.page
             checkBox_rempass.TabIndex = 2;
 
             linkLabel_forgetpwd.Text = ResourceCulture.GetString("TORDARIA000004");
-            linkLabel_forgetpwd.TextAlign = ContentAlignment.MiddleRight;
-            linkLabel_forgetpwd.Location = new Point(180, 158);
-            linkLabel_forgetpwd.Size = new Size(120, 24);
+            linkLabel_forgetpwd.AutoSize = true;
+            linkLabel_forgetpwd.Location = new Point(240, 162);
             linkLabel_forgetpwd.LinkClicked += new LinkLabelLinkClickedEventHandler(linkLabel_forgetpwd_LinkClicked);
 
             button_login.Text = ResourceCulture.GetString("TORDARIA000005");
@@ -99,9 +98,8 @@ namespace DalneVia.page
             button_login.Click += new EventHandler(button_login_Click);
 
             linkLabel_qrlogin.Text = ResourceCulture.GetString("TORDARIA000006");
-            linkLabel_qrlogin.TextAlign = ContentAlignment.MiddleCenter;
-            linkLabel_qrlogin.Location = new Point(40, 244);
-            linkLabel_qrlogin.Size = new Size(260, 22);
+            linkLabel_qrlogin.AutoSize = true;
+            linkLabel_qrlogin.Location = new Point(136, 246);
             linkLabel_qrlogin.LinkClicked += new LinkLabelLinkClickedEventHandler(linkLabel_qrlogin_LinkClicked);
 
             label_tips.Text = ResourceCulture.GetString("TORDARIA000007");
@@ -111,14 +109,13 @@ namespace DalneVia.page
             label_tips.Size = new Size(260, 22);
 
             linkLabel_proxy.Text = ResourceCulture.GetString("TORDARIA000008");
+            linkLabel_proxy.AutoSize = true;
             linkLabel_proxy.Location = new Point(40, 306);
-            linkLabel_proxy.Size = new Size(120, 22);
             linkLabel_proxy.LinkClicked += new LinkLabelLinkClickedEventHandler(linkLabel_proxy_LinkClicked);
 
             linkLabel_exit.Text = ResourceCulture.GetString("TORDARIA000009");
-            linkLabel_exit.TextAlign = ContentAlignment.MiddleRight;
-            linkLabel_exit.Location = new Point(180, 306);
-            linkLabel_exit.Size = new Size(120, 22);
+            linkLabel_exit.AutoSize = true;
+            linkLabel_exit.Location = new Point(268, 306);
             linkLabel_exit.LinkClicked += new LinkLabelLinkClickedEventHandler(linkLabel_exit_LinkClicked);
 
             AcceptButton = button_login;

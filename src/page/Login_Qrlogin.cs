@@ -68,16 +68,14 @@ namespace DalneVia.page
             pictureBox_qrcode.Click += new EventHandler(refresh_Click);
 
             linkLabel_refresh.Text = ResourceCulture.GetString("TORDARIA000039");
-            linkLabel_refresh.TextAlign = ContentAlignment.MiddleCenter;
-            linkLabel_refresh.Location = new Point(20, 272);
-            linkLabel_refresh.Size = new Size(300, 22);
+            linkLabel_refresh.AutoSize = true;
+            linkLabel_refresh.Location = new Point(90, 274);
             linkLabel_refresh.Visible = false;
             linkLabel_refresh.LinkClicked += new LinkLabelLinkClickedEventHandler(refresh_Click);
 
             linkLabel_account.Text = ResourceCulture.GetString("TORDARIA000041");
-            linkLabel_account.TextAlign = ContentAlignment.MiddleCenter;
-            linkLabel_account.Location = new Point(20, 300);
-            linkLabel_account.Size = new Size(300, 22);
+            linkLabel_account.AutoSize = true;
+            linkLabel_account.Location = new Point(128, 300);
             linkLabel_account.LinkClicked += new LinkLabelLinkClickedEventHandler(linkLabel_account_LinkClicked);
 
             label_tips.Text = ResourceCulture.GetString("TORDARIA000042");
@@ -104,7 +102,7 @@ namespace DalneVia.page
         }
 
         /// <summary>
-        /// 显示二维码图片，读入内存后不占用文件
+        /// 显示二维码图片
         /// </summary>
         private void ShowQrCode()
         {
@@ -118,7 +116,12 @@ namespace DalneVia.page
                 }
                 if (!StringsUtil.IsNullOrEmptyStr(loginQrSearchForm.picPath) && File.Exists(loginQrSearchForm.picPath))
                 {
-                    pictureBox_qrcode.Image = new Bitmap(new MemoryStream(File.ReadAllBytes(loginQrSearchForm.picPath)));
+                    //复制一份位图，不占用文件，Mono下解码的图片直接显示为空白
+                    using (MemoryStream stream = new MemoryStream(File.ReadAllBytes(loginQrSearchForm.picPath)))
+                    using (Bitmap bitmap = new Bitmap(stream))
+                    {
+                        pictureBox_qrcode.Image = new Bitmap(bitmap);
+                    }
                 }
             }
             catch (Exception ex)

@@ -2,6 +2,7 @@ namespace DalneVia.page
 {
     using DalneVia.contant;
     using DalneVia.dialog;
+    using DalneVia.feie;
     using DalneVia.form;
     using DalneVia.inter;
     using DalneVia.model;

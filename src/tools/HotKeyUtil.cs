@@ -85,13 +85,21 @@ namespace DalneVia.tools
                 LogHelper.WriteLog("RegisterCommonHotKey===========keyCode:" + keyCode + ";=======" + exception);
                 // Any id already held is released first so the fallback registration can reuse it.
                 UnRegisterCommonHotKey(control, wparam);
-                if (HOTKEY_WPARAM_8801 == wparam)
+                try
                 {
-                    RegisterHotKey(control.Handle, wparam, 0, Keys.F12);
+                    if (HOTKEY_WPARAM_8801 == wparam)
+                    {
+                        RegisterHotKey(control.Handle, wparam, 0, Keys.F12);
+                    }
+                    else if (HOTKEY_WPARAM_8802 == wparam)
+                    {
+                        RegisterHotKey(control.Handle, wparam, 2, Keys.O);
+                    }
                 }
-                else if (HOTKEY_WPARAM_8802 == wparam)
+                catch (Exception fallbackException)
                 {
-                    RegisterHotKey(control.Handle, wparam, 2, Keys.O);
+                    // Where user32 is absent the fallback fails as well; it must not stop the caller.
+                    LogHelper.WriteLog("RegisterCommonHotKey fallback===========" + fallbackException);
                 }
             }
         }
