@@ -24,8 +24,15 @@ namespace DalneVia.widget
             // makes Windows treat the press as a click on the title bar.
             if (Capture && e.Button == MouseButtons.Left)
             {
-                ReleaseCapture();
-                SendMessage(Handle, 0xa1, 0x2, 0);
+                try
+                {
+                    ReleaseCapture();
+                    SendMessage(Handle, 0xa1, 0x2, 0);
+                }
+                catch (Exception)
+                {
+                    // user32 is absent under Mono: the panel is then not a drag handle.
+                }
             }
 
             // Moves focus away from any child input. This throws if the panel has no parent.

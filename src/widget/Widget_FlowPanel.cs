@@ -23,8 +23,15 @@ namespace DalneVia.widget
             // HTCAPTION) hands the drag to Windows, which then moves the window.
             if (Capture && e.Button == MouseButtons.Left)
             {
-                ReleaseCapture();
-                SendMessage(Handle, 0xa1, 0x2, 0);
+                try
+                {
+                    ReleaseCapture();
+                    SendMessage(Handle, 0xa1, 0x2, 0);
+                }
+                catch (Exception)
+                {
+                    // user32 is absent under Mono: the panel is then not a drag handle.
+                }
             }
 
             // Clears focus from child controls. This requires the panel to have a parent.

@@ -43,7 +43,7 @@ namespace DalneVia.Tests
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (dir != null && !File.Exists(Path.Combine(dir, "DalneVia.csproj"))) dir = Path.GetDirectoryName(dir);
-            return dir;
+            return dir ?? Environment.GetEnvironmentVariable("DALNEVIA_ROOT");
         }
 
         public static void Start()
@@ -74,6 +74,28 @@ namespace DalneVia.Tests
         public static bool Listening(int port)
         {
             try { using (var c = new TcpClient("127.0.0.1", port)) return true; } catch (Exception) { return false; }
+        }
+
+        /// <summary>
+        /// Logs in as the seeded admin through the real login window, unless an admin session's main
+        /// window is still open, and closes the update offer that the login's version check shows.
+        /// Returns the main window (LoginUtil.mainForm).
+        /// </summary>
+        public static DalneVia.page.MainForm LoginAsAdmin()
+        {
+            DalneVia.page.MainForm main = LoginUtil.mainForm;
+            if (main != null && !main.IsDisposed && CommonUtil.mchModel != null && "1".Equals(CommonUtil.mchModel.isAdmin))
+            {
+                return main;
+            }
+            var login = new DalneVia.page.Form_Login();
+            login.Show();
+            login.textBox_loginname.Text = "100001";
+            login.textBox_loginpass.Text = "admin123";
+            Assert.Empty(Ui.Tips(() => LoginUtil.ToLogin(true, login)));
+            Ui.WaitFor(() => Application.OpenForms.OfType<DalneVia.dialog.DownLoadDialog>().Any(), 10);
+            foreach (var d in Application.OpenForms.OfType<DalneVia.dialog.DownLoadDialog>().ToList()) d.BeginInvoke((MethodInvoker)d.Close);
+            return LoginUtil.mainForm;
         }
     }
 
