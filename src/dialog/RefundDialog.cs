@@ -53,7 +53,7 @@ namespace DalneVia.dialog
             TopMost = true;
             KeyPreview = true;
             BackColor = ContantColor.COLOR_255_255_255;
-            ClientSize = new Size(420, 330);
+            ClientSize = new Size(420, 346);
 
             //标题
             label_title.Text = ResourceCulture.GetString("TORDARIA000136");
@@ -102,7 +102,7 @@ namespace DalneVia.dialog
             label_tips.ForeColor = ContantColor.COLOR_102_102_102;
             label_tips.TextAlign = ContentAlignment.MiddleCenter;
             label_tips.Location = new Point(10, 296);
-            label_tips.Size = new Size(400, 30);
+            label_tips.Size = new Size(400, 44);
 
             Controls.Add(label_close);
             Controls.Add(label_title);
