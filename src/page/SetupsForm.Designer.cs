@@ -329,7 +329,7 @@ namespace DalneVia.page
             this.label_account_mchId.ForeColor = System.Drawing.SystemColors.AppWorkspace;
             this.label_account_mchId.Location = new System.Drawing.Point(238, 183);
             this.label_account_mchId.Name = "label_account_mchId";
-            this.label_account_mchId.Size = new System.Drawing.Size(236, 18);
+            this.label_account_mchId.Size = new System.Drawing.Size(236, 20);
             this.label_account_mchId.TabIndex = 5;
             this.label_account_mchId.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
@@ -363,7 +363,7 @@ namespace DalneVia.page
             this.label_account_mchname.Font = new System.Drawing.Font("宋体", 11F);
             this.label_account_mchname.Location = new System.Drawing.Point(1, 151);
             this.label_account_mchname.Name = "label_account_mchname";
-            this.label_account_mchname.Size = new System.Drawing.Size(510, 18);
+            this.label_account_mchname.Size = new System.Drawing.Size(510, 20);
             this.label_account_mchname.TabIndex = 1;
             this.label_account_mchname.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
@@ -388,7 +388,7 @@ namespace DalneVia.page
             this.label_account_title_mchId.ForeColor = System.Drawing.SystemColors.AppWorkspace;
             this.label_account_title_mchId.Location = new System.Drawing.Point(1, 183);
             this.label_account_title_mchId.Name = "label_account_title_mchId";
-            this.label_account_title_mchId.Size = new System.Drawing.Size(231, 18);
+            this.label_account_title_mchId.Size = new System.Drawing.Size(231, 20);
             this.label_account_title_mchId.TabIndex = 2;
             this.label_account_title_mchId.Text = "商户号：";
             this.label_account_title_mchId.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -629,7 +629,7 @@ namespace DalneVia.page
             this.label5.ForeColor = System.Drawing.SystemColors.AppWorkspace;
             this.label5.Location = new System.Drawing.Point(158, 370);
             this.label5.Name = "label5";
-            this.label5.Size = new System.Drawing.Size(278, 15);
+            this.label5.Size = new System.Drawing.Size(278, 16);
             this.label5.TabIndex = 55;
             this.label5.Text = "默认：条形码198*70，二维码150*150";
             this.label5.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -640,7 +640,7 @@ namespace DalneVia.page
             this.label4.ForeColor = System.Drawing.SystemColors.AppWorkspace;
             this.label4.Location = new System.Drawing.Point(160, 320);
             this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(278, 15);
+            this.label4.Size = new System.Drawing.Size(278, 16);
             this.label4.TabIndex = 54;
             this.label4.Text = "默认：条形码220*70，二维码200*200";
             this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;

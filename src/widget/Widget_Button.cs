@@ -18,5 +18,18 @@ namespace DalneVia.widget
             ForeColor = ContantColor.COLOR_255_255_255;
             Cursor = Cursors.Hand;
         }
+
+        /// <summary>
+        /// White text suits the theme fill only: on a transparent or white button the text is grey.
+        /// A ForeColor the designer sets afterwards still wins.
+        /// </summary>
+        protected override void OnBackColorChanged(System.EventArgs e)
+        {
+            base.OnBackColorChanged(e);
+            if (BackColor.A == 0 || BackColor.ToArgb() == ContantColor.COLOR_255_255_255.ToArgb())
+            {
+                ForeColor = ContantColor.COLOR_102_102_102;
+            }
+        }
     }
 }

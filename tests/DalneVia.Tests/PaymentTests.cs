@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
 using System.Net;
@@ -132,6 +133,15 @@ namespace DalneVia.Tests
             failed?.Throw();
         }
 
+        /// <summary>The OCR's files beside the test host, linked as the program's build links them beside DalneVia.exe.</summary>
+        private static void OcrFiles()
+        {
+            string lib = "/usr/lib/x86_64-linux-gnu/";
+            var ln = Process.Start(new ProcessStartInfo("sh", "-c \"mkdir -p pic x64 && ln -sfn " + lib + "liblept.so.5 x64/libleptonica-1.82.0.so && ln -sfn "
+                + lib + "libtesseract.so.5 x64/libtesseract50.so && ln -sfn /usr/share/tesseract-ocr/5/tessdata tessdata\"") { WorkingDirectory = CommonUtil.getAppcationStartupPath(), UseShellExecute = false });
+            ln.WaitForExit();
+        }
+
         /// <summary>Runs step and returns the tips it shows, failing if it opens a payment dialog instead.</summary>
         private static List<string> Refused(Action step)
         {
@@ -227,6 +237,33 @@ namespace DalneVia.Tests
             Assert.Contains("apiCode=2 money=321 state=2", Order(Field<string>(paying, "outTradeNo")));
         }
 
+        /// <summary>M16, capture mode 2: the amount the till shows in the PAY_MONEY_LOCATION region is read by OCR (PAY_SCREENLEVEL 2) into the assistant.</summary>
+        [Fact]
+        public void PayAssistant_ReadsTheTillsAmountFromTheScreenByOcr()
+        {
+            OcrFiles();
+            // the till: a top-level window that is none of the program's forms
+            var till = new ToolStripDropDown { AutoClose = false, BackColor = Color.White };
+            till.Items.Add(new ToolStripLabel("12.34") { Font = new Font(FontFamily.GenericSansSerif, 36F), ForeColor = Color.Black });
+            till.Show(new Point(40, 40));
+            try
+            {
+                Ui.WaitFor(() => false, 1);
+                Rectangle r = till.Bounds;
+                Set("PAY_GETMONEY", "2");
+                Set("PAY_SCREENLEVEL", "2");
+                Set("PAY_MONEY_LOCATION", r.X + ":" + r.Y + ":" + r.Width + ":" + r.Height);
+                Hotkey(main);
+                PayAssistantForm a = Ui.Find<PayAssistantForm>();
+                Assert.Equal("12.34", Field<TextBox>(a, "textBox_money").Text);
+                a.Close();
+            }
+            finally
+            {
+                till.Dispose();
+            }
+        }
+
         /// <summary>An amount of 0 or over 50000 is refused on the keypad, in the fixed code's amount and in the assistant, before any order.</summary>
         [Fact]
         public void Amounts_OfZeroOrOver50000_AreRefusedWithATip()
@@ -267,7 +304,7 @@ namespace DalneVia.Tests
                 Assert.Contains(Msg("TORDARIA000269"), Ui.Tips(() => Key(d, Keys.Enter)).Single());
                 code.Text = Code("62", '1');
                 Key(d, Keys.Enter);
-                Assert.True(Ui.WaitFor(() => Status(d).Contains(Msg("TORDARIA000317")+"XX"), 3));
+                Assert.True(Ui.WaitFor(() => Status(d).Contains(Msg("TORDARIA000317"))));
                 code.Text = Code("10", '7');
                 Key(d, Keys.Enter);
                 Assert.True(Ui.WaitFor(() => Status(d).Contains(Msg("TORDARIA000274"))));

@@ -93,8 +93,19 @@ namespace DalneVia.Tests
             login.textBox_loginname.Text = "100001";
             login.textBox_loginpass.Text = "admin123";
             Assert.Empty(Ui.Tips(() => LoginUtil.ToLogin(true, login)));
-            Ui.WaitFor(() => Application.OpenForms.OfType<DalneVia.dialog.DownLoadDialog>().Any(), 10);
-            foreach (var d in Application.OpenForms.OfType<DalneVia.dialog.DownLoadDialog>().ToList()) d.BeginInvoke((MethodInvoker)d.Close);
+            // the offer comes from the version check's own thread a moment later, or not at all when a
+            // stale download fails its MD5; closed on that thread whenever it shows within 20 s
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            DateTime end = DateTime.Now.AddSeconds(20);
+            timer.Tick += (s, e) =>
+            {
+                foreach (var d in Application.OpenForms.OfType<DalneVia.dialog.DownLoadDialog>().Where(x => x.IsHandleCreated && !x.IsDisposed).ToList())
+                {
+                    try { d.BeginInvoke((MethodInvoker)d.Close); } catch (InvalidOperationException) { }
+                }
+                if (DateTime.Now > end) timer.Dispose();
+            };
+            timer.Start();
             return LoginUtil.mainForm;
         }
     }
