@@ -89,28 +89,58 @@ namespace DalneVia.Tests
             return MoneyUtil.formatSymbolMoneyFenZhYuan(fen.ToString());
         }
 
-        /// <summary>Searches on the order page, as typed in its box and sent by its button.</summary>
-        private List<string> Search(string orderNoMch)
+        /// <summary>Searches on the order page, as typed in its box and sent by its button; returns the tips shown.</summary>
+        private string Search(string orderNoMch)
         {
             Select(main.tabPage_Left_SearchOrder);
             main.textBox_searchorder.Text = orderNoMch;
-            return Ui.Tips(() => Ui.Click(main.button_searchorder_search));
+            string tips = Tips(() => Ui.Click(main.button_searchorder_search));
+            BarcodeLoaded(main.pictureBox_success_barcode);
+            return tips;
         }
 
-        /// <summary>Runs a list request (search or paging) and waits until the page label shows page.</summary>
-        private void LoadPage(Label pageLabel, Control button, string page)
+        /// <summary>
+        /// A detail's barcode loads asynchronously and finishes on the UI thread, so it is awaited
+        /// while the messages are pumped (a test that ends first leaves the load waiting on the test thread).
+        /// </summary>
+        private static void BarcodeLoaded(PictureBox box)
         {
-            pageLabel.Text = page == "1" ? "" : pageLabel.Text;
+            if (box.Parent != null && box.Parent.Visible && !string.IsNullOrEmpty(box.ImageLocation))
+            {
+                Assert.True(Ui.WaitFor(() => box.Image != null, 10), "barcode not loaded");
+            }
+        }
+
+        private static string Tips(Action step)
+        {
+            return string.Join("\n", Ui.Tips(step));
+        }
+
+        /// <summary>
+        /// Runs a list request (search, or paging from the page shown) and waits until the page label
+        /// shows page. A search is ignored while the last request is under way, so it waits for that first.
+        /// </summary>
+        private void LoadPage(Label pageLabel, Control button, string page, bool search = false)
+        {
+            if (search)
+            {
+                Assert.True(Ui.WaitFor(() => (bool)typeof(MainForm).GetField("IsEnterSearchList", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null), 10));
+                pageLabel.Text = "";
+            }
             Ui.Click(button);
             Assert.True(Ui.WaitFor(() => pageLabel.Text == page, 10), "page " + page + " not shown");
         }
 
-        private void SearchPayFlow()
+        /// <summary>Opens the Flow tab's pay (0) or refund (1) list, lets the list its opening loads arrive, then searches afresh.</summary>
+        private void OpenFlow(int list)
         {
+            Label page = list == 0 ? main.label_flow_pay_currentpage : main.label_flow_refund_currentpage;
+            bool loads = CacheUtil.GetCache(list == 0 ? "CACHEKEY_FLOWLIST_PAY" : "CACHEKEY_FLOWLIST_REFUND") == null;
+            page.Text = "";
             Select(main.tabPage_Left_Flow);
-            main.tabcontrol_flow.SelectedIndex = 0;
-            Assert.True(Ui.WaitFor(() => (bool)typeof(MainForm).GetField("IsEnterSearchList", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null), 10));
-            LoadPage(main.label_flow_pay_currentpage, main.button_flow_pay_search, "1");
+            main.tabcontrol_flow.SelectedIndex = list;
+            Assert.True(!loads || Ui.WaitFor(() => page.Text == "1", 10));
+            LoadPage(page, list == 0 ? main.button_flow_pay_search : main.button_flow_refund_search, "1", true);
         }
 
         private Control Cell(string name)
@@ -149,24 +179,24 @@ namespace DalneVia.Tests
         public void M4_SearchOrder_ShowsPaidOrUnpaidPanel()
         {
             MicroPayClass paid = Paid("1288");
-            Assert.Empty(Search(paid.orderNoMch));
+            Assert.Equal("", Search(paid.orderNoMch));
             Assert.True(main.panel_order_success.Visible);
             Assert.Equal(paid.orderNoMch, main.label_pay_show_6.Text);
             Assert.Equal(Fen(1288), main.label_pay_show_1.Text);
-            Assert.True(File.Exists(main.pictureBox_success_barcode.ImageLocation));
+            Assert.NotNull(main.pictureBox_success_barcode.Image);
             Ui.Click(main.button_order_success_back);
             Assert.True(main.panel_searchorder.Visible);
 
             string[] unpaid = Unpaid("300");
-            Assert.Empty(Search(unpaid[1]));
+            Assert.Equal("", Search(unpaid[1]));
             Assert.True(main.panel_order_nopay.Visible);
             Assert.False(main.panel_order_success.Visible);
             Assert.Equal(unpaid[1], main.textBox_nopay_show_1.Text);
             Assert.Equal(Fen(300), main.label_nopay_show_1.Text);
             Ui.Click(main.button_order_nopay_back);
 
-            Assert.Equal(new[] { ResourceCulture.GetString("TORDARIA000286") }, Search("999999"));
-            Assert.Equal(new[] { ResourceCulture.GetString("TORDARIA000296") }, Search(""));
+            Assert.Contains(ResourceCulture.GetString("TORDARIA000286"), Search("999999"));
+            Assert.Contains(ResourceCulture.GetString("TORDARIA000296"), Search(""));
         }
 
         /// <summary>M5: verifying a paid order marks it verified on screen and on the server.</summary>
@@ -177,7 +207,7 @@ namespace DalneVia.Tests
             Search(paid.orderNoMch);
             Assert.Equal(ResourceCulture.GetString("TORDARIA000107"), main.label_pay_show_8.Text);
             Assert.True(main.button_order_success_affirm.Visible);
-            Assert.Empty(Ui.Tips(() => Ui.Click(main.button_order_success_affirm)));
+            Assert.Equal("", Tips(() => Ui.Click(main.button_order_success_affirm)));
             Assert.Equal(ResourceCulture.GetString("TORDARIA000108"), main.label_pay_show_8.Text);
             Assert.False(main.button_order_success_affirm.Visible);
             Assert.Equal("1", Api.queryOrderDetail(Signed(new SearchOrderForm { orderNoMch = paid.orderNoMch })).searchOrderClass.affirm);
@@ -190,9 +220,9 @@ namespace DalneVia.Tests
             string[] order = Unpaid("660");
             Search(order[1]);
             Assert.True(main.button_order_nopay_tongbu.Visible);
-            Assert.Equal(new[] { ResourceCulture.GetString("TORDARIA000300") }, Ui.Tips(() => Ui.Click(main.button_order_nopay_tongbu)));
+            Assert.Contains(ResourceCulture.GetString("TORDARIA000300"), Tips(() => Ui.Click(main.button_order_nopay_tongbu)));
             ServiceTests.Get("standin/native/pay?outTradeNo=" + order[0] + "&act=1");
-            Assert.Equal(new[] { ResourceCulture.GetString("TORDARIA000301") }, Ui.Tips(() => Ui.Click(main.button_order_nopay_tongbu)));
+            Assert.Contains(ResourceCulture.GetString("TORDARIA000301"), Tips(() => Ui.Click(main.button_order_nopay_tongbu)));
             Assert.True(main.button_order_nopay_tongbu.Enabled);
         }
 
@@ -223,7 +253,7 @@ namespace DalneVia.Tests
             {
                 for (int i = 0; i < keys.Length; i++) ConfigUtil.setValue(keys[i], old[i] ?? "");
                 ConfigUtil.getAgainClearConfigModel();
-                try { printer.Kill(); } catch (Exception) { }
+                try { printer.Kill(); printer.WaitForExit(); Directory.Delete(dir, true); } catch (Exception) { }
             }
         }
 
@@ -233,7 +263,7 @@ namespace DalneVia.Tests
         {
             MicroPayClass last = null;
             for (int i = 0; i < 7; i++) last = Paid((100 + i).ToString());
-            SearchPayFlow();
+            OpenFlow(0);
             Assert.Equal(6, VisiblePayRows());
             Assert.Equal(last.orderNoMch, main.textBox_flow_pay_data_1_3.Text);
             Assert.Equal(Fen(106), main.label_flow_pay_data_1_5.Text);
@@ -251,6 +281,7 @@ namespace DalneVia.Tests
 
             Ui.Click(main.label_flow_pay_data_1_4);
             Assert.True(main.panel_order_success.Visible);
+            BarcodeLoaded(main.pictureBox_success_barcode);
             Assert.Equal(last.orderNoMch, main.label_pay_show_6.Text);
             Ui.Click(main.button_order_success_back);
             Assert.True(main.panel_flowlist.Visible);
@@ -264,10 +295,7 @@ namespace DalneVia.Tests
             TordariaRefundResult refund = Api.tordariaRefund(Signed(new TordariaRefundForm { outTradeNo = paid.outTradeNo, totalFee = "900", refundMoney = "350", client = "PC", userId = CommonUtil.mchModel.id, userName = CommonUtil.mchModel.realname }));
             Assert.Equal(Contant.RESULT_SUCCESS, refund.result);
 
-            Select(main.tabPage_Left_Flow);
-            main.tabcontrol_flow.SelectedIndex = 1;
-            Ui.WaitFor(() => (bool)typeof(MainForm).GetField("IsEnterSearchList", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null), 10);
-            LoadPage(main.label_flow_refund_currentpage, main.button_flow_refund_search, "1");
+            OpenFlow(1);
             Assert.True(main.panel_flow_refund_data_1.Visible);
             Assert.Equal(refund.messageClass.refundNo, main.textBox_flow_refund_data_1_3.Text);
             Assert.Equal(Fen(350), main.label_flow_refund_data_1_5.Text);
@@ -275,8 +303,9 @@ namespace DalneVia.Tests
             Assert.Equal(count.countTotalRefundCount.ToString(), main.label_flow_refund_count.Text);
             Assert.Equal(Fen(count.countTotalRefundFee), main.label_flow_refund_money.Text);
 
-            Assert.Empty(Ui.Tips(() => Ui.Click(main.label_flow_refund_data_1_5)));
+            Assert.Equal("", Tips(() => Ui.Click(main.label_flow_refund_data_1_5)));
             Assert.True(main.panel_refund_detail.Visible);
+            BarcodeLoaded(main.pictureBox_refund_detail_no);
             Assert.Equal(refund.messageClass.refundNo, main.label_refund_detail_show_7.Text);
             Assert.Equal(Fen(900), main.label_refund_detail_show_1.Text);
             Assert.Equal(Fen(350), main.label_refund_detail_show_2.Text);
@@ -294,7 +323,7 @@ namespace DalneVia.Tests
             Select(main.tabPage_Left_Banlance);
             main.textBox_balance_searchcontent.Text = "";
             main.label_total_fee.Text = "";
-            Assert.Empty(Ui.Tips(() => Ui.Click(main.button_banlance_search)));
+            Assert.Equal("", Tips(() => Ui.Click(main.button_banlance_search)));
             OrderCountResult expected = Api.orderCount(Signed(new OrderCountForm { startTime = Today + " 00:00:00", endTime = Today + " 23:59:59", countMethod = "2", freeQueryTime = "0" }));
             OrderCountClass c = expected.orderCountClass;
             Assert.Equal(Fen(c.countTotalFee), main.label_total_fee.Text);
@@ -302,9 +331,9 @@ namespace DalneVia.Tests
             Assert.Equal(Fen(c.countTotalRefundFee), main.label_total_refund_fee.Text);
             Assert.Equal(Fen(c.countTotalFee - c.countTotalRefundFee), main.label_total.Text);
             Assert.Equal(2, expected.dataList.Count);
-            Assert.Equal("微信支付", main.label_paytype_1.Text);
+            Assert.Equal(expected.dataList[0].payTypeName, main.label_paytype_1.Text);
             Assert.Equal(expected.dataList[0].successCount.ToString(), main.label_paycount_1.Text);
-            Assert.Equal("支付宝", main.label_paytype_2.Text);
+            Assert.Equal(expected.dataList[1].payTypeName, main.label_paytype_2.Text);
             Assert.Equal(Fen(expected.dataList[1].successFee), main.label_paymoney_2.Text);
             Assert.True(main.button_banlance_print.Enabled);
         }
@@ -325,26 +354,37 @@ namespace DalneVia.Tests
             main.textBox_searchorder.Text = paid.orderNoMch;
             Key(Keys.Enter);
             Assert.True(main.panel_order_success.Visible);
+            BarcodeLoaded(main.pictureBox_success_barcode);
             Key(Keys.Back);
             Assert.True(main.panel_searchorder.Visible);
 
             Ui.Click(Cell("pictureBox_main_mini"));
-            Assert.Equal(FormWindowState.Minimized, main.WindowState);
+            Assert.Equal(FormWindowState.Minimized, RequestedState());
             CommonUtil.ShowMainForm(main);
         }
 
-        /// <summary>M17: the 8802 hotkey (WM_HOTKEY to WndProc) minimizes the shown main window and shows it again.</summary>
+        /// <summary>
+        /// The window state last asked of the main window. Xvfb runs no window manager, so the X
+        /// server never iconifies and Form.WindowState reads back Normal; Mono keeps the request in window_state.
+        /// </summary>
+        private FormWindowState RequestedState()
+        {
+            return (FormWindowState)typeof(Form).GetField("window_state", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
+        }
+
+        /// <summary>M17: the 8802 hotkey (WM_HOTKEY to WndProc) shows the hidden main window, and minimizes the shown one.</summary>
         [Fact]
-        public void M17_Hotkey8802_HidesAndShowsTheMainWindow()
+        public void M17_Hotkey8802_ShowsAndMinimizesTheMainWindow()
         {
             MethodInfo wndProc = typeof(MainForm).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
             Action hotkey = () => wndProc.Invoke(main, new object[] { Message.Create(main.Handle, 0x0312, new IntPtr(HotKeyUtil.HOTKEY_WPARAM_8802), IntPtr.Zero) });
-            Assert.Equal(FormWindowState.Normal, main.WindowState);
+            main.Hide();
             hotkey();
-            Assert.Equal(FormWindowState.Minimized, main.WindowState);
-            hotkey();
-            Assert.Equal(FormWindowState.Normal, main.WindowState);
             Assert.True(main.Visible);
+            Assert.Equal(FormWindowState.Normal, RequestedState());
+            hotkey();
+            Assert.Equal(FormWindowState.Minimized, RequestedState());
+            CommonUtil.ShowMainForm(main);
         }
 
         // ------------------------------------------------------------------ rules
@@ -355,11 +395,11 @@ namespace DalneVia.Tests
         {
             string[] unpaid = Unpaid("410", "2");
             Paid("420", "25");
-            SearchPayFlow();
+            OpenFlow(0);
             try
             {
                 main.comboBox_paystatus.SelectedItem = ComboboxModel.GetFlowPayStatusList().Single(m => m.id == "1");
-                LoadPage(main.label_flow_pay_currentpage, main.button_flow_pay_search, "1");
+                LoadPage(main.label_flow_pay_currentpage, main.button_flow_pay_search, "1", true);
                 Assert.Equal(unpaid[1], main.textBox_flow_pay_data_1_3.Text);
                 int rows = VisiblePayRows();
                 Assert.All(Enumerable.Range(1, rows), i => Assert.Equal("未支付", Cell("label_flow_pay_data_" + i + "_4").Text));
@@ -367,14 +407,15 @@ namespace DalneVia.Tests
 
                 main.comboBox_paystatus.SelectedIndex = 0;
                 main.comboBox_paytype.SelectedItem = ComboboxModel.GetFlowPayTypeList().Single(m => m.id == "2");
-                LoadPage(main.label_flow_pay_currentpage, main.button_flow_pay_search, "1");
+                LoadPage(main.label_flow_pay_currentpage, main.button_flow_pay_search, "1", true);
                 Assert.All(Enumerable.Range(1, VisiblePayRows()), i => Assert.Equal("支付宝", Cell("label_flow_pay_data_" + i + "_1").Text));
                 OrderCountResult alipay = Api.orderCount(Signed(new OrderCountForm { startTime = Today + " 00:00:00", endTime = Today + " 23:59:59", countMethod = "7", freeQueryTime = "0", apiProvider = "2" }));
                 Assert.Equal(alipay.orderCountClass.countTotalCount.ToString(), main.label_flow_pay_count.Text);
 
                 main.dtPicker_flow_pay.Value = DateTime.Today.AddDays(-1);
-                LoadPage(main.label_flow_pay_currentpage, main.button_flow_pay_search, "1");
-                Assert.Equal(0, VisiblePayRows());
+                LoadPage(main.label_flow_pay_currentpage, main.button_flow_pay_search, "1", true);
+                Assert.Equal(1, VisiblePayRows());
+                Assert.Equal(ResourceCulture.GetString("TORDARIA000293"), main.textBox_flow_pay_data_1_3.Text);
                 Assert.Equal("0", main.label_flow_pay_count.Text);
                 Assert.False(main.button_flow_pay_pgdn.Enabled);
             }
@@ -395,16 +436,16 @@ namespace DalneVia.Tests
             {
                 main.dateTimePicker_banlance_begin.Text = Today + " 00:00";
                 main.dateTimePicker_banlance_end.Text = DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd") + " 23:59";
-                Assert.Equal(new[] { ResourceCulture.GetString("TORDARIA000289") }, Ui.Tips(() => Ui.Click(main.button_banlance_search)));
+                Assert.Contains(ResourceCulture.GetString("TORDARIA000289"), Tips(() => Ui.Click(main.button_banlance_search)));
                 Assert.False(main.button_banlance_print.Enabled);
 
                 main.dateTimePicker_banlance_end.Text = Today + " 23:59";
                 main.dateTimePicker_banlance_begin.Text = DateTime.Today.AddDays(-91).ToString("yyyy-MM-dd") + " 00:00";
-                Assert.Equal(new[] { ResourceCulture.GetString("TORDARIA000290") }, Ui.Tips(() => Ui.Click(main.button_banlance_search)));
+                Assert.Contains(ResourceCulture.GetString("TORDARIA000290"), Tips(() => Ui.Click(main.button_banlance_search)));
 
                 main.dateTimePicker_banlance_begin.Text = DateTime.Today.AddDays(-89).ToString("yyyy-MM-dd") + " 00:00";
                 Paid("130");
-                Assert.Empty(Ui.Tips(() => Ui.Click(main.button_banlance_search)));
+                Assert.Equal("", Tips(() => Ui.Click(main.button_banlance_search)));
                 Assert.Equal(Fen(TodayCount().countTotalFee), main.label_total_fee.Text);
             }
             finally

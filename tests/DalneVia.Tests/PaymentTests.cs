@@ -43,6 +43,7 @@ namespace DalneVia.Tests
             foreach (var kv in saved) ConfigUtil.setValue(kv.Key, kv.Value);
             ConfigUtil.getAgainClearConfigModel();
             main.WindowState = FormWindowState.Normal;
+            Ui.Click(main.button_pay_number_alldel);
         }
 
         /// <summary>Changes a setting for this test; Dispose puts it back.</summary>
@@ -121,16 +122,27 @@ namespace DalneVia.Tests
             typeof(MainForm).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { m });
         }
 
-        /// <summary>Ui.Answering, with a failure inside answer closing the window and failing the test.</summary>
+        /// <summary>
+        /// Ui.Answering, where a failure inside answer closes the window and fails the test, and a tip
+        /// shown outside answer is closed and fails it too (instead of waiting for ever).
+        /// </summary>
         private static void Answer<T>(Action step, Action<T> answer) where T : Form
         {
             ExceptionDispatchInfo failed = null;
-            Ui.Answering<T>(step, f =>
+            bool answering = false;
+            var unexpected = new List<string>();
+            Ui.Answering<Widget_Dialog>(() => Ui.Answering<T>(step, f =>
             {
+                answering = true;
                 try { answer(f); }
                 catch (Exception e) { failed = failed ?? ExceptionDispatchInfo.Capture(e); f.Close(); }
+                answering = false;
+            }), tip =>
+            {
+                if (!answering) { unexpected.Add(Ui.TextOf(tip)); tip.Close(); }
             });
             failed?.Throw();
+            Assert.Empty(unexpected);
         }
 
         /// <summary>The OCR's files beside the test host, linked as the program's build links them beside DalneVia.exe.</summary>
@@ -161,7 +173,7 @@ namespace DalneVia.Tests
             {
                 Field<TextBox>(d, "textBox_code").Text = Code("13", '8');
                 Key(d, Keys.Enter);
-                Assert.True(Ui.WaitFor(() => Status(d).Contains(ResourceCulture.GetString("TORDARIA000271").Replace("{msg}", "1"))));
+                Assert.True(Ui.WaitFor(() => Status(d).Contains(Msg("TORDARIA000271").Replace("{msg}", "1"))));
                 no = Field<string>(d, "outTradeNo");
                 ServiceTests.Get("standin/micropay/confirm?outTradeNo=" + no);
                 paid = Ui.WaitFor(() => d.isPaySuccess);
@@ -171,7 +183,7 @@ namespace DalneVia.Tests
             Assert.EndsWith("money=1234 state=2", Order(no));
             Assert.Equal(MoneyUtil.formatSymbolMoneyFenZhYuan("0"), main.label_pay_input_money.Text);
         }
-    
+
         /// <summary>M3: the channel chosen among several, the QR shows the payer's link, the dialog polls until the payer has paid.</summary>
         [Fact]
         public void QrPay_ChannelChosen_TheQrHoldsThePayersLink_AndTheDialogSeesItPaid()
@@ -228,7 +240,7 @@ namespace DalneVia.Tests
             TextBox money = Field<TextBox>(a, "textBox_money");
             Assert.Equal("", money.Text);
             money.Text = "3.21";
-            Key(a, Keys.Enter);
+            Assert.Empty(Ui.Tips(() => Key(a, Keys.Enter)));
             Field<TextBox>(a, "textBox_code").Text = Code("25", '1');
             MicropayDialog paying = null;
             Answer<MicropayDialog>(() => Key(a, Keys.Enter), d => paying = d);
