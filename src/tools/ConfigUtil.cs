@@ -2,13 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using DalneVia.model;
 
 namespace DalneVia.tools
 {
     /// <summary>
     /// Wraps the exe's appSettings through one cached Configuration object and one cached
-    /// ConfigModel. Writes through setValue do not update the cached model; call
+    /// ConfigModel, one thread at a time (requests read it on worker threads while screens
+    /// save). Writes through setValue do not update the cached model; call
     /// getAgainClearConfigModel to reload it.
     /// </summary>
     public class ConfigUtil
@@ -21,6 +23,7 @@ namespace DalneVia.tools
         /// </summary>
         /// <param name="key"></param>
         /// <param name="value"></param>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void setValue(string key, string value)
         {
             try
@@ -56,6 +59,7 @@ namespace DalneVia.tools
         /// 保存多个key value
         /// </summary>
         /// <param name="configMap"></param>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void setValue(Dictionary<string, string> configMap)
         {
             try
@@ -96,6 +100,7 @@ namespace DalneVia.tools
         /// </summary>
         /// <param name="key"></param>
         /// <returns></returns>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static string getValue(string key)
         {
             try
@@ -127,6 +132,7 @@ namespace DalneVia.tools
         /// 获取所有的key
         /// </summary>
         /// <returns></returns>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static ConfigModel getConfigModel()
         {
             try
@@ -211,6 +217,7 @@ namespace DalneVia.tools
         /// <summary>
         /// 异常情况下，搜索配置;必須形形台應用重新啟動才有效果
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void SearchConfigKey()
         {
             try
@@ -278,6 +285,7 @@ namespace DalneVia.tools
         /// <summary>
         /// Clears both caches so the next read reopens the file from disk.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static ConfigModel getAgainClearConfigModel()
         {
             configModel = null;

@@ -192,13 +192,19 @@ namespace PayServer
                 v.fileName = "DalneVia_" + v.verCode + ".rar";
                 string file = Path.Combine(dir, v.fileName);
                 File.Delete(file);
+                // Entries dated by the version, so the package (and its MD5) is the same at every start.
+                DateTimeOffset stamp = new DateTimeOffset(2025, 1, 1, 0, 0, 0, TimeSpan.Zero);
                 using (ZipArchive zip = ZipFile.Open(file, ZipArchiveMode.Create))
                 {
-                    using (StreamWriter w = new StreamWriter(zip.CreateEntry("version.txt").Open()))
+                    ZipArchiveEntry version = zip.CreateEntry("version.txt");
+                    version.LastWriteTime = stamp;
+                    using (StreamWriter w = new StreamWriter(version.Open()))
                     {
                         w.Write(v.verCode + "\n" + v.verName + "\n");
                     }
-                    using (StreamWriter w = new StreamWriter(zip.CreateEntry("readme.txt").Open()))
+                    ZipArchiveEntry readme = zip.CreateEntry("readme.txt");
+                    readme.LastWriteTime = stamp;
+                    using (StreamWriter w = new StreamWriter(readme.Open()))
                     {
                         w.Write("Update package " + v.verName + " (" + v.verCode + ") made by the payment server stand-in.\n" + v.subDesc + "\n");
                     }

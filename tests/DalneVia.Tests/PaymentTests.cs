@@ -145,15 +145,6 @@ namespace DalneVia.Tests
             Assert.Empty(unexpected);
         }
 
-        /// <summary>The OCR's files beside the test host, linked as the program's build links them beside DalneVia.exe.</summary>
-        private static void OcrFiles()
-        {
-            string lib = "/usr/lib/x86_64-linux-gnu/";
-            var ln = Process.Start(new ProcessStartInfo("sh", "-c \"mkdir -p pic x64 && ln -sfn " + lib + "liblept.so.5 x64/libleptonica-1.82.0.so && ln -sfn "
-                + lib + "libtesseract.so.5 x64/libtesseract50.so && ln -sfn /usr/share/tesseract-ocr/5/tessdata tessdata\"") { WorkingDirectory = CommonUtil.getAppcationStartupPath(), UseShellExecute = false });
-            ln.WaitForExit();
-        }
-
         /// <summary>Runs step and returns the tips it shows, failing if it opens a payment dialog instead.</summary>
         private static List<string> Refused(Action step)
         {
@@ -253,7 +244,6 @@ namespace DalneVia.Tests
         [Fact]
         public void PayAssistant_ReadsTheTillsAmountFromTheScreenByOcr()
         {
-            OcrFiles();
             // the till: a top-level window that is none of the program's forms
             var till = new ToolStripDropDown { AutoClose = false, BackColor = Color.White };
             till.Items.Add(new ToolStripLabel("12.34") { Font = new Font(FontFamily.GenericSansSerif, 36F), ForeColor = Color.Black });

@@ -191,14 +191,16 @@ namespace DalneVia.Tests
             using (var printer = new StandIn("escpos_printer.py"))
             using (var feie = new StandIn("feie_server.py", "user1", "ukey1", "sn1"))
             {
+                string[] r = null;
                 foreach (string type in new[] { "1", "2", "3" })
                 {
                     using (Settings(Network(printer), "PRINT_PICTYPE", type, "PRINT_PAGE", "1"))
                     {
                         OrderUtil.AssembleSuccessOrderPrintData(Order("2024050312345678"));
+                        // the printer's address is read when the job prints: wait before the settings go back
+                        r = printer.Wait("receipt-*.txt", int.Parse(type));
                     }
                 }
-                string[] r = printer.Wait("receipt-*.txt", 3);
                 Assert.Empty(Codes(r[0]));
                 Assert.Equal(new[] { "CODE_128:2024050312345678" }, Codes(r[1]));
                 Assert.Equal(new[] { "QR_CODE:2024050312345678" }, Codes(r[2]));

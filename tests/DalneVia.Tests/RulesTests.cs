@@ -45,5 +45,20 @@ namespace DalneVia.Tests
             Assert.Equal(29, MoneyUtil.formatMoneyYuanZhFen("0.29"));
             Assert.Equal(0, MoneyUtil.formatMoneyYuanZhFen("x"));
         }
+
+        [Fact]
+        public void AmountInput_KeepsTwoDecimals_FiveWholeDigits_AndOnePoint()
+        {
+            DynamicDataUtil.MONEY_FEEFH_LENGTH = 1;
+            Assert.Equal("5", PayUtil.operateInputSymbol("¥0.00", "5", true));
+            Assert.Equal("", PayUtil.operateInputSymbol("¥0", "0", true));
+            Assert.Equal("", PayUtil.operateInputSymbol("¥12.34", "5", true));
+            Assert.Equal("", PayUtil.operateInputSymbol("¥12345", "6", true));
+            Assert.Equal("", PayUtil.operateInputSymbol("¥12.3", PayUtil.PAY_INPUT_POINT, false));
+            Assert.Equal("12340", PayUtil.operateInputSymbol("¥1234", PayUtil.PAY_INPUT_DOUBLEZORE, false));
+            Assert.Equal("12.30", PayUtil.operateInputSymbol("¥12.3", PayUtil.PAY_INPUT_DOUBLEZORE, false));
+            Assert.Equal("0.00", PayUtil.operateInputSymbol("¥7", PayUtil.PAY_INPUT_DEL, false));
+            Assert.Equal("0.00", PayUtil.operateInputSymbol("¥12.3", PayUtil.PAY_INPUT_CLEAR, false));
+        }
     }
 }
