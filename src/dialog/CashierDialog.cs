@@ -16,7 +16,7 @@ namespace DalneVia.dialog
     /// 添加/修改收银员：姓名、手机号码、门店，退款、流水和账号权限。
     /// The edit form reports its result through the ModifyCashierModel it was given.
     /// </summary>
-    public class CashierDialog : Widget_Form
+    public class CashierDialog : Widget_BorderForm
     {
         /// <summary>
         /// 修改时的收银员，添加时为null
@@ -24,8 +24,6 @@ namespace DalneVia.dialog
         private readonly MchModel cashier;
         private readonly ModifyCashierModel modifyModel;
 
-        private readonly Label label_title = new Label();
-        private readonly Label label_close = new Label();
         private readonly Label label_info = new Label();
         private readonly Label label_name = new Label();
         private readonly Widget_Panel panel_name = new Widget_Panel();
@@ -77,31 +75,7 @@ namespace DalneVia.dialog
         private void InitializeComponent()
         {
             SuspendLayout();
-            FormBorderStyle = FormBorderStyle.None;
-            StartPosition = FormStartPosition.CenterScreen;
-            ShowInTaskbar = false;
-            TopMost = true;
-            KeyPreview = true;
-            BackColor = ContantColor.COLOR_255_255_255;
-            ClientSize = new Size(460, 440);
-
-            label_title.Font = new Font("宋体", 11F);
-            label_title.ForeColor = ContantColor.COLOR_102_102_102;
-            label_title.BackColor = ContantColor.COLOR_246_246_246;
-            label_title.TextAlign = ContentAlignment.MiddleLeft;
-            label_title.Padding = new Padding(10, 0, 0, 0);
-            label_title.Location = new Point(1, 1);
-            label_title.Size = new Size(458, 34);
-
-            label_close.Text = "×";
-            label_close.Font = new Font("宋体", 14F);
-            label_close.ForeColor = ContantColor.COLOR_102_102_102;
-            label_close.BackColor = ContantColor.COLOR_246_246_246;
-            label_close.TextAlign = ContentAlignment.MiddleCenter;
-            label_close.Cursor = Cursors.Hand;
-            label_close.Location = new Point(425, 1);
-            label_close.Size = new Size(34, 34);
-            label_close.Click += new EventHandler(button_cancel_Click);
+            InitFrame(460, 440, "", new EventHandler(Close_Click));
 
             //信息设置
             SetSection(label_info, "TORDARIA000154", 45);
@@ -116,26 +90,9 @@ namespace DalneVia.dialog
             SetAuth(checkBox_order, "TORDARIA000158", label_order_tips, "TORDARIA000159", 285);
             SetAuth(checkBox_enabled, "TORDARIA000160", label_enabled_tips, "TORDARIA000161", 335);
 
-            button_ok.Text = ResourceCulture.GetString("TORDARIA000081");
-            button_ok.Font = new Font("宋体", 11F);
-            button_ok.Size = new Size(120, 36);
-            button_ok.Location = new Point(95, 390);
-            button_ok.Click += new EventHandler(button_ok_Click);
-
-            button_cancel.Text = ResourceCulture.GetString("TORDARIA000393");
-            button_cancel.Font = new Font("宋体", 11F);
-            button_cancel.BackColor = ContantColor.COLOR_240_240_240;
-            button_cancel.ForeColor = ContantColor.COLOR_102_102_102;
-            button_cancel.Size = new Size(120, 36);
-            button_cancel.Location = new Point(245, 390);
-            button_cancel.Click += new EventHandler(button_cancel_Click);
-
-            Controls.Add(label_close);
-            Controls.Add(label_title);
-            Controls.Add(button_ok);
-            Controls.Add(button_cancel);
-            AcceptButton = button_ok;
-            KeyDown += new KeyEventHandler(CashierDialog_KeyDown);
+            AddOkCancel(button_ok, ResourceCulture.GetString("TORDARIA000081"), new EventHandler(button_ok_Click), button_cancel, 95, 245, 390, 120, 36);
+            UseCloseKey();
+            focusControl = textBox_name;
             ResumeLayout(false);
         }
 
@@ -151,25 +108,7 @@ namespace DalneVia.dialog
 
         private void SetInput(Label label, string key, Widget_Panel panel, Widget_TextBox textBox, string tipsKey, int top)
         {
-            label.Text = ResourceCulture.GetString(key);
-            label.Font = ContantFont.Font_PLAIN_10;
-            label.ForeColor = ContantColor.COLOR_102_102_102;
-            label.TextAlign = ContentAlignment.MiddleLeft;
-            label.Location = new Point(30, top);
-            label.Size = new Size(90, 34);
-
-            panel.BackColor = ContantColor.COLOR_255_255_255;
-            panel.Location = new Point(120, top);
-            panel.Size = new Size(300, 34);
-            textBox.BorderStyle = BorderStyle.None;
-            textBox.Font = ContantFont.Font_PLAIN_10;
-            textBox.BackGroupText = ResourceCulture.GetString(tipsKey);
-            textBox.Custom_MaxLength = 32;
-            textBox.Location = new Point(8, 7);
-            textBox.Size = new Size(284, 20);
-            panel.Controls.Add(textBox);
-            Controls.Add(label);
-            Controls.Add(panel);
+            AddCaptionInput(label, ResourceCulture.GetString(key), panel, textBox, ResourceCulture.GetString(tipsKey), top, 90, 300);
         }
 
         private void SetAuth(CheckBox checkBox, string key, Label tips, string tipsKey, int top)
@@ -179,39 +118,9 @@ namespace DalneVia.dialog
             checkBox.ForeColor = ContantColor.COLOR_102_102_102;
             checkBox.Location = new Point(30, top);
             checkBox.Size = new Size(400, 24);
-
-            tips.Text = ResourceCulture.GetString(tipsKey);
-            tips.Font = new Font("宋体", 9F);
-            tips.ForeColor = ContantColor.COLOR_102_102_102;
-            tips.Location = new Point(48, top + 24);
-            tips.Size = new Size(390, 20);
+            SetText(tips, ResourceCulture.GetString(tipsKey), new Font("宋体", 9F), ContentAlignment.TopLeft, 48, top + 24, 390, 20);
             Controls.Add(checkBox);
             Controls.Add(tips);
-        }
-
-        protected override void OnShown(EventArgs e)
-        {
-            base.OnShown(e);
-            textBox_name.Focus();
-        }
-
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            base.OnPaint(e);
-            ControlPaint.DrawBorder(e.Graphics, ClientRectangle, ContantColor.COLOR_217_218_220, ButtonBorderStyle.Solid);
-        }
-
-        private void CashierDialog_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (ConfigConstantUtil.IsCloseDialog(e))
-            {
-                ConfigConstantUtil.CloseDialog(this);
-            }
-        }
-
-        private void button_cancel_Click(object sender, EventArgs e)
-        {
-            ConfigConstantUtil.CloseDialog(this);
         }
 
         private void button_ok_Click(object sender, EventArgs e)
@@ -221,28 +130,11 @@ namespace DalneVia.dialog
                 string realname = textBox_name.Text.Trim();
                 string phone = textBox_phone.Text.Trim();
                 string deptname = textBox_dept.Text.Trim();
-                if (StringsUtil.IsNullOrEmptyStr(realname))
+                if (IsRefused(StringsUtil.IsNullOrEmptyStr(realname), "TORDARIA000305", textBox_name)
+                    || IsRefused(StringsUtil.IsNullOrEmptyStr(phone), "TORDARIA000304", textBox_phone)
+                    || IsRefused(!StringsUtil.IsCheckPhone(phone), "TORDARIA000303", textBox_phone)
+                    || IsRefused(StringsUtil.IsNullOrEmptyStr(deptname), "TORDARIA000306", textBox_dept))
                 {
-                    DialogsUtil.ShowMessageBoxTips(ResourceCulture.GetString("TORDARIA000305"));
-                    textBox_name.Focus();
-                    return;
-                }
-                if (StringsUtil.IsNullOrEmptyStr(phone))
-                {
-                    DialogsUtil.ShowMessageBoxTips(ResourceCulture.GetString("TORDARIA000304"));
-                    textBox_phone.Focus();
-                    return;
-                }
-                if (!StringsUtil.IsCheckPhone(phone))
-                {
-                    DialogsUtil.ShowMessageBoxTips(ResourceCulture.GetString("TORDARIA000303"));
-                    textBox_phone.Focus();
-                    return;
-                }
-                if (StringsUtil.IsNullOrEmptyStr(deptname))
-                {
-                    DialogsUtil.ShowMessageBoxTips(ResourceCulture.GetString("TORDARIA000306"));
-                    textBox_dept.Focus();
                     return;
                 }
 
@@ -266,15 +158,8 @@ namespace DalneVia.dialog
                 }
 
                 BaseResult result = TordariaService.getInstance().saveOrUpdateTordariaUser(form);
-                if (result == null || Contant.RESULT_SUCCESS != result.result)
+                if (!IsSuccess(result, "TORDARIA000307"))
                 {
-                    // A message from the server takes priority over the generic tip.
-                    if (result != null && !StringsUtil.IsNullOrEmptyStr(result.message))
-                    {
-                        DialogsUtil.ShowMessageBoxTips(result.message);
-                        return;
-                    }
-                    DialogsUtil.ShowMessageBoxTips(ResourceCulture.GetString("TORDARIA000307"));
                     return;
                 }
 

@@ -14,11 +14,10 @@ namespace DalneVia.dialog
     /// The choice is written to result.selectId and result.selectName; both stay empty when the
     /// dialog is closed without a pick.
     /// </summary>
-    public class CashierListDialog : Widget_Form
+    public class CashierListDialog : Widget_BorderForm
     {
         private readonly QueryCashierResult result;
 
-        private readonly Label label_title = new Label();
         private readonly ListView listView_cashier = new ListView();
         private readonly Widget_Button button_ok = new Widget_Button();
         private readonly Widget_Button button_cancel = new Widget_Button();
@@ -28,23 +27,8 @@ namespace DalneVia.dialog
             this.result = result;
 
             SuspendLayout();
-            FormBorderStyle = FormBorderStyle.None;
-            StartPosition = FormStartPosition.CenterScreen;
-            ShowInTaskbar = false;
-            TopMost = true;
-            KeyPreview = true;
-            BackColor = ContantColor.COLOR_255_255_255;
-            ClientSize = new Size(420, 300);
-
             //标题：收银员 + 搜索内容
-            label_title.Text = ResourceCulture.GetString("TORDARIA000084") + "：" + form.searchContent;
-            label_title.Font = new Font("宋体", 11F);
-            label_title.ForeColor = ContantColor.COLOR_102_102_102;
-            label_title.BackColor = ContantColor.COLOR_246_246_246;
-            label_title.TextAlign = ContentAlignment.MiddleLeft;
-            label_title.Padding = new Padding(10, 0, 0, 0);
-            label_title.Location = new Point(1, 1);
-            label_title.Size = new Size(418, 34);
+            InitFrame(420, 300, ResourceCulture.GetString("TORDARIA000084") + "：" + form.searchContent, null);
 
             listView_cashier.View = View.Details;
             listView_cashier.FullRowSelect = true;
@@ -70,52 +54,11 @@ namespace DalneVia.dialog
             }
             listView_cashier.DoubleClick += new EventHandler(button_ok_Click);
 
-            button_ok.Text = ResourceCulture.GetString("TORDARIA000081");
-            button_ok.Font = new Font("宋体", 11F);
-            button_ok.Size = new Size(120, 36);
-            button_ok.Location = new Point(70, 247);
-            button_ok.Click += new EventHandler(button_ok_Click);
-
-            button_cancel.Text = ResourceCulture.GetString("TORDARIA000393");
-            button_cancel.Font = new Font("宋体", 11F);
-            button_cancel.BackColor = ContantColor.COLOR_240_240_240;
-            button_cancel.ForeColor = ContantColor.COLOR_102_102_102;
-            button_cancel.Size = new Size(120, 36);
-            button_cancel.Location = new Point(230, 247);
-            button_cancel.Click += new EventHandler(button_cancel_Click);
-
-            Controls.Add(label_title);
             Controls.Add(listView_cashier);
-            Controls.Add(button_ok);
-            Controls.Add(button_cancel);
-            AcceptButton = button_ok;
-            KeyDown += new KeyEventHandler(CashierListDialog_KeyDown);
+            AddOkCancel(button_ok, ResourceCulture.GetString("TORDARIA000081"), new EventHandler(button_ok_Click), button_cancel, 70, 230, 247, 120, 36);
+            UseCloseKey();
+            focusControl = listView_cashier;
             ResumeLayout(false);
-        }
-
-        protected override void OnShown(EventArgs e)
-        {
-            base.OnShown(e);
-            listView_cashier.Focus();
-        }
-
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            base.OnPaint(e);
-            ControlPaint.DrawBorder(e.Graphics, ClientRectangle, ContantColor.COLOR_217_218_220, ButtonBorderStyle.Solid);
-        }
-
-        private void CashierListDialog_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (ConfigConstantUtil.IsCloseDialog(e))
-            {
-                ConfigConstantUtil.CloseDialog(this);
-            }
-        }
-
-        private void button_cancel_Click(object sender, EventArgs e)
-        {
-            ConfigConstantUtil.CloseDialog(this);
         }
 
         private void button_ok_Click(object sender, EventArgs e)

@@ -14,12 +14,10 @@ namespace DalneVia.dialog
     /// updater with the unpacked folder, the program folder and the program's file name, and ends
     /// this program so the updater can replace its files.
     /// </summary>
-    public class DownLoadDialog : Widget_Form
+    public class DownLoadDialog : Widget_BorderForm
     {
         private readonly CheckVersionClass checkVersionClass;
 
-        private readonly Label label_title = new Label();
-        private readonly Label label_close = new Label();
         private readonly Label label_version = new Label();
         private readonly TextBox textBox_desc = new TextBox();
         private readonly Label label_tips = new Label();
@@ -31,31 +29,9 @@ namespace DalneVia.dialog
             this.checkVersionClass = checkVersionClass;
 
             SuspendLayout();
-            FormBorderStyle = FormBorderStyle.None;
-            StartPosition = FormStartPosition.CenterScreen;
-            ShowInTaskbar = false;
-            KeyPreview = true;
-            BackColor = ContantColor.COLOR_255_255_255;
-            ClientSize = new Size(420, 270);
-
-            label_title.Text = ResourceCulture.GetString("TORDARIA000345");
-            label_title.Font = new Font("宋体", 11F);
-            label_title.ForeColor = ContantColor.COLOR_102_102_102;
-            label_title.BackColor = ContantColor.COLOR_246_246_246;
-            label_title.TextAlign = ContentAlignment.MiddleLeft;
-            label_title.Padding = new Padding(10, 0, 0, 0);
-            label_title.Location = new Point(1, 1);
-            label_title.Size = new Size(418, 34);
-
-            label_close.Text = "×";
-            label_close.Font = new Font("宋体", 14F);
-            label_close.ForeColor = ContantColor.COLOR_102_102_102;
-            label_close.BackColor = ContantColor.COLOR_246_246_246;
-            label_close.TextAlign = ContentAlignment.MiddleCenter;
-            label_close.Cursor = Cursors.Hand;
-            label_close.Location = new Point(385, 1);
-            label_close.Size = new Size(34, 34);
-            label_close.Click += new EventHandler(button_cancel_Click);
+            InitFrame(420, 270, ResourceCulture.GetString("TORDARIA000345"), new EventHandler(Close_Click));
+            // Unlike the other dialogs it is not kept on top.
+            TopMost = false;
 
             //新版本号
             label_version.Text = CustomStyle.GetTordariaName() + " v" + checkVersionClass.verName;
@@ -77,56 +53,14 @@ namespace DalneVia.dialog
             textBox_desc.Location = new Point(30, 78);
             textBox_desc.Size = new Size(360, 90);
 
-            label_tips.Text = ResourceCulture.GetString("TORDARIA000346");
-            label_tips.Font = ContantFont.Font_PLAIN_10;
-            label_tips.ForeColor = ContantColor.COLOR_102_102_102;
-            label_tips.TextAlign = ContentAlignment.MiddleLeft;
-            label_tips.Location = new Point(30, 175);
-            label_tips.Size = new Size(360, 28);
+            SetText(label_tips, ResourceCulture.GetString("TORDARIA000346"), ContantFont.Font_PLAIN_10, ContentAlignment.MiddleLeft, 30, 175, 360, 28);
 
-            button_update.Text = ResourceCulture.GetString("TORDARIA000395");
-            button_update.Font = new Font("宋体", 11F);
-            button_update.Size = new Size(120, 36);
-            button_update.Location = new Point(75, 218);
-            button_update.Click += new EventHandler(button_update_Click);
-
-            button_cancel.Text = ResourceCulture.GetString("TORDARIA000393");
-            button_cancel.Font = new Font("宋体", 11F);
-            button_cancel.BackColor = ContantColor.COLOR_240_240_240;
-            button_cancel.ForeColor = ContantColor.COLOR_102_102_102;
-            button_cancel.Size = new Size(120, 36);
-            button_cancel.Location = new Point(225, 218);
-            button_cancel.Click += new EventHandler(button_cancel_Click);
-
-            Controls.Add(label_close);
-            Controls.Add(label_title);
             Controls.Add(label_version);
             Controls.Add(textBox_desc);
             Controls.Add(label_tips);
-            Controls.Add(button_update);
-            Controls.Add(button_cancel);
-            AcceptButton = button_update;
-            KeyDown += new KeyEventHandler(DownLoadDialog_KeyDown);
+            AddOkCancel(button_update, ResourceCulture.GetString("TORDARIA000395"), new EventHandler(button_update_Click), button_cancel, 75, 225, 218, 120, 36);
+            UseCloseKey();
             ResumeLayout(false);
-        }
-
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            base.OnPaint(e);
-            ControlPaint.DrawBorder(e.Graphics, ClientRectangle, ContantColor.COLOR_217_218_220, ButtonBorderStyle.Solid);
-        }
-
-        private void DownLoadDialog_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (ConfigConstantUtil.IsCloseDialog(e))
-            {
-                ConfigConstantUtil.CloseDialog(this);
-            }
-        }
-
-        private void button_cancel_Click(object sender, EventArgs e)
-        {
-            ConfigConstantUtil.CloseDialog(this);
         }
 
         private void button_update_Click(object sender, EventArgs e)

@@ -13,7 +13,7 @@ namespace DalneVia.dialog
     /// <summary>
     /// 忘记密码：手机验证码重设密码
     /// </summary>
-    public class ForgetPwdDialog : Form
+    public class ForgetPwdDialog : Widget_LoginForm
     {
         /// <summary>
         /// 验证码重发等待秒数
@@ -33,8 +33,6 @@ namespace DalneVia.dialog
         public ForgetPwdDialog()
         {
             InitializeComponent();
-            Icon = CustomPic.GetCustomPic_Logo();
-            Text = ResourceCulture.GetString("TORDARIA000004");
         }
 
         private void InitializeComponent()
@@ -52,16 +50,9 @@ namespace DalneVia.dialog
             timer_countdown.Interval = 1000;
             timer_countdown.Tick += new EventHandler(timer_countdown_Tick);
 
-            textBox_phone.Font = ContantFont.Font_PLAIN_10;
-            textBox_phone.BackGroupText = ResourceCulture.GetString("TORDARIA000012");
+            SetHintBox(textBox_phone, ResourceCulture.GetString("TORDARIA000012"), 30, 30, 280);
             textBox_phone.MaxLength = 11;
-            textBox_phone.Location = new Point(30, 30);
-            textBox_phone.Size = new Size(280, 26);
-
-            textBox_code.Font = ContantFont.Font_PLAIN_10;
-            textBox_code.BackGroupText = ResourceCulture.GetString("TORDARIA000013");
-            textBox_code.Location = new Point(30, 72);
-            textBox_code.Size = new Size(160, 26);
+            SetHintBox(textBox_code, ResourceCulture.GetString("TORDARIA000013"), 30, 72, 160);
 
             button_getcode.Text = ResourceCulture.GetString("TORDARIA000014");
             button_getcode.Font = ContantFont.Font_PLAIN_10;
@@ -69,48 +60,18 @@ namespace DalneVia.dialog
             button_getcode.Size = new Size(110, 30);
             button_getcode.Click += new EventHandler(button_getcode_Click);
 
-            textBox_pwd.Font = ContantFont.Font_PLAIN_10;
-            textBox_pwd.BackGroupText = ResourceCulture.GetString("TORDARIA000016");
+            SetHintBox(textBox_pwd, ResourceCulture.GetString("TORDARIA000016"), 30, 114, 280);
             textBox_pwd.PasswordChar = '*';
-            textBox_pwd.Location = new Point(30, 114);
-            textBox_pwd.Size = new Size(280, 26);
-
-            textBox_reppwd.Font = ContantFont.Font_PLAIN_10;
-            textBox_reppwd.BackGroupText = ResourceCulture.GetString("TORDARIA000017");
+            SetHintBox(textBox_reppwd, ResourceCulture.GetString("TORDARIA000017"), 30, 156, 280);
             textBox_reppwd.PasswordChar = '*';
-            textBox_reppwd.Location = new Point(30, 156);
-            textBox_reppwd.Size = new Size(280, 26);
 
-            button_save.Text = ResourceCulture.GetString("TORDARIA000018");
-            button_save.Font = ContantFont.Font_PLAIN_10;
-            button_save.Location = new Point(30, 204);
-            button_save.Size = new Size(130, 34);
-            button_save.Click += new EventHandler(button_save_Click);
-
-            button_back.Text = ResourceCulture.GetString("TORDARIA000019");
-            button_back.Font = ContantFont.Font_PLAIN_10;
-            button_back.BackColor = ContantColor.COLOR_217_218_220;
-            button_back.ForeColor = ContantColor.COLOR_102_102_102;
-            button_back.Location = new Point(180, 204);
-            button_back.Size = new Size(130, 34);
-            button_back.DialogResult = DialogResult.Cancel;
-
-            AcceptButton = button_save;
-            CancelButton = button_back;
-            BackColor = ContantColor.COLOR_255_255_255;
-            ClientSize = new Size(340, 260);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterParent;
+            InitFrame(340, 260, ResourceCulture.GetString("TORDARIA000004"), true);
             Controls.Add(textBox_phone);
             Controls.Add(textBox_code);
             Controls.Add(button_getcode);
             Controls.Add(textBox_pwd);
             Controls.Add(textBox_reppwd);
-            Controls.Add(button_save);
-            Controls.Add(button_back);
+            AddSaveBack(button_save, button_back, 204, new EventHandler(button_save_Click));
             FormClosed += new FormClosedEventHandler(ForgetPwdDialog_FormClosed);
             ResumeLayout(false);
             PerformLayout();

@@ -20,7 +20,7 @@ namespace DalneVia.dialog
     /// reverses the order (QUICKREPAYBACK). Closing an order that is neither paid nor reversed
     /// reverses it. A paid order's receipt prints at once when PRINT_AUTOPRINT is "1" (yes).
     /// </summary>
-    public class MicropayDialog : Widget_Form
+    public class MicropayDialog : Widget_BorderForm
     {
         private const int STATE_INPUT = 0;
         private const int STATE_PAYING = 1;
@@ -43,8 +43,6 @@ namespace DalneVia.dialog
         /// <summary>true once the order is paid</summary>
         public bool isPaySuccess = false;
 
-        private readonly Label label_title = new Label();
-        private readonly Label label_close = new Label();
         private readonly Label label_money_title = new Label();
         private readonly Label label_money = new Label();
         private readonly Label label_paytype = new Label();
@@ -76,96 +74,39 @@ namespace DalneVia.dialog
         private void InitializeComponent()
         {
             SuspendLayout();
-            FormBorderStyle = FormBorderStyle.None;
-            StartPosition = FormStartPosition.CenterScreen;
-            ShowInTaskbar = false;
-            TopMost = true;
-            KeyPreview = true;
-            BackColor = ContantColor.COLOR_255_255_255;
-            ClientSize = new Size(420, 400);
-
             //标题
-            label_title.Text = ResourceCulture.GetString("TORDARIA000075");
-            label_title.Font = new Font("宋体", 11F);
-            label_title.ForeColor = ContantColor.COLOR_102_102_102;
-            label_title.BackColor = ContantColor.COLOR_246_246_246;
-            label_title.TextAlign = ContentAlignment.MiddleLeft;
-            label_title.Padding = new Padding(10, 0, 0, 0);
-            label_title.Location = new Point(1, 1);
-            label_title.Size = new Size(418, 34);
-
-            label_close.Text = "×";
-            label_close.Font = new Font("宋体", 14F);
-            label_close.ForeColor = ContantColor.COLOR_102_102_102;
-            label_close.BackColor = ContantColor.COLOR_246_246_246;
-            label_close.TextAlign = ContentAlignment.MiddleCenter;
-            label_close.Cursor = Cursors.Hand;
-            label_close.Location = new Point(385, 1);
-            label_close.Size = new Size(34, 34);
-            label_close.Click += new EventHandler(label_close_Click);
+            InitFrame(420, 400, ResourceCulture.GetString("TORDARIA000075"), new EventHandler(label_close_Click));
 
             //收款金额
-            label_money_title.Text = ResourceCulture.GetString("TORDARIA000092");
-            label_money_title.Font = ContantFont.Font_PLAIN_10;
-            label_money_title.ForeColor = ContantColor.COLOR_102_102_102;
-            label_money_title.TextAlign = ContentAlignment.MiddleCenter;
-            label_money_title.Location = new Point(10, 48);
-            label_money_title.Size = new Size(400, 24);
-
-            label_money.Font = new Font("微软雅黑", 22F, FontStyle.Bold);
+            SetText(label_money_title, ResourceCulture.GetString("TORDARIA000092"), ContantFont.Font_PLAIN_10, ContentAlignment.MiddleCenter, 10, 48, 400, 24);
+            SetText(label_money, "", new Font("微软雅黑", 22F, FontStyle.Bold), ContentAlignment.MiddleCenter, 10, 74, 400, 46);
             label_money.ForeColor = CustomStyle.GetFontColor();
-            label_money.TextAlign = ContentAlignment.MiddleCenter;
-            label_money.Location = new Point(10, 74);
-            label_money.Size = new Size(400, 46);
 
             //支持的支付方式
             string payTypeMsg = DynamicDataUtil.GetMicroPayTypeMsg();
-            label_paytype.Text = StringsUtil.IsNullOrEmptyStr(payTypeMsg) ? ResourceCulture.GetString("TORDARIA000117") : payTypeMsg;
-            label_paytype.Font = new Font("宋体", 9F);
-            label_paytype.ForeColor = ContantColor.COLOR_102_102_102;
-            label_paytype.TextAlign = ContentAlignment.MiddleCenter;
-            label_paytype.Location = new Point(10, 124);
-            label_paytype.Size = new Size(400, 22);
+            SetText(label_paytype, StringsUtil.IsNullOrEmptyStr(payTypeMsg) ? ResourceCulture.GetString("TORDARIA000117") : payTypeMsg,
+                new Font("宋体", 9F), ContentAlignment.MiddleCenter, 10, 124, 400, 22);
 
             //付款码
-            panel_code.BackColor = ContantColor.COLOR_255_255_255;
-            panel_code.Location = new Point(60, 154);
-            panel_code.Size = new Size(300, 34);
-            textBox_code.BorderStyle = BorderStyle.None;
-            textBox_code.Font = ContantFont.Font_PLAIN_10;
-            textBox_code.BackGroupText = ResourceCulture.GetString("TORDARIA000312");
+            SetInput(panel_code, textBox_code, ResourceCulture.GetString("TORDARIA000312"), 60, 154, 300);
             textBox_code.Custom_MaxLength = 32;
-            textBox_code.Location = new Point(8, 7);
-            textBox_code.Size = new Size(284, 20);
-            panel_code.Controls.Add(textBox_code);
 
-            SetButton(button_sure, "TORDARIA000121", 60, 300);
+            SetPayButton(button_sure, "TORDARIA000121", 60, 300);
             button_sure.Click += new EventHandler(button_sure_Click);
-            SetButton(button_reverse, "TORDARIA000251", 60, 140);
+            SetPayButton(button_reverse, "TORDARIA000251", 60, 140);
             button_reverse.Click += new EventHandler(button_reverse_Click);
-            SetButton(button_goon, "TORDARIA000252", 220, 140);
+            SetPayButton(button_goon, "TORDARIA000252", 220, 140);
             button_goon.Click += new EventHandler(button_goon_Click);
-            SetButton(button_print, "TORDARIA000093", 60, 300);
+            SetPayButton(button_print, "TORDARIA000093", 60, 300);
             button_print.Click += new EventHandler(button_print_Click);
 
             //支付状态
-            label_status.Text = ResourceCulture.GetString("TORDARIA000117") + "\n" + ResourceCulture.GetString("TORDARIA000120");
-            label_status.Font = ContantFont.Font_PLAIN_10;
-            label_status.ForeColor = ContantColor.COLOR_102_102_102;
-            label_status.TextAlign = ContentAlignment.MiddleCenter;
-            label_status.Location = new Point(10, 244);
-            label_status.Size = new Size(400, 62);
+            SetText(label_status, ResourceCulture.GetString("TORDARIA000117") + "\n" + ResourceCulture.GetString("TORDARIA000120"),
+                ContantFont.Font_PLAIN_10, ContentAlignment.MiddleCenter, 10, 244, 400, 62);
 
             //快捷键提示
-            label_tips.Text = QuickKeyUtil.GetTipsCloseDialog();
-            label_tips.Font = new Font("宋体", 9F);
-            label_tips.ForeColor = ContantColor.COLOR_102_102_102;
-            label_tips.TextAlign = ContentAlignment.TopLeft;
-            label_tips.Location = new Point(20, 310);
-            label_tips.Size = new Size(380, 86);
+            SetText(label_tips, QuickKeyUtil.GetTipsCloseDialog(), new Font("宋体", 9F), ContentAlignment.TopLeft, 20, 310, 380, 86);
 
-            Controls.Add(label_close);
-            Controls.Add(label_title);
             Controls.Add(label_money_title);
             Controls.Add(label_money);
             Controls.Add(label_paytype);
@@ -176,17 +117,16 @@ namespace DalneVia.dialog
             Controls.Add(button_print);
             Controls.Add(label_status);
             Controls.Add(label_tips);
+            KeyPreview = true;
             KeyDown += new KeyEventHandler(MicropayDialog_KeyDown);
+            focusControl = textBox_code;
             ResumeLayout(false);
             ShowButtons();
         }
 
-        private void SetButton(Widget_Button button, string key, int left, int width)
+        private void SetPayButton(Widget_Button button, string key, int left, int width)
         {
-            button.Text = ResourceCulture.GetString(key);
-            button.Font = new Font("宋体", 11F);
-            button.Size = new Size(width, 36);
-            button.Location = new Point(left, 202);
+            SetButton(button, ResourceCulture.GetString(key), left, 202, width, 36);
             button.TabStop = false;
         }
 
@@ -205,18 +145,11 @@ namespace DalneVia.dialog
         protected override void OnShown(EventArgs e)
         {
             base.OnShown(e);
-            textBox_code.Focus();
             if (!StringsUtil.IsNullOrEmptyStr(authCode))
             {
                 textBox_code.Text = authCode;
                 DoPay();
             }
-        }
-
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            base.OnPaint(e);
-            ControlPaint.DrawBorder(e.Graphics, ClientRectangle, ContantColor.COLOR_217_218_220, ButtonBorderStyle.Solid);
         }
 
         private void MicropayDialog_KeyDown(object sender, KeyEventArgs e)
@@ -316,10 +249,8 @@ namespace DalneVia.dialog
                 return;
             }
             string code = textBox_code.Text.Trim();
-            if (StringsUtil.IsNullOrEmptyStr(code))
+            if (IsRefused(StringsUtil.IsNullOrEmptyStr(code), "TORDARIA000269", textBox_code))
             {
-                DialogsUtil.ShowMessageBoxTips(ResourceCulture.GetString("TORDARIA000269"));
-                textBox_code.Focus();
                 return;
             }
             if (!StringsUtil.IsNumericOnly(code))

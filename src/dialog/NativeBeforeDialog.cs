@@ -16,15 +16,13 @@ namespace DalneVia.dialog
     /// Space moves to the next channel, Enter or a click takes it; the QR dialog then opens at the
     /// caller's payMoneyModel.locationX/Y through PayUtil.ToShowDialogNativePay.
     /// </summary>
-    public class NativeBeforeDialog : Widget_Form
+    public class NativeBeforeDialog : Widget_BorderForm
     {
         private readonly PayMoneyModel payMoneyModel;
         private readonly List<ApiShowListClass> nativeList = new List<ApiShowListClass>(DynamicDataUtil.APIPAY_NATIVE_LIST);
         private readonly List<Widget_Button> buttons = new List<Widget_Button>();
         private int selectIndex = 0;
 
-        private readonly Label label_title = new Label();
-        private readonly Label label_close = new Label();
         private readonly Label label_money = new Label();
         private readonly Label label_tips = new Label();
 
@@ -42,55 +40,21 @@ namespace DalneVia.dialog
         private void InitializeComponent()
         {
             SuspendLayout();
-            FormBorderStyle = FormBorderStyle.None;
-            StartPosition = FormStartPosition.CenterScreen;
-            ShowInTaskbar = false;
-            TopMost = true;
-            KeyPreview = true;
-            BackColor = ContantColor.COLOR_255_255_255;
             int height = 170 + nativeList.Count * 46;
-            ClientSize = new Size(360, height);
-
             //标题
-            label_title.Text = ResourceCulture.GetString("TORDARIA000125");
-            label_title.Font = new Font("宋体", 11F);
-            label_title.ForeColor = ContantColor.COLOR_102_102_102;
-            label_title.BackColor = ContantColor.COLOR_246_246_246;
-            label_title.TextAlign = ContentAlignment.MiddleLeft;
-            label_title.Padding = new Padding(10, 0, 0, 0);
-            label_title.Location = new Point(1, 1);
-            label_title.Size = new Size(358, 34);
-
-            label_close.Text = "×";
-            label_close.Font = new Font("宋体", 14F);
-            label_close.ForeColor = ContantColor.COLOR_102_102_102;
-            label_close.BackColor = ContantColor.COLOR_246_246_246;
-            label_close.TextAlign = ContentAlignment.MiddleCenter;
-            label_close.Cursor = Cursors.Hand;
-            label_close.Location = new Point(325, 1);
-            label_close.Size = new Size(34, 34);
-            label_close.Click += new EventHandler(label_close_Click);
+            InitFrame(360, height, ResourceCulture.GetString("TORDARIA000125"), new EventHandler(Close_Click));
 
             //收款金额
-            label_money.Text = MoneyUtil.formatSymbolMoneyFenZhYuan(Convert.ToString(payMoneyModel.moneyFen));
-            label_money.Font = new Font("微软雅黑", 20F, FontStyle.Bold);
+            SetText(label_money, MoneyUtil.formatSymbolMoneyFenZhYuan(Convert.ToString(payMoneyModel.moneyFen)),
+                new Font("微软雅黑", 20F, FontStyle.Bold), ContentAlignment.MiddleCenter, 10, 46, 340, 50);
             label_money.ForeColor = CustomStyle.GetFontColor();
-            label_money.TextAlign = ContentAlignment.MiddleCenter;
-            label_money.Location = new Point(10, 46);
-            label_money.Size = new Size(340, 50);
-
-            Controls.Add(label_close);
-            Controls.Add(label_title);
             Controls.Add(label_money);
 
             //收款通道
             for (int i = 0; i < nativeList.Count; i++)
             {
                 Widget_Button button = new Widget_Button();
-                button.Text = nativeList[i].providerName;
-                button.Font = new Font("宋体", 11F);
-                button.Size = new Size(260, 36);
-                button.Location = new Point(50, 106 + i * 46);
+                SetButton(button, nativeList[i].providerName, 50, 106 + i * 46, 260, 36);
                 button.TabStop = false;
                 button.Tag = i;
                 button.Click += new EventHandler(button_paytype_Click);
@@ -98,15 +62,12 @@ namespace DalneVia.dialog
                 Controls.Add(button);
             }
 
-            label_tips.Text = QuickKeyUtil.GetTipsNativeDialog();
-            label_tips.Font = new Font("宋体", 9F);
-            label_tips.ForeColor = ContantColor.COLOR_102_102_102;
-            label_tips.TextAlign = ContentAlignment.MiddleCenter;
-            label_tips.Location = new Point(10, height - 56);
-            label_tips.Size = new Size(340, 50);
+            SetText(label_tips, QuickKeyUtil.GetTipsNativeDialog(), new Font("宋体", 9F), ContentAlignment.MiddleCenter, 10, height - 56, 340, 50);
             Controls.Add(label_tips);
 
+            KeyPreview = true;
             KeyDown += new KeyEventHandler(NativeBeforeDialog_KeyDown);
+            focusControl = this;
             ResumeLayout(false);
             SelectPayType(0);
         }
@@ -125,25 +86,13 @@ namespace DalneVia.dialog
             }
         }
 
-        protected override void OnShown(EventArgs e)
-        {
-            base.OnShown(e);
-            Focus();
-        }
-
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            base.OnPaint(e);
-            ControlPaint.DrawBorder(e.Graphics, ClientRectangle, ContantColor.COLOR_217_218_220, ButtonBorderStyle.Solid);
-        }
-
         private void NativeBeforeDialog_KeyDown(object sender, KeyEventArgs e)
         {
-            if (ConfigConstantUtil.IsCloseDialog(e))
+            if (CloseByKey(e))
             {
-                ConfigConstantUtil.CloseDialog(this);
+                return;
             }
-            else if (e.KeyCode == Keys.Space && buttons.Count > 0)
+            if (e.KeyCode == Keys.Space && buttons.Count > 0)
             {
                 e.SuppressKeyPress = true;
                 SelectPayType((selectIndex + 1) % buttons.Count);
@@ -153,11 +102,6 @@ namespace DalneVia.dialog
                 e.SuppressKeyPress = true;
                 ToNativePay();
             }
-        }
-
-        private void label_close_Click(object sender, EventArgs e)
-        {
-            ConfigConstantUtil.CloseDialog(this);
         }
 
         private void button_paytype_Click(object sender, EventArgs e)

@@ -20,7 +20,7 @@ namespace DalneVia.dialog
     /// the QR-payment slip while the order waits and the payment receipt once it is paid; a paid
     /// order's receipt prints at once when PRINT_AUTOPRINT is "1" (yes).
     /// </summary>
-    public class NativePayDialog : Widget_Form
+    public class NativePayDialog : Widget_BorderForm
     {
         private const int STATE_PAYING = 1;
         private const int STATE_WAIT = 2;
@@ -34,8 +34,6 @@ namespace DalneVia.dialog
         private volatile int searchNo = 0;
         private string orderNoMch;
 
-        private readonly Label label_title = new Label();
-        private readonly Label label_close = new Label();
         private readonly Label label_money_title = new Label();
         private readonly Label label_money = new Label();
         private readonly PictureBox pictureBox_qrcode = new PictureBox();
@@ -66,48 +64,14 @@ namespace DalneVia.dialog
         private void InitializeComponent()
         {
             SuspendLayout();
-            FormBorderStyle = FormBorderStyle.None;
-            StartPosition = FormStartPosition.CenterScreen;
-            ShowInTaskbar = false;
-            TopMost = true;
-            KeyPreview = true;
-            BackColor = ContantColor.COLOR_255_255_255;
-            ClientSize = new Size(420, 540);
-
             //标题
-            label_title.Text = ResourceCulture.GetString("TORDARIA000076");
-            label_title.Font = new Font("宋体", 11F);
-            label_title.ForeColor = ContantColor.COLOR_102_102_102;
-            label_title.BackColor = ContantColor.COLOR_246_246_246;
-            label_title.TextAlign = ContentAlignment.MiddleLeft;
-            label_title.Padding = new Padding(10, 0, 0, 0);
-            label_title.Location = new Point(1, 1);
-            label_title.Size = new Size(418, 34);
-
-            label_close.Text = "×";
-            label_close.Font = new Font("宋体", 14F);
-            label_close.ForeColor = ContantColor.COLOR_102_102_102;
-            label_close.BackColor = ContantColor.COLOR_246_246_246;
-            label_close.TextAlign = ContentAlignment.MiddleCenter;
-            label_close.Cursor = Cursors.Hand;
-            label_close.Location = new Point(385, 1);
-            label_close.Size = new Size(34, 34);
-            label_close.Click += new EventHandler(label_close_Click);
+            InitFrame(420, 540, ResourceCulture.GetString("TORDARIA000076"), new EventHandler(Close_Click));
 
             //待支付金额
-            label_money_title.Text = ResourceCulture.GetString("TORDARIA000411");
-            label_money_title.Font = ContantFont.Font_PLAIN_10;
-            label_money_title.ForeColor = ContantColor.COLOR_102_102_102;
-            label_money_title.TextAlign = ContentAlignment.MiddleCenter;
-            label_money_title.Location = new Point(10, 44);
-            label_money_title.Size = new Size(400, 24);
-
-            label_money.Text = MoneyUtil.formatSymbolMoneyFenZhYuan(Convert.ToString(nativePayClass.money));
-            label_money.Font = new Font("微软雅黑", 20F, FontStyle.Bold);
+            SetText(label_money_title, ResourceCulture.GetString("TORDARIA000411"), ContantFont.Font_PLAIN_10, ContentAlignment.MiddleCenter, 10, 44, 400, 24);
+            SetText(label_money, MoneyUtil.formatSymbolMoneyFenZhYuan(Convert.ToString(nativePayClass.money)),
+                new Font("微软雅黑", 20F, FontStyle.Bold), ContentAlignment.MiddleCenter, 10, 68, 400, 40);
             label_money.ForeColor = CustomStyle.GetFontColor();
-            label_money.TextAlign = ContentAlignment.MiddleCenter;
-            label_money.Location = new Point(10, 68);
-            label_money.Size = new Size(400, 40);
 
             //二维码
             pictureBox_qrcode.SizeMode = PictureBoxSizeMode.Zoom;
@@ -115,45 +79,24 @@ namespace DalneVia.dialog
             pictureBox_qrcode.Size = new Size(220, 220);
             pictureBox_qrcode.Image = LoadQrImage();
 
-            label_paytype.Text = ResourceCulture.GetString("TORDARIA000129").Replace("{msg}", providerName);
-            label_paytype.Font = new Font("宋体", 9F);
-            label_paytype.ForeColor = ContantColor.COLOR_102_102_102;
-            label_paytype.TextAlign = ContentAlignment.MiddleCenter;
-            label_paytype.Location = new Point(10, 336);
-            label_paytype.Size = new Size(400, 22);
+            SetText(label_paytype, ResourceCulture.GetString("TORDARIA000129").Replace("{msg}", providerName),
+                new Font("宋体", 9F), ContentAlignment.MiddleCenter, 10, 336, 400, 22);
 
             //支付状态
-            label_status.Text = ResourceCulture.GetString("TORDARIA000127") + "\n" + ResourceCulture.GetString("TORDARIA000401");
-            label_status.Font = ContantFont.Font_PLAIN_10;
-            label_status.ForeColor = ContantColor.COLOR_102_102_102;
-            label_status.TextAlign = ContentAlignment.MiddleCenter;
-            label_status.Location = new Point(10, 362);
-            label_status.Size = new Size(400, 52);
+            SetText(label_status, ResourceCulture.GetString("TORDARIA000127") + "\n" + ResourceCulture.GetString("TORDARIA000401"),
+                ContantFont.Font_PLAIN_10, ContentAlignment.MiddleCenter, 10, 362, 400, 52);
 
-            button_print.Text = ResourceCulture.GetString("TORDARIA000093");
-            button_print.Font = new Font("宋体", 11F);
-            button_print.Size = new Size(300, 36);
-            button_print.Location = new Point(60, 420);
+            SetButton(button_print, ResourceCulture.GetString("TORDARIA000093"), 60, 420, 300, 36);
             button_print.TabStop = false;
             button_print.Click += new EventHandler(button_print_Click);
 
-            button_goon.Text = ResourceCulture.GetString("TORDARIA000252");
-            button_goon.Font = new Font("宋体", 11F);
-            button_goon.Size = new Size(140, 36);
-            button_goon.Location = new Point(220, 420);
+            SetButton(button_goon, ResourceCulture.GetString("TORDARIA000252"), 220, 420, 140, 36);
             button_goon.TabStop = false;
             button_goon.Click += new EventHandler(button_goon_Click);
 
             //快捷键提示
-            label_tips.Text = QuickKeyUtil.GetTipsPaySuccessDialog();
-            label_tips.Font = new Font("宋体", 9F);
-            label_tips.ForeColor = ContantColor.COLOR_102_102_102;
-            label_tips.TextAlign = ContentAlignment.TopCenter;
-            label_tips.Location = new Point(10, 464);
-            label_tips.Size = new Size(400, 70);
+            SetText(label_tips, QuickKeyUtil.GetTipsPaySuccessDialog(), new Font("宋体", 9F), ContentAlignment.TopCenter, 10, 464, 400, 70);
 
-            Controls.Add(label_close);
-            Controls.Add(label_title);
             Controls.Add(label_money_title);
             Controls.Add(label_money);
             Controls.Add(pictureBox_qrcode);
@@ -162,7 +105,9 @@ namespace DalneVia.dialog
             Controls.Add(button_print);
             Controls.Add(button_goon);
             Controls.Add(label_tips);
+            KeyPreview = true;
             KeyDown += new KeyEventHandler(NativePayDialog_KeyDown);
+            focusControl = this;
             ResumeLayout(false);
             ShowButtons();
         }
@@ -195,7 +140,6 @@ namespace DalneVia.dialog
         protected override void OnShown(EventArgs e)
         {
             base.OnShown(e);
-            Focus();
             StartSearch();
         }
 
@@ -206,19 +150,13 @@ namespace DalneVia.dialog
             base.OnFormClosed(e);
         }
 
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            base.OnPaint(e);
-            ControlPaint.DrawBorder(e.Graphics, ClientRectangle, ContantColor.COLOR_217_218_220, ButtonBorderStyle.Solid);
-        }
-
         private void NativePayDialog_KeyDown(object sender, KeyEventArgs e)
         {
-            if (ConfigConstantUtil.IsCloseDialog(e))
+            if (CloseByKey(e))
             {
-                ConfigConstantUtil.CloseDialog(this);
+                return;
             }
-            else if (state == STATE_WAIT && ConfigConstantUtil.IsGoonSearch(e))
+            if (state == STATE_WAIT && ConfigConstantUtil.IsGoonSearch(e))
             {
                 e.SuppressKeyPress = true;
                 StartSearch();
@@ -228,11 +166,6 @@ namespace DalneVia.dialog
                 e.SuppressKeyPress = true;
                 DoPrint();
             }
-        }
-
-        private void label_close_Click(object sender, EventArgs e)
-        {
-            ConfigConstantUtil.CloseDialog(this);
         }
 
         private void button_print_Click(object sender, EventArgs e)

@@ -15,7 +15,7 @@ namespace DalneVia.dialog
     /// <summary>
     /// 网络代理设置：不使用代理或HTTP代理，连接测试成功后保存
     /// </summary>
-    public class ProxyDialog : Form
+    public class ProxyDialog : Widget_LoginForm
     {
         private Widget_ComboBox comboBox_proxy;
         private Widget_TextBox textBox_ip;
@@ -28,8 +28,6 @@ namespace DalneVia.dialog
         public ProxyDialog()
         {
             InitializeComponent();
-            Icon = CustomPic.GetCustomPic_Logo();
-            Text = ResourceCulture.GetString("TORDARIA000008");
 
             comboBox_proxy.DisplayMember = "name";
             comboBox_proxy.ValueMember = "id";
@@ -61,59 +59,21 @@ namespace DalneVia.dialog
             comboBox_proxy.Size = new Size(280, 26);
             comboBox_proxy.SelectedIndexChanged += new EventHandler(comboBox_proxy_SelectedIndexChanged);
 
-            textBox_ip.Font = ContantFont.Font_PLAIN_10;
-            textBox_ip.BackGroupText = ResourceCulture.GetString("TORDARIA000030");
-            textBox_ip.Location = new Point(30, 68);
-            textBox_ip.Size = new Size(180, 26);
-
-            textBox_port.Font = ContantFont.Font_PLAIN_10;
-            textBox_port.BackGroupText = ResourceCulture.GetString("TORDARIA000031");
+            SetHintBox(textBox_ip, ResourceCulture.GetString("TORDARIA000030"), 30, 68, 180);
+            SetHintBox(textBox_port, ResourceCulture.GetString("TORDARIA000031"), 220, 68, 90);
             textBox_port.MaxLength = 5;
-            textBox_port.Location = new Point(220, 68);
-            textBox_port.Size = new Size(90, 26);
             textBox_port.Custom_LabelLeft = 2;
-
-            textBox_username.Font = ContantFont.Font_PLAIN_10;
-            textBox_username.BackGroupText = ResourceCulture.GetString("TORDARIA000032");
-            textBox_username.Location = new Point(30, 110);
-            textBox_username.Size = new Size(280, 26);
-
-            textBox_pwd.Font = ContantFont.Font_PLAIN_10;
-            textBox_pwd.BackGroupText = ResourceCulture.GetString("TORDARIA000033");
+            SetHintBox(textBox_username, ResourceCulture.GetString("TORDARIA000032"), 30, 110, 280);
+            SetHintBox(textBox_pwd, ResourceCulture.GetString("TORDARIA000033"), 30, 152, 280);
             textBox_pwd.PasswordChar = '*';
-            textBox_pwd.Location = new Point(30, 152);
-            textBox_pwd.Size = new Size(280, 26);
 
-            button_save.Text = ResourceCulture.GetString("TORDARIA000018");
-            button_save.Font = ContantFont.Font_PLAIN_10;
-            button_save.Location = new Point(30, 200);
-            button_save.Size = new Size(130, 34);
-            button_save.Click += new EventHandler(button_save_Click);
-
-            button_back.Text = ResourceCulture.GetString("TORDARIA000019");
-            button_back.Font = ContantFont.Font_PLAIN_10;
-            button_back.BackColor = ContantColor.COLOR_217_218_220;
-            button_back.ForeColor = ContantColor.COLOR_102_102_102;
-            button_back.Location = new Point(180, 200);
-            button_back.Size = new Size(130, 34);
-            button_back.DialogResult = DialogResult.Cancel;
-
-            AcceptButton = button_save;
-            CancelButton = button_back;
-            BackColor = ContantColor.COLOR_255_255_255;
-            ClientSize = new Size(340, 256);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterParent;
+            InitFrame(340, 256, ResourceCulture.GetString("TORDARIA000008"), true);
             Controls.Add(comboBox_proxy);
             Controls.Add(textBox_ip);
             Controls.Add(textBox_port);
             Controls.Add(textBox_username);
             Controls.Add(textBox_pwd);
-            Controls.Add(button_save);
-            Controls.Add(button_back);
+            AddSaveBack(button_save, button_back, 200, new EventHandler(button_save_Click));
             ResumeLayout(false);
             PerformLayout();
         }

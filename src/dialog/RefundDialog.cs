@@ -15,13 +15,11 @@ namespace DalneVia.dialog
     /// 退款弹框：显示可退和已退金额，输入退款金额和登录密码后申请退款。
     /// On success mainForm.refundDetailClass holds the new refund, which the caller then shows.
     /// </summary>
-    public class RefundDialog : Widget_Form
+    public class RefundDialog : Widget_BorderForm
     {
         private readonly MainForm mainForm;
         private readonly SearchOrderResult searchOrderResult;
 
-        private readonly Label label_title = new Label();
-        private readonly Label label_close = new Label();
         private readonly Label label_canrefund = new Label();
         private readonly Label label_canrefund_show = new Label();
         private readonly Label label_refunded = new Label();
@@ -47,33 +45,8 @@ namespace DalneVia.dialog
         private void InitializeComponent()
         {
             SuspendLayout();
-            FormBorderStyle = FormBorderStyle.None;
-            StartPosition = FormStartPosition.CenterScreen;
-            ShowInTaskbar = false;
-            TopMost = true;
-            KeyPreview = true;
-            BackColor = ContantColor.COLOR_255_255_255;
-            ClientSize = new Size(420, 346);
-
             //标题
-            label_title.Text = ResourceCulture.GetString("TORDARIA000136");
-            label_title.Font = new Font("宋体", 11F);
-            label_title.ForeColor = ContantColor.COLOR_102_102_102;
-            label_title.BackColor = ContantColor.COLOR_246_246_246;
-            label_title.TextAlign = ContentAlignment.MiddleLeft;
-            label_title.Padding = new Padding(10, 0, 0, 0);
-            label_title.Location = new Point(1, 1);
-            label_title.Size = new Size(418, 34);
-
-            label_close.Text = "×";
-            label_close.Font = new Font("宋体", 14F);
-            label_close.ForeColor = ContantColor.COLOR_102_102_102;
-            label_close.BackColor = ContantColor.COLOR_246_246_246;
-            label_close.TextAlign = ContentAlignment.MiddleCenter;
-            label_close.Cursor = Cursors.Hand;
-            label_close.Location = new Point(385, 1);
-            label_close.Size = new Size(34, 34);
-            label_close.Click += new EventHandler(label_close_Click);
+            InitFrame(420, 346, ResourceCulture.GetString("TORDARIA000136"), new EventHandler(Close_Click));
 
             //可退款金额、已退款金额
             SetCaption(label_canrefund, "TORDARIA000137", 55);
@@ -82,30 +55,20 @@ namespace DalneVia.dialog
             SetValue(label_refunded_show, 90);
 
             //退款金额
-            SetInput(panel_money, textBox_money, "TORDARIA000140", 130);
+            SetInput(panel_money, textBox_money, ResourceCulture.GetString("TORDARIA000140"), 60, 130, 300);
             textBox_money.Custom_MaxLength = 13;
 
             //退款验证：登录密码
             SetCaption(label_check, "TORDARIA000139", 180);
-            SetInput(panel_pwd, textBox_pwd, "TORDARIA000141", 210);
+            SetInput(panel_pwd, textBox_pwd, ResourceCulture.GetString("TORDARIA000141"), 60, 210, 300);
             textBox_pwd.PasswordChar = '*';
             textBox_pwd.Custom_MaxLength = 32;
 
-            button_refund.Text = ResourceCulture.GetString("TORDARIA000142");
-            button_refund.Font = new Font("宋体", 11F);
-            button_refund.Size = new Size(300, 36);
-            button_refund.Location = new Point(60, 256);
+            SetButton(button_refund, ResourceCulture.GetString("TORDARIA000142"), 60, 256, 300, 36);
             button_refund.Click += new EventHandler(button_refund_Click);
 
-            label_tips.Text = QuickKeyUtil.GetTipsRefundDialog();
-            label_tips.Font = new Font("宋体", 9F);
-            label_tips.ForeColor = ContantColor.COLOR_102_102_102;
-            label_tips.TextAlign = ContentAlignment.MiddleCenter;
-            label_tips.Location = new Point(10, 296);
-            label_tips.Size = new Size(400, 44);
+            SetText(label_tips, QuickKeyUtil.GetTipsRefundDialog(), new Font("宋体", 9F), ContentAlignment.MiddleCenter, 10, 296, 400, 44);
 
-            Controls.Add(label_close);
-            Controls.Add(label_title);
             Controls.Add(label_canrefund);
             Controls.Add(label_canrefund_show);
             Controls.Add(label_refunded);
@@ -116,65 +79,20 @@ namespace DalneVia.dialog
             Controls.Add(button_refund);
             Controls.Add(label_tips);
             AcceptButton = button_refund;
-            KeyDown += new KeyEventHandler(RefundDialog_KeyDown);
+            UseCloseKey();
+            focusControl = textBox_money;
             ResumeLayout(false);
         }
 
         private void SetCaption(Label label, string key, int top)
         {
-            label.Text = ResourceCulture.GetString(key);
-            label.Font = ContantFont.Font_PLAIN_10;
-            label.ForeColor = ContantColor.COLOR_102_102_102;
-            label.TextAlign = ContentAlignment.MiddleLeft;
-            label.Location = new Point(60, top);
-            label.Size = new Size(120, 26);
+            SetText(label, ResourceCulture.GetString(key), ContantFont.Font_PLAIN_10, ContentAlignment.MiddleLeft, 60, top, 120, 26);
         }
 
         private void SetValue(Label label, int top)
         {
-            label.Font = ContantFont.Font_PLAIN_10;
+            SetText(label, "", ContantFont.Font_PLAIN_10, ContentAlignment.MiddleLeft, 180, top, 180, 26);
             label.ForeColor = CustomStyle.GetFontColor();
-            label.TextAlign = ContentAlignment.MiddleLeft;
-            label.Location = new Point(180, top);
-            label.Size = new Size(180, 26);
-        }
-
-        private void SetInput(Widget_Panel panel, Widget_TextBox textBox, string key, int top)
-        {
-            panel.BackColor = ContantColor.COLOR_255_255_255;
-            panel.Location = new Point(60, top);
-            panel.Size = new Size(300, 34);
-            textBox.BorderStyle = BorderStyle.None;
-            textBox.Font = ContantFont.Font_PLAIN_10;
-            textBox.BackGroupText = ResourceCulture.GetString(key);
-            textBox.Location = new Point(8, 7);
-            textBox.Size = new Size(284, 20);
-            panel.Controls.Add(textBox);
-        }
-
-        protected override void OnShown(EventArgs e)
-        {
-            base.OnShown(e);
-            textBox_money.Focus();
-        }
-
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            base.OnPaint(e);
-            ControlPaint.DrawBorder(e.Graphics, ClientRectangle, ContantColor.COLOR_217_218_220, ButtonBorderStyle.Solid);
-        }
-
-        private void RefundDialog_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (ConfigConstantUtil.IsCloseDialog(e))
-            {
-                ConfigConstantUtil.CloseDialog(this);
-            }
-        }
-
-        private void label_close_Click(object sender, EventArgs e)
-        {
-            ConfigConstantUtil.CloseDialog(this);
         }
 
         private void button_refund_Click(object sender, EventArgs e)
@@ -189,18 +107,10 @@ namespace DalneVia.dialog
                     return;
                 }
                 long refundFen = MoneyUtil.formatMoneyYuanZhFen(money);
-                if (refundFen > searchOrderResult.canrefundMoney)
-                {
-                    DialogsUtil.ShowMessageBoxTips(ResourceCulture.GetString("TORDARIA000331"));
-                    textBox_money.Focus();
-                    return;
-                }
-
                 string pwd = textBox_pwd.Text;
-                if (StringsUtil.IsNullOrEmptyStr(pwd))
+                if (IsRefused(refundFen > searchOrderResult.canrefundMoney, "TORDARIA000331", textBox_money)
+                    || IsRefused(StringsUtil.IsNullOrEmptyStr(pwd), "TORDARIA000141", textBox_pwd))
                 {
-                    DialogsUtil.ShowMessageBoxTips(ResourceCulture.GetString("TORDARIA000141"));
-                    textBox_pwd.Focus();
                     return;
                 }
 

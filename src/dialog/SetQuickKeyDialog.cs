@@ -15,7 +15,7 @@ namespace DalneVia.dialog
     /// that was clicked; the new key is saved as "mod@vk" (or "vk" alone), key.quickkey gets its
     /// label and key.isModify is set. The two global hotkeys are then registered again.
     /// </summary>
-    public class SetQuickKeyDialog : Widget_Form
+    public class SetQuickKeyDialog : Widget_BorderForm
     {
         /// <summary>
         /// 设置按钮名称 → 配置项
@@ -36,8 +36,6 @@ namespace DalneVia.dialog
         private readonly QuickKeyModel quickKeyModel;
         private readonly MainForm mainForm;
 
-        private readonly Label label_title = new Label();
-        private readonly Label label_close = new Label();
         private readonly Label label_key = new Label();
         private readonly Widget_Button button_cancel = new Widget_Button();
 
@@ -47,31 +45,7 @@ namespace DalneVia.dialog
             this.mainForm = mainForm;
 
             SuspendLayout();
-            FormBorderStyle = FormBorderStyle.None;
-            StartPosition = FormStartPosition.CenterScreen;
-            ShowInTaskbar = false;
-            TopMost = true;
-            BackColor = ContantColor.COLOR_255_255_255;
-            ClientSize = new Size(360, 170);
-
-            label_title.Text = ResourceCulture.GetString("TORDARIA000245");
-            label_title.Font = new Font("宋体", 11F);
-            label_title.ForeColor = ContantColor.COLOR_102_102_102;
-            label_title.BackColor = ContantColor.COLOR_246_246_246;
-            label_title.TextAlign = ContentAlignment.MiddleLeft;
-            label_title.Padding = new Padding(10, 0, 0, 0);
-            label_title.Location = new Point(1, 1);
-            label_title.Size = new Size(358, 34);
-
-            label_close.Text = "×";
-            label_close.Font = new Font("宋体", 14F);
-            label_close.ForeColor = ContantColor.COLOR_102_102_102;
-            label_close.BackColor = ContantColor.COLOR_246_246_246;
-            label_close.TextAlign = ContentAlignment.MiddleCenter;
-            label_close.Cursor = Cursors.Hand;
-            label_close.Location = new Point(325, 1);
-            label_close.Size = new Size(34, 34);
-            label_close.Click += new EventHandler(button_cancel_Click);
+            InitFrame(360, 170, ResourceCulture.GetString("TORDARIA000245"), new EventHandler(Close_Click));
 
             //当前快捷键
             label_key.Text = quickKeyModel.quickkey;
@@ -81,26 +55,12 @@ namespace DalneVia.dialog
             label_key.Location = new Point(20, 55);
             label_key.Size = new Size(320, 40);
 
-            button_cancel.Text = ResourceCulture.GetString("TORDARIA000393");
-            button_cancel.Font = new Font("宋体", 11F);
-            button_cancel.BackColor = ContantColor.COLOR_240_240_240;
-            button_cancel.ForeColor = ContantColor.COLOR_102_102_102;
+            SetCancel(button_cancel, 120, 115, 120, 36);
             button_cancel.TabStop = false;
-            button_cancel.Size = new Size(120, 36);
-            button_cancel.Location = new Point(120, 115);
-            button_cancel.Click += new EventHandler(button_cancel_Click);
 
-            Controls.Add(label_close);
-            Controls.Add(label_title);
             Controls.Add(label_key);
             Controls.Add(button_cancel);
             ResumeLayout(false);
-        }
-
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            base.OnPaint(e);
-            ControlPaint.DrawBorder(e.Graphics, ClientRectangle, ContantColor.COLOR_217_218_220, ButtonBorderStyle.Solid);
         }
 
         /// <summary>
@@ -175,11 +135,6 @@ namespace DalneVia.dialog
             {
                 LogHelper.WriteLog("SetQuickKeyDialog.SaveQuickKey============" + ex);
             }
-            ConfigConstantUtil.CloseDialog(this);
-        }
-
-        private void button_cancel_Click(object sender, EventArgs e)
-        {
             ConfigConstantUtil.CloseDialog(this);
         }
     }

@@ -12,7 +12,7 @@ namespace DalneVia.page
     /// <summary>
     /// 账号密码登录窗口
     /// </summary>
-    public class Form_Login : Form
+    public class Form_Login : Widget_LoginForm
     {
         public Widget_TextBox textBox_loginname;
         public Widget_TextBox textBox_loginpass;
@@ -28,8 +28,6 @@ namespace DalneVia.page
         public Form_Login()
         {
             InitializeComponent();
-            Icon = CustomPic.GetCustomPic_Logo();
-            Text = CustomStyle.GetTordariaName();
             label_title.Text = CustomStyle.GetTordariaName();
             label_title.ForeColor = CustomStyle.GetFontColor();
 
@@ -66,17 +64,11 @@ namespace DalneVia.page
             label_title.Location = new Point(20, 20);
             label_title.Size = new Size(300, 40);
 
-            textBox_loginname.Font = ContantFont.Font_PLAIN_10;
-            textBox_loginname.BackGroupText = ResourceCulture.GetString("TORDARIA000001");
-            textBox_loginname.Location = new Point(40, 80);
-            textBox_loginname.Size = new Size(260, 26);
+            SetHintBox(textBox_loginname, ResourceCulture.GetString("TORDARIA000001"), 40, 80, 260);
             textBox_loginname.TabIndex = 0;
 
-            textBox_loginpass.Font = ContantFont.Font_PLAIN_10;
-            textBox_loginpass.BackGroupText = ResourceCulture.GetString("TORDARIA000002");
+            SetHintBox(textBox_loginpass, ResourceCulture.GetString("TORDARIA000002"), 40, 120, 260);
             textBox_loginpass.PasswordChar = '*';
-            textBox_loginpass.Location = new Point(40, 120);
-            textBox_loginpass.Size = new Size(260, 26);
             textBox_loginpass.TabIndex = 1;
 
             checkBox_rempass.Text = ResourceCulture.GetString("TORDARIA000003");
@@ -119,12 +111,7 @@ namespace DalneVia.page
             linkLabel_exit.LinkClicked += new LinkLabelLinkClickedEventHandler(linkLabel_exit_LinkClicked);
 
             AcceptButton = button_login;
-            BackColor = ContantColor.COLOR_255_255_255;
-            ClientSize = new Size(340, 340);
-            FormBorderStyle = FormBorderStyle.FixedSingle;
-            MaximizeBox = false;
-            KeyPreview = true;
-            StartPosition = FormStartPosition.CenterScreen;
+            InitFrame(340, 340, CustomStyle.GetTordariaName(), false);
             Controls.Add(label_title);
             Controls.Add(textBox_loginname);
             Controls.Add(textBox_loginpass);

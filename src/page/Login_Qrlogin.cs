@@ -9,13 +9,14 @@ using DalneVia.inter;
 using DalneVia.model;
 using DalneVia.result;
 using DalneVia.tools;
+using DalneVia.widget;
 
 namespace DalneVia.page
 {
     /// <summary>
     /// 扫码登录窗口：显示登录二维码，轮询手机端是否确认
     /// </summary>
-    public class Login_Qrlogin : Form
+    public class Login_Qrlogin : Widget_LoginForm
     {
         /// <summary>
         /// 轮询间隔(毫秒)
@@ -39,8 +40,6 @@ namespace DalneVia.page
             this.form_Login = form_Login;
             this.loginQrSearchForm = loginQrSearchForm;
             InitializeComponent();
-            Icon = CustomPic.GetCustomPic_Logo();
-            Text = CustomStyle.GetTordariaName();
             label_title.Text = ResourceCulture.GetString("TORDARIA000040").Replace("{msg}", CustomStyle.GetTordariaName());
             ShowQrCode();
         }
@@ -84,12 +83,7 @@ namespace DalneVia.page
             label_tips.Location = new Point(20, 324);
             label_tips.Size = new Size(300, 22);
 
-            BackColor = ContantColor.COLOR_255_255_255;
-            ClientSize = new Size(340, 360);
-            FormBorderStyle = FormBorderStyle.FixedSingle;
-            MaximizeBox = false;
-            KeyPreview = true;
-            StartPosition = FormStartPosition.CenterScreen;
+            InitFrame(340, 360, CustomStyle.GetTordariaName(), false);
             Controls.Add(label_title);
             Controls.Add(pictureBox_qrcode);
             Controls.Add(linkLabel_refresh);

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using DalneVia.contant;
 using DalneVia.dialog;
 using DalneVia.model;
 using DalneVia.tools;
@@ -17,7 +16,7 @@ namespace DalneVia.page
     /// closes too and hands the focus back to the till's control (focusHandle, mode 1 only).
     /// The caller sets Opacity from PAY_CLARITY and TopMost.
     /// </summary>
-    public class PayAssistantForm : Widget_Form
+    public class PayAssistantForm : Widget_BorderForm
     {
         [DllImport("user32.dll")]
         private static extern IntPtr SetFocus(IntPtr hWnd);
@@ -25,8 +24,6 @@ namespace DalneVia.page
         private readonly MainForm mainForm;
         private readonly int focusHandle;
 
-        private readonly Label label_title = new Label();
-        private readonly Label label_close = new Label();
         private readonly Widget_Panel panel_money = new Widget_Panel();
         private readonly Widget_TextBox textBox_money = new Widget_TextBox();
         private readonly Widget_Panel panel_code = new Widget_Panel();
@@ -45,74 +42,26 @@ namespace DalneVia.page
         private void InitializeComponent()
         {
             SuspendLayout();
-            FormBorderStyle = FormBorderStyle.None;
-            StartPosition = FormStartPosition.CenterScreen;
-            ShowInTaskbar = false;
-            KeyPreview = true;
-            BackColor = ContantColor.COLOR_255_255_255;
-            ClientSize = new Size(360, 220);
-
             //标题
-            label_title.Text = ResourceCulture.GetString("TORDARIA000182");
-            label_title.Font = new Font("宋体", 11F);
-            label_title.ForeColor = ContantColor.COLOR_102_102_102;
-            label_title.BackColor = ContantColor.COLOR_246_246_246;
-            label_title.TextAlign = ContentAlignment.MiddleLeft;
-            label_title.Padding = new Padding(10, 0, 0, 0);
-            label_title.Location = new Point(1, 1);
-            label_title.Size = new Size(358, 34);
+            InitFrame(360, 220, ResourceCulture.GetString("TORDARIA000182"), new EventHandler(Close_Click));
 
-            label_close.Text = "×";
-            label_close.Font = new Font("宋体", 14F);
-            label_close.ForeColor = ContantColor.COLOR_102_102_102;
-            label_close.BackColor = ContantColor.COLOR_246_246_246;
-            label_close.TextAlign = ContentAlignment.MiddleCenter;
-            label_close.Cursor = Cursors.Hand;
-            label_close.Location = new Point(325, 1);
-            label_close.Size = new Size(34, 34);
-            label_close.Click += new EventHandler(label_close_Click);
-
-            SetInput(panel_money, textBox_money, "TORDARIA000404", 50);
+            SetInput(panel_money, textBox_money, ResourceCulture.GetString("TORDARIA000404"), 30, 50, 300);
             textBox_money.Custom_MaxLength = 13;
-            SetInput(panel_code, textBox_code, "TORDARIA000312", 96);
+            SetInput(panel_code, textBox_code, ResourceCulture.GetString("TORDARIA000312"), 30, 96, 300);
             textBox_code.Custom_MaxLength = 32;
 
             string payTypeMsg = DynamicDataUtil.GetMicroPayTypeMsg();
-            label_paytype.Text = StringsUtil.IsNullOrEmptyStr(payTypeMsg) ? ResourceCulture.GetString("TORDARIA000117") : payTypeMsg;
-            label_paytype.Font = new Font("宋体", 9F);
-            label_paytype.ForeColor = ContantColor.COLOR_102_102_102;
-            label_paytype.TextAlign = ContentAlignment.MiddleCenter;
-            label_paytype.Location = new Point(10, 140);
-            label_paytype.Size = new Size(340, 30);
+            SetText(label_paytype, StringsUtil.IsNullOrEmptyStr(payTypeMsg) ? ResourceCulture.GetString("TORDARIA000117") : payTypeMsg,
+                new Font("宋体", 9F), ContentAlignment.MiddleCenter, 10, 140, 340, 30);
+            SetText(label_tips, QuickKeyUtil.GetTipsCloseDialog(), new Font("宋体", 9F), ContentAlignment.MiddleCenter, 10, 180, 340, 30);
 
-            label_tips.Text = QuickKeyUtil.GetTipsCloseDialog();
-            label_tips.Font = new Font("宋体", 9F);
-            label_tips.ForeColor = ContantColor.COLOR_102_102_102;
-            label_tips.TextAlign = ContentAlignment.MiddleCenter;
-            label_tips.Location = new Point(10, 180);
-            label_tips.Size = new Size(340, 30);
-
-            Controls.Add(label_close);
-            Controls.Add(label_title);
             Controls.Add(panel_money);
             Controls.Add(panel_code);
             Controls.Add(label_paytype);
             Controls.Add(label_tips);
+            KeyPreview = true;
             KeyDown += new KeyEventHandler(PayAssistantForm_KeyDown);
             ResumeLayout(false);
-        }
-
-        private void SetInput(Widget_Panel panel, Widget_TextBox textBox, string key, int top)
-        {
-            panel.BackColor = ContantColor.COLOR_255_255_255;
-            panel.Location = new Point(30, top);
-            panel.Size = new Size(300, 34);
-            textBox.BorderStyle = BorderStyle.None;
-            textBox.Font = ContantFont.Font_PLAIN_10;
-            textBox.BackGroupText = ResourceCulture.GetString(key);
-            textBox.Location = new Point(8, 7);
-            textBox.Size = new Size(284, 20);
-            panel.Controls.Add(textBox);
         }
 
         protected override void OnShown(EventArgs e)
@@ -146,24 +95,13 @@ namespace DalneVia.page
             }
         }
 
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            base.OnPaint(e);
-            ControlPaint.DrawBorder(e.Graphics, ClientRectangle, ContantColor.COLOR_217_218_220, ButtonBorderStyle.Solid);
-        }
-
-        private void label_close_Click(object sender, EventArgs e)
-        {
-            ConfigConstantUtil.CloseDialog(this);
-        }
-
         private void PayAssistantForm_KeyDown(object sender, KeyEventArgs e)
         {
-            if (ConfigConstantUtil.IsCloseDialog(e))
+            if (CloseByKey(e))
             {
-                ConfigConstantUtil.CloseDialog(this);
+                return;
             }
-            else if (e.KeyCode == Keys.Enter)
+            if (e.KeyCode == Keys.Enter)
             {
                 e.SuppressKeyPress = true;
                 if (textBox_money.Focused)
@@ -230,10 +168,8 @@ namespace DalneVia.page
                     return;
                 }
                 string code = textBox_code.Text.Trim();
-                if (StringsUtil.IsNullOrEmptyStr(code))
+                if (IsRefused(StringsUtil.IsNullOrEmptyStr(code), "TORDARIA000269", textBox_code))
                 {
-                    DialogsUtil.ShowMessageBoxTips(ResourceCulture.GetString("TORDARIA000269"));
-                    textBox_code.Focus();
                     return;
                 }
 
