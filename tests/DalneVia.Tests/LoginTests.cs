@@ -93,18 +93,7 @@ namespace DalneVia.Tests
         private static MainForm NewMainWindow(MainForm before)
         {
             Assert.True(Ui.WaitFor(() => LoginUtil.mainForm != before && LoginUtil.mainForm.Visible, 10));
-            // as in TestApp.LoginAsAdmin: the offer shows from the version check's thread a moment later, or not at all
-            var timer = new System.Windows.Forms.Timer { Interval = 100 };
-            DateTime end = DateTime.Now.AddSeconds(20);
-            timer.Tick += (s, e) =>
-            {
-                foreach (var d in Application.OpenForms.OfType<DownLoadDialog>().Where(x => x.IsHandleCreated && !x.IsDisposed).ToList())
-                {
-                    try { d.BeginInvoke((MethodInvoker)d.Close); } catch (InvalidOperationException) { }
-                }
-                if (DateTime.Now > end) timer.Dispose();
-            };
-            timer.Start();
+            TestApp.CloseDownloadOffer();
             return LoginUtil.mainForm;
         }
 

@@ -41,7 +41,7 @@ namespace DalneVia.Tests
 
         private static void CloseDownloadOffer()
         {
-            foreach (var d in Application.OpenForms.OfType<DalneVia.dialog.DownLoadDialog>().ToList()) d.BeginInvoke((MethodInvoker)d.Close);
+            foreach (var d in Ui.Forms().OfType<DalneVia.dialog.DownLoadDialog>().ToList()) d.BeginInvoke((MethodInvoker)d.Close);
         }
 
         private static T Signed<T>(T form) where T : BaseForm
@@ -498,7 +498,7 @@ namespace DalneVia.Tests
             login.textBox_loginname.Text = user;
             login.textBox_loginpass.Text = pwd;
             Assert.Empty(Ui.Tips(() => LoginUtil.ToLogin(true, login)));
-            Ui.WaitFor(() => Application.OpenForms.OfType<DalneVia.dialog.DownLoadDialog>().Any(), 10);
+            Ui.WaitFor(() => Ui.Forms().OfType<DalneVia.dialog.DownLoadDialog>().Any(), 10);
             CloseDownloadOffer();
             return LoginUtil.mainForm;
         }

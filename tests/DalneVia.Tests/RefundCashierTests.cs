@@ -39,7 +39,7 @@ namespace DalneVia.Tests
         public void Dispose()
         {
             others.ForEach(f => f.Close());
-            foreach (var d in Application.OpenForms.OfType<DownLoadDialog>().ToList()) d.BeginInvoke((MethodInvoker)d.Close);
+            foreach (var d in Ui.Forms().OfType<DownLoadDialog>().ToList()) d.BeginInvoke((MethodInvoker)d.Close);
         }
 
         private static T Field<T>(object o, string name)

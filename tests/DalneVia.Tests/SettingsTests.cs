@@ -42,7 +42,7 @@ namespace DalneVia.Tests
 
         public void Dispose()
         {
-            foreach (Form f in Application.OpenForms.OfType<SetupsForm>().ToList()) f.Close();
+            foreach (Form f in Ui.Forms().OfType<SetupsForm>().ToList()) f.Close();
             ConfigUtil.setValue(new Dictionary<string, string>(saved));
             ConfigUtil.getAgainClearConfigModel();
         }
@@ -101,9 +101,9 @@ namespace DalneVia.Tests
         /// </summary>
         private static void AwaitUpdateOffer()
         {
-            Ui.WaitFor(() => Application.OpenForms.OfType<DownLoadDialog>().Any(), 10);
-            foreach (var d in Application.OpenForms.OfType<DownLoadDialog>().ToList()) d.BeginInvoke((MethodInvoker)d.Close);
-            Ui.WaitFor(() => !Application.OpenForms.OfType<DownLoadDialog>().Any(), 5);
+            Ui.WaitFor(() => Ui.Forms().OfType<DownLoadDialog>().Any(), 10);
+            foreach (var d in Ui.Forms().OfType<DownLoadDialog>().ToList()) d.BeginInvoke((MethodInvoker)d.Close);
+            Ui.WaitFor(() => !Ui.Forms().OfType<DownLoadDialog>().Any(), 5);
         }
 
         private static List<string> Click(SetupsForm f, string button)

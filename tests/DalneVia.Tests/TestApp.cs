@@ -93,20 +93,27 @@ namespace DalneVia.Tests
             login.textBox_loginname.Text = "100001";
             login.textBox_loginpass.Text = "admin123";
             Assert.Empty(Ui.Tips(() => LoginUtil.ToLogin(true, login)));
-            // the offer comes from the version check's own thread a moment later, or not at all when a
-            // stale download fails its MD5; closed on that thread whenever it shows within 20 s
+            CloseDownloadOffer();
+            return LoginUtil.mainForm;
+        }
+
+        /// <summary>
+        /// The update offer comes from the login's version check on its own thread a moment later, or
+        /// not at all when a stale download fails its MD5: closed on that thread whenever it shows within 20 s.
+        /// </summary>
+        public static void CloseDownloadOffer()
+        {
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             DateTime end = DateTime.Now.AddSeconds(20);
             timer.Tick += (s, e) =>
             {
-                foreach (var d in Application.OpenForms.OfType<DalneVia.dialog.DownLoadDialog>().Where(x => x.IsHandleCreated && !x.IsDisposed).ToList())
+                foreach (var d in Ui.Forms().OfType<DalneVia.dialog.DownLoadDialog>().Where(x => x.IsHandleCreated && !x.IsDisposed))
                 {
                     try { d.BeginInvoke((MethodInvoker)d.Close); } catch (InvalidOperationException) { }
                 }
                 if (DateTime.Now > end) timer.Dispose();
             };
             timer.Start();
-            return LoginUtil.mainForm;
         }
     }
 
@@ -128,9 +135,18 @@ namespace DalneVia.Tests
             return condition();
         }
 
+        /// <summary>The open windows; the list is copied again when another thread opens or closes one meanwhile.</summary>
+        public static List<Form> Forms()
+        {
+            while (true)
+            {
+                try { return Application.OpenForms.Cast<Form>().ToList(); } catch (InvalidOperationException) { }
+            }
+        }
+
         public static T Find<T>() where T : Form
         {
-            return Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible);
+            return Ui.Forms().OfType<T>().LastOrDefault(f => f.Visible);
         }
 
         /// <summary>
@@ -144,7 +160,7 @@ namespace DalneVia.Tests
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                foreach (T f in Application.OpenForms.OfType<T>().ToList())
+                foreach (T f in Ui.Forms().OfType<T>())
                 {
                     if (!f.Visible || handled.Contains(f)) continue;
                     handled.Add(f);
