@@ -19,7 +19,6 @@ namespace DalneVia
             ContantLanguage.SetZhCnLanguage();
             log4net.Config.XmlConfigurator.Configure();
             Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
             LoginUtil.AutoLogin(new Form_Login());
             Application.Run();
         }

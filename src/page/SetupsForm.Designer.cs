@@ -2019,7 +2019,7 @@ namespace DalneVia.page
             this.button_body.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.button_body.Location = new System.Drawing.Point(220, 68);
             this.button_body.Name = "button_body";
-            this.button_body.Size = new System.Drawing.Size(249, 30);
+            this.button_body.Size = new System.Drawing.Size(249, 34);
             this.button_body.TabIndex = 23;
             this.button_body.TabStop = false;
             this.button_body.Text = "Ctrl+0";
@@ -2033,7 +2033,7 @@ namespace DalneVia.page
             this.button_terminal.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.button_terminal.Location = new System.Drawing.Point(220, 108);
             this.button_terminal.Name = "button_terminal";
-            this.button_terminal.Size = new System.Drawing.Size(249, 30);
+            this.button_terminal.Size = new System.Drawing.Size(249, 34);
             this.button_terminal.TabIndex = 24;
             this.button_terminal.TabStop = false;
             this.button_terminal.Text = "F2";
