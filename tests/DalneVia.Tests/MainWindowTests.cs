@@ -36,12 +36,6 @@ namespace DalneVia.Tests
             main = TestApp.LoginAsAdmin();
             Assert.True(Ui.WaitFor(() => DynamicDataUtil.APIPAY_ALL_LIST != null && DynamicDataUtil.APIPAY_ALL_LIST.Count > 1, 10));
             CommonUtil.ShowMainForm(main);
-            CloseDownloadOffer();
-        }
-
-        private static void CloseDownloadOffer()
-        {
-            foreach (var d in Ui.Forms().OfType<DalneVia.dialog.DownLoadDialog>().ToList()) d.BeginInvoke((MethodInvoker)d.Close);
         }
 
         private static T Signed<T>(T form) where T : BaseForm
@@ -498,8 +492,7 @@ namespace DalneVia.Tests
             login.textBox_loginname.Text = user;
             login.textBox_loginpass.Text = pwd;
             Assert.Empty(Ui.Tips(() => LoginUtil.ToLogin(true, login)));
-            Ui.WaitFor(() => Ui.Forms().OfType<DalneVia.dialog.DownLoadDialog>().Any(), 10);
-            CloseDownloadOffer();
+            TestApp.CloseDownloadOffer();
             return LoginUtil.mainForm;
         }
     }

@@ -125,6 +125,7 @@ namespace DalneVia.Tests
                 return null;
             }
             others.Add(LoginUtil.mainForm);
+            TestApp.CloseDownloadOffer();
             return LoginUtil.mainForm;
         }
 

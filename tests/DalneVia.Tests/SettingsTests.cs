@@ -34,9 +34,7 @@ namespace DalneVia.Tests
             TestApp.Start();
             var keys = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings.AllKeys;
             saved = keys.ToDictionary(k => k, k => ConfigUtil.getValue(k) ?? "");
-            MainForm before = LoginUtil.mainForm;
             main = TestApp.LoginAsAdmin();
-            if (main != before) AwaitUpdateOffer();
             login = Field<Form_Login>(main, "formLogin");
         }
 
@@ -95,17 +93,6 @@ namespace DalneVia.Tests
             if (failed != null) throw new Exception("answering " + typeof(T).Name, failed);
         }
 
-        /// <summary>
-        /// Waits for the update offer that a login's version check shows from its own thread and
-        /// closes it, so that check no longer works in spaytemp while a test does.
-        /// </summary>
-        private static void AwaitUpdateOffer()
-        {
-            Ui.WaitFor(() => Ui.Forms().OfType<DownLoadDialog>().Any(), 10);
-            foreach (var d in Ui.Forms().OfType<DownLoadDialog>().ToList()) d.BeginInvoke((MethodInvoker)d.Close);
-            Ui.WaitFor(() => !Ui.Forms().OfType<DownLoadDialog>().Any(), 5);
-        }
-
         private static List<string> Click(SetupsForm f, string button)
         {
             return Ui.Tips(() => Ui.Click(Field<Control>(f, button)));
@@ -143,7 +130,7 @@ namespace DalneVia.Tests
             Assert.Empty(Ui.Tips(() => LoginUtil.ToLogin(true, cashierLogin)));
             MainForm cashierMain = LoginUtil.mainForm;
             Assert.NotSame(main, cashierMain);
-            AwaitUpdateOffer();
+            TestApp.CloseDownloadOffer();
             try
             {
                 var f = new SetupsForm(cashierMain, cashierLogin);
@@ -421,6 +408,7 @@ namespace DalneVia.Tests
         [Fact]
         public void S6_CheckVersion_OffersTheCheckedDownload_WhichUnpacks()
         {
+            TestApp.AwaitNoOffer();
             SetupsForm f = Open();
             Assert.Equal(CustomStyle.GetTordariaName() + " v" + ContantVersion.VERSION_SHOW, Field<Label>(f, "label_version_show").Text);
             string rar = Path.Combine(UpdateUtil.UPDATE_TEMP_PATH, UpdateUtil.GetDownloadFileName(101));
@@ -441,6 +429,7 @@ namespace DalneVia.Tests
         [Fact]
         public void S6_CheckVersion_DeletesAPackageWhoseMd5DiffersAndOffersNothing()
         {
+            TestApp.AwaitNoOffer();
             SetupsForm f = Open();
             Directory.CreateDirectory(UpdateUtil.UPDATE_TEMP_PATH);
             string rar = Path.Combine(UpdateUtil.UPDATE_TEMP_PATH, UpdateUtil.GetDownloadFileName(101));

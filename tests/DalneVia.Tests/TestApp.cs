@@ -98,22 +98,24 @@ namespace DalneVia.Tests
         }
 
         /// <summary>
-        /// The update offer comes from the login's version check on its own thread a moment later, or
-        /// not at all when a stale download fails its MD5: closed on that thread whenever it shows within 20 s.
+        /// The update offer comes from the login's version check on its own thread a moment later
+        /// (the stand-in always offers version 101): waits for it and closes it, and returns once it
+        /// is gone, so that no window of that thread is open while a test goes on.
         /// </summary>
         public static void CloseDownloadOffer()
         {
-            var timer = new System.Windows.Forms.Timer { Interval = 100 };
-            DateTime end = DateTime.Now.AddSeconds(20);
-            timer.Tick += (s, e) =>
+            Ui.WaitFor(() => Ui.Forms().OfType<DalneVia.dialog.DownLoadDialog>().Any(), 20);
+            foreach (var d in Ui.Forms().OfType<DalneVia.dialog.DownLoadDialog>().Where(x => x.IsHandleCreated && !x.IsDisposed))
             {
-                foreach (var d in Ui.Forms().OfType<DalneVia.dialog.DownLoadDialog>().Where(x => x.IsHandleCreated && !x.IsDisposed))
-                {
-                    try { d.BeginInvoke((MethodInvoker)d.Close); } catch (InvalidOperationException) { }
-                }
-                if (DateTime.Now > end) timer.Dispose();
-            };
-            timer.Start();
+                try { d.BeginInvoke((MethodInvoker)d.Close); } catch (InvalidOperationException) { }
+            }
+            AwaitNoOffer();
+        }
+
+        /// <summary>Waits until no update offer is open.</summary>
+        public static void AwaitNoOffer()
+        {
+            Ui.WaitFor(() => !Ui.Forms().OfType<DalneVia.dialog.DownLoadDialog>().Any(), 20);
         }
     }
 
