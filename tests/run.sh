@@ -5,12 +5,14 @@
 # stubs/printers/serial_printer.sh) and driver printer (a CUPS queue writing PDF, started with
 # cupsd when it is not running, stubs/printers/driver_printer.sh) are set up here first, and
 # the tests run with the ioctl shim preloaded, without which Mono cannot open the pty.
-# PrintingTests finds them in DALNEVIA_SERIAL and DALNEVIA_QUEUE, their output in *_OUT.
+# PrintingTests finds them in DALNEVIA_SERIAL and DALNEVIA_QUEUE, their output in *_OUT. The
+# desktop, where QR codes are saved, is a folder that does not exist yet, as on a new account.
 cd "$(dirname "$0")/.." || exit 1
 out=$(mktemp -d)
 chmod 755 "$out"
 export DALNEVIA_SERIAL="/dev/ttyUSB9$$" DALNEVIA_SERIAL_OUT="$out/serial"
 export DALNEVIA_QUEUE="dalnevia$$" DALNEVIA_QUEUE_OUT="$out/driver"
+export XDG_DESKTOP_DIR="$out/desktop"
 sh stubs/printers/driver_printer.sh "$DALNEVIA_QUEUE" "$DALNEVIA_QUEUE_OUT" >"$out/driver.log" 2>&1 || cat "$out/driver.log" >&2
 sh stubs/printers/serial_printer.sh "$DALNEVIA_SERIAL" "$DALNEVIA_SERIAL_OUT" >"$out/serial.log" 2>&1 &
 printer=$!

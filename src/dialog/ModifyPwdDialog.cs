@@ -9,7 +9,7 @@ using DalneVia.widget;
 namespace DalneVia.dialog
 {
     /// <summary>
-    /// 修改密码：原密码、新密码（至少8位）、确认密码，提交 resetPwd。
+    /// 修改密码：原密码、新密码（至少8位）、确认密码，提交 resetPwd；成功时以 DialogResult.OK 关闭。
     /// </summary>
     public class ModifyPwdDialog : Widget_BorderForm
     {
@@ -77,7 +77,7 @@ namespace DalneVia.dialog
                     return;
                 }
                 DialogsUtil.ShowMessageBoxTips(ResourceCulture.GetString("TORDARIA000327"));
-                ConfigConstantUtil.CloseDialog(this);
+                DialogResult = DialogResult.OK;
             }
             catch (Exception ex)
             {

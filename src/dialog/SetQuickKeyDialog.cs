@@ -13,7 +13,8 @@ namespace DalneVia.dialog
     /// <summary>
     /// 设置快捷键：直接在键盘上按下新的快捷键。key.quickkeyType is the name of the settings button
     /// that was clicked; the new key is saved as "mod@vk" (or "vk" alone), key.quickkey gets its
-    /// label and key.isModify is set. The two global hotkeys are then registered again.
+    /// label and key.isModify is set. The two global hotkeys are then registered again. A key that
+    /// another shortcut with a clash text already has is refused with that text.
     /// </summary>
     public class SetQuickKeyDialog : Widget_BorderForm
     {
@@ -31,6 +32,21 @@ namespace DalneVia.dialog
             { "button_goonsearch", "QUICKGOONSEARCH" },
             { "button_print", "QUICKPRINT" },
             { "button_payquickkey", "PAY_QUICKKEY" }
+        };
+
+        /// <summary>
+        /// 配置项 → 新按键与之冲突时的提示
+        /// </summary>
+        private static readonly Dictionary<string, string> CLASH_TIPS = new Dictionary<string, string>
+        {
+            { "QUICKMINIOPEN", "TORDARIA000335" },
+            { "QUICKOUTLOGIN", "TORDARIA000336" },
+            { "PAY_QUICKKEY", "TORDARIA000337" },
+            { "QUICKCHANGEPAY", "TORDARIA000339" },
+            { "QUICKSUREPAY", "TORDARIA000340" },
+            { "QUICKGOONSEARCH", "TORDARIA000341" },
+            { "QUICKREPAYBACK", "TORDARIA000342" },
+            { "QUICKCLOSEDIALOG", "TORDARIA000343" }
         };
 
         private readonly QuickKeyModel quickKeyModel;
@@ -114,6 +130,15 @@ namespace DalneVia.dialog
             {
                 ConfigConstantUtil.CloseDialog(this);
                 return;
+            }
+            //与其他快捷键冲突时提示，等待重新按键
+            foreach (KeyValuePair<string, string> clash in CLASH_TIPS)
+            {
+                if (!clash.Key.Equals(configKey) && keyValue.Equals(ConfigUtil.getValue(clash.Key)))
+                {
+                    DialogsUtil.ShowMessageBoxTips(ResourceCulture.GetString(clash.Value));
+                    return;
+                }
             }
             ConfigUtil.setValue(configKey, keyValue);
             ConfigModel configModel = ConfigUtil.getAgainClearConfigModel();

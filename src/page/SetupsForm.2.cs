@@ -264,7 +264,10 @@ namespace DalneVia.page
         private void button_account_modifypwd_Click(object sender, EventArgs e)
         {
             ModifyPwdDialog pwdDialog = new ModifyPwdDialog();
-            pwdDialog.ShowDialog();
+            if (pwdDialog.ShowDialog() == DialogResult.OK)
+            {
+                button_account_outlogin_Click(sender, e);
+            }
         }
 
         private void button_account_outlogin_Click(object sender, EventArgs e)

@@ -196,6 +196,7 @@ namespace DalneVia.tools
                 CommonUtil.mchModel = null;
                 CommonUtil.HTTP_SKEY = "";
                 CommonUtil.HTTP_SAUTHID = "";
+                CacheUtil.RemoveCache(CacheUtil.CACHEKEY_BANLANCE_TOTAL);
             }
             catch
             {

@@ -438,6 +438,7 @@ namespace DalneVia.tools
             {
                 // The capture goes to the desktop under a random PNG name.
                 string filepath = CreateRandomPicName(CommonUtil.DESKTOP_DIRECTORY, "");
+                Directory.CreateDirectory(CommonUtil.DESKTOP_DIRECTORY);
                 // 宽高
                 Bitmap img = new Bitmap(control.Width, control.Height);
                 Graphics graphics = Graphics.FromImage(img);

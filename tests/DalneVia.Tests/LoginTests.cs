@@ -339,17 +339,22 @@ namespace DalneVia.Tests
             return tips;
         }
 
-        /// <summary>L5: a working HTTP proxy is saved and later requests go through it; one where nothing listens is refused; no proxy goes direct again.</summary>
+        /// <summary>L5: a working HTTP proxy is saved and later requests go through it, the login's version check and update download too; one where nothing listens is refused; no proxy goes direct again.</summary>
         [Fact]
         public void Proxy_CarriesLaterRequests_ARefusingOneIsNotSaved_AndNoneGoesDirect()
         {
-            Form_Login login = ShowLogin();
+            ConfigUtil.setValue("IS_QRLOGIN", "0");
+            Form_Login login = ShowLogin("100001", "admin123");
             using (var proxy = new TinyProxy())
             {
                 Assert.Contains(Msg("TORDARIA000036"), SetProxy(login, 1, proxy.Port.ToString()).Single());
                 Assert.Equal("1", ConfigUtil.getValue("IS_PROXY"));
-                Assert.Equal(Contant.RESULT_SUCCESS, LoginUtil.toLogin("100001", "admin123").result);
+                if (Directory.Exists(UpdateUtil.UPDATE_TEMP_PATH)) Directory.Delete(UpdateUtil.UPDATE_TEMP_PATH, true);
+                Assert.Empty(ClickLogin(login));
+                NewMainWindow(mainBefore);
                 Assert.Contains("tordaria/user/tordariaLogin", proxy.Sent);
+                Assert.Contains("tordaria/upgrade/checkinVersion", proxy.Sent);
+                Assert.Contains("standin/download/DalneVia_", proxy.Sent);
 
                 Assert.Contains(Msg("TORDARIA000035"), SetProxy(login, 1, TestApp.FreePort().ToString()).Single());
                 Assert.Equal(proxy.Port.ToString(), ConfigUtil.getValue("PROXY_PORT"));

@@ -308,28 +308,35 @@ namespace DalneVia.Tests
             main.tabcontrol_flow.SelectedIndex = 0;
         }
 
-        /// <summary>M11: the settlement summary of today shows the server's totals and one row per channel.</summary>
+        /// <summary>M11: the settlement summary of today shows the server's totals and one row per channel, also when opened after logging out and in again.</summary>
         [Fact]
         public void M11_SettlementSummary_ShowsTheServersTotals()
         {
             Paid("1500");
             Paid("2500", "25");
             Select(main.tabPage_Left_Banlance);
-            main.textBox_balance_searchcontent.Text = "";
-            main.label_total_fee.Text = "";
-            Assert.Equal("", Tips(() => Ui.Click(main.button_banlance_search)));
+            Assert.True(Ui.WaitFor(() => CacheUtil.GetCache(CacheUtil.CACHEKEY_BANLANCE_TOTAL) != null, 10));
+            Form_Login login = (Form_Login)typeof(MainForm).GetField("formLogin", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(main);
+            LoginUtil.AgainLogin(main, login);
+            login.Hide();
+            MainForm again = TestApp.LoginAsAdmin();
             OrderCountResult expected = Api.orderCount(Signed(new OrderCountForm { startTime = Today + " 00:00:00", endTime = Today + " 23:59:59", countMethod = "2", freeQueryTime = "0" }));
             OrderCountClass c = expected.orderCountClass;
-            Assert.Equal(Fen(c.countTotalFee), main.label_total_fee.Text);
-            Assert.Equal(c.countTotalCount + ResourceCulture.GetString("TORDARIA000284"), main.label_total_count.Text);
-            Assert.Equal(Fen(c.countTotalRefundFee), main.label_total_refund_fee.Text);
-            Assert.Equal(Fen(c.countTotalFee - c.countTotalRefundFee), main.label_total.Text);
+            again.tabControl.SelectedTab = again.tabPage_Left_Banlance;
+            Assert.True(Ui.WaitFor(() => again.label_total_fee.Text == Fen(c.countTotalFee), 10));
+            again.textBox_balance_searchcontent.Text = "";
+            again.label_total_fee.Text = "";
+            Assert.Equal("", Tips(() => Ui.Click(again.button_banlance_search)));
+            Assert.Equal(Fen(c.countTotalFee), again.label_total_fee.Text);
+            Assert.Equal(c.countTotalCount + ResourceCulture.GetString("TORDARIA000284"), again.label_total_count.Text);
+            Assert.Equal(Fen(c.countTotalRefundFee), again.label_total_refund_fee.Text);
+            Assert.Equal(Fen(c.countTotalFee - c.countTotalRefundFee), again.label_total.Text);
             Assert.Equal(2, expected.dataList.Count);
-            Assert.Equal(expected.dataList[0].payTypeName, main.label_paytype_1.Text);
-            Assert.Equal(expected.dataList[0].successCount.ToString(), main.label_paycount_1.Text);
-            Assert.Equal(expected.dataList[1].payTypeName, main.label_paytype_2.Text);
-            Assert.Equal(Fen(expected.dataList[1].successFee), main.label_paymoney_2.Text);
-            Assert.True(main.button_banlance_print.Enabled);
+            Assert.Equal(expected.dataList[0].payTypeName, again.label_paytype_1.Text);
+            Assert.Equal(expected.dataList[0].successCount.ToString(), again.label_paycount_1.Text);
+            Assert.Equal(expected.dataList[1].payTypeName, again.label_paytype_2.Text);
+            Assert.Equal(Fen(expected.dataList[1].successFee), again.label_paymoney_2.Text);
+            Assert.True(again.button_banlance_print.Enabled);
         }
 
         /// <summary>M15: the window's keys (switch pay type, Enter searches, Back returns) and minimize.</summary>

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
@@ -194,7 +195,7 @@ namespace DalneVia.Tests
             Assert.Contains("apiCode=1 money=850 state=2", Order(no));
         }
 
-        /// <summary>M12: More, fixed code, an amount and remark set; the payer scans the new QR and pays that amount.</summary>
+        /// <summary>M12: More, fixed code, an amount and remark set; the QR is saved to the desktop (made when missing), and the payer scans it and pays that amount.</summary>
         [Fact]
         public void FixedQr_WithAnAmountAndRemark_IsPaidForThatAmount()
         {
@@ -210,6 +211,10 @@ namespace DalneVia.Tests
             Assert.True(main.panel_fixdcode_money.Visible);
             Assert.Equal(MoneyUtil.formatSymbolMoneyFenZhYuan("666"), main.label_fixcode_13.Text);
             Assert.Equal("水果", main.label_fixcode_14.Text);
+            string desktop = CommonUtil.DESKTOP_DIRECTORY;
+            int pictures = Directory.Exists(desktop) ? Directory.GetFiles(desktop, "*.png").Length : 0;
+            Assert.Contains(Msg("TORDARIA000173"), Ui.Tips(() => Ui.Click(main.button_save_fixdcode_money)).Single());
+            Assert.Equal(pictures + 1, Directory.GetFiles(desktop, "*.png").Length);
             string link = Decode(Image.FromFile(main.pictureBox_fixdCode_3.ImageLocation));
             Assert.Contains("fixedMoney=666", link);
             string paid = Visit(link);

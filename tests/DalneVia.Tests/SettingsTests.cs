@@ -114,7 +114,7 @@ namespace DalneVia.Tests
             Assert.True(seen);
         }
 
-        /// <summary>S1: a new cashier changes the password in ModifyPwdDialog (short and differing ones refused first) and logs in with it.</summary>
+        /// <summary>S1: a new cashier changes the password in ModifyPwdDialog (short, differing and wrong old ones refused, the session kept) and is logged out to log in with the new one.</summary>
         [Fact]
         public void S1_ChangePassword_RefusesShortOrDifferingOnes_ThenTheNewOneLogsIn()
         {
@@ -123,6 +123,7 @@ namespace DalneVia.Tests
                 isRefundAuth = "0", isOrderAuth = "0", isTotalAuth = "0", isActivityAuth = "0", enabled = true };
             Assert.Equal(Contant.RESULT_SUCCESS, TordariaService.getInstance().saveOrUpdateTordariaUser(add).result);
 
+            ConfigUtil.setValue("IS_QRLOGIN", "0");
             var cashierLogin = new Form_Login();
             cashierLogin.Show();
             cashierLogin.textBox_loginname.Text = phone;
@@ -135,27 +136,32 @@ namespace DalneVia.Tests
             {
                 var f = new SetupsForm(cashierMain, cashierLogin);
                 f.Show();
+                Func<ModifyPwdDialog, string, string, string, string> ok = (d, o, n, r) =>
+                {
+                    Field<TextBox>(d, "textBox_oldpwd").Text = o;
+                    Field<TextBox>(d, "textBox_newpwd").Text = n;
+                    Field<TextBox>(d, "textBox_reppwd").Text = r;
+                    return string.Join(" / ", Ui.Tips(() => Ui.Click(Field<Control>(d, "button_ok"))));
+                };
                 Answer<ModifyPwdDialog>(() => Ui.Click(Field<Control>(f, "button_account_modifypwd")), d =>
                 {
-                    Func<string, string, string, string> ok = (o, n, r) =>
-                    {
-                        Field<TextBox>(d, "textBox_oldpwd").Text = o;
-                        Field<TextBox>(d, "textBox_newpwd").Text = n;
-                        Field<TextBox>(d, "textBox_reppwd").Text = r;
-                        return string.Join(" / ", Ui.Tips(() => Ui.Click(Field<Control>(d, "button_ok"))));
-                    };
-                    Assert.Contains(Msg("TORDARIA000326"), ok("123456", "abc123", "abc123"));
-                    Assert.Contains(Msg("TORDARIA000325"), ok("123456", "abc12345", "abc12346"));
-                    Assert.Contains(Msg("TORDARIA000327"), ok("123456", "abc12345", "abc12345"));
-                    Assert.True(d.IsDisposed || !d.Visible);
+                    Assert.Contains(Msg("TORDARIA000326"), ok(d, "123456", "abc123", "abc123"));
+                    Assert.Contains(Msg("TORDARIA000325"), ok(d, "123456", "abc12345", "abc12346"));
+                    Assert.DoesNotContain(Msg("TORDARIA000327"), ok(d, "wrong1", "abc12345", "abc12345"));
+                    Assert.True(d.Visible);
                 });
-                f.Close();
+                Assert.False(f.IsDisposed || cashierMain.IsDisposed);
+                Answer<ModifyPwdDialog>(() => Ui.Click(Field<Control>(f, "button_account_modifypwd")), d =>
+                    Assert.Contains(Msg("TORDARIA000327"), ok(d, "123456", "abc12345", "abc12345")));
+                Assert.True(f.IsDisposed && cashierMain.IsDisposed);
+                Assert.True(cashierLogin.Visible);
+                Assert.Equal("", cashierLogin.textBox_loginpass.Text);
                 var again = TordariaService.getInstance().login(new LoginForm { username = phone, password = "abc12345", bankCode = ConfigConstantUtil.GetBankCode() });
                 Assert.Equal(Contant.RESULT_SUCCESS, again.result);
             }
             finally
             {
-                LoginUtil.AgainLogin(cashierMain, cashierLogin);
+                if (!cashierMain.IsDisposed) LoginUtil.AgainLogin(cashierMain, cashierLogin);
                 cashierLogin.Hide();
             }
         }
@@ -243,22 +249,30 @@ namespace DalneVia.Tests
 
         // ------------------------------------------------------------------ S3 shortcut keys
 
-        /// <summary>S3: a key pressed in SetQuickKeyDialog is saved as "mod@vk" and shown; the defaults come back by their button.</summary>
+        /// <summary>S3: a key pressed in SetQuickKeyDialog is saved as "mod@vk" and shown, a key that another shortcut has is refused with its clash text; the defaults come back by their button.</summary>
         [Fact]
         public void S3_ShortcutKey_SetByPressingIt_ThenDefaultsRestored()
         {
             SetupsForm f = Open();
+            MethodInfo press = typeof(SetQuickKeyDialog).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic);
+            var tips = new List<string>();
             Answer<SetQuickKeyDialog>(() => Ui.Click(Field<Control>(f, "button_miniopen")), d =>
             {
+                tips = Ui.Tips(() => press.Invoke(d, new object[] { new Message(), Keys.F2 }));
+                Assert.False(d.IsDisposed);
                 Message m = Message.Create(d.Handle, 0x100, new IntPtr((int)Keys.M), IntPtr.Zero);
                 object[] args = { m, Keys.Control | Keys.M };
-                typeof(SetQuickKeyDialog).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(d, args);
+                press.Invoke(d, args);
             });
+            Assert.Contains(Msg("TORDARIA000336"), tips.Single());
             Assert.Equal("17@77", Config("QUICKMINIOPEN"));
             Assert.Equal("Ctrl + M", Field<Control>(f, "button_miniopen").Text);
             Answer<SetQuickKeyDialog>(() => Ui.Click(Field<Control>(f, "button_payquickkey")), d =>
-                typeof(SetQuickKeyDialog).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(d, new object[] { new Message(), Keys.F9 }));
+                press.Invoke(d, new object[] { new Message(), Keys.F9 }));
             Assert.Equal("120", Config("PAY_QUICKKEY"));
+            Answer<SetQuickKeyDialog>(() => Ui.Click(Field<Control>(f, "button_payquickkey")), d =>
+                tips = Ui.Tips(() => press.Invoke(d, new object[] { new Message(), Keys.F9 })));
+            Assert.Empty(tips);
 
             f = Reopen(f);
             Assert.Equal("Ctrl + M", Field<Control>(f, "button_miniopen").Text);
