@@ -137,6 +137,7 @@ namespace DalneVia.dialog
                 if (!clash.Key.Equals(configKey) && keyValue.Equals(ConfigUtil.getValue(clash.Key)))
                 {
                     DialogsUtil.ShowMessageBoxTips(ResourceCulture.GetString(clash.Value));
+                    Focus();
                     return;
                 }
             }
