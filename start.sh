@@ -1,10 +1,11 @@
 #!/usr/bin/env bash
 # Builds DalneVia and the stand-ins, starts the stand-ins (payment server on 18080, network
 # printer on 9100, Feie cloud printer on 18090; output under run/) and then DalneVia.exe under
-# Mono (inside Xvfb when there is no display). The stand-ins stop when the program ends.
+# Mono (inside Xvfb when there is no display), with 宋体 drawn in AR PL UMing CN (fonts.conf).
+# The stand-ins stop when the program ends.
 set -e
 cd "$(dirname "$0")"
-export MONO_IOMAP=all
+export FONTCONFIG_FILE="$PWD/fonts.conf"
 mkdir -p run
 dotnet build DalneVia.csproj -v q -nologo >run/build.log
 dotnet build stubs/PayServer/PayServer.csproj -v q -nologo >>run/build.log

@@ -5,9 +5,11 @@
 # stubs/printers/serial_printer.sh) and driver printer (a CUPS queue writing PDF, started with
 # cupsd when it is not running, stubs/printers/driver_printer.sh) are set up here first, and
 # the tests run with the ioctl shim preloaded, without which Mono cannot open the pty.
-# PrintingTests finds them in DALNEVIA_SERIAL and DALNEVIA_QUEUE, their output in *_OUT. The
-# desktop, where QR codes are saved, is a folder that does not exist yet, as on a new account.
+# PrintingTests finds them in DALNEVIA_SERIAL and DALNEVIA_QUEUE, their output in *_OUT. As in
+# start.sh, 宋体 is drawn in AR PL UMing CN (fonts.conf). The desktop, where QR codes are saved,
+# is a folder that does not exist yet, as on a new account.
 cd "$(dirname "$0")/.." || exit 1
+export FONTCONFIG_FILE="$PWD/fonts.conf"
 out=$(mktemp -d)
 chmod 755 "$out"
 export DALNEVIA_SERIAL="/dev/ttyUSB9$$" DALNEVIA_SERIAL_OUT="$out/serial"
