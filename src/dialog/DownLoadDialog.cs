@@ -30,8 +30,6 @@ namespace DalneVia.dialog
 
             SuspendLayout();
             InitFrame(420, 270, ResourceCulture.GetString("TORDARIA000345"), new EventHandler(Close_Click));
-            // Unlike the other dialogs it is not kept on top.
-            TopMost = false;
 
             //新版本号
             label_version.Text = CustomStyle.GetTordariaName() + " v" + checkVersionClass.verName;

@@ -28,7 +28,6 @@ namespace DalneVia.dialog
         private const int STATE_SUCCESS = 3;
         private const int STATE_END = 4;
 
-        private readonly MainForm mainForm;
         private readonly PayMoneyModel payMoneyModel;
         private readonly string authCode;
 
@@ -57,7 +56,6 @@ namespace DalneVia.dialog
 
         public MicropayDialog(MainForm mainForm, PayMoneyModel payMoneyModel)
         {
-            this.mainForm = mainForm;
             this.payMoneyModel = payMoneyModel;
             InitializeComponent();
             label_money.Text = MoneyUtil.formatSymbolMoneyFenZhYuan(Convert.ToString(payMoneyModel.moneyFen));
@@ -240,7 +238,7 @@ namespace DalneVia.dialog
         }
 
         /// <summary>
-        /// 下单：检查付款码和金额，再在后台线程调用 unifiedMicroPay
+        /// 下单：检查付款码，再在后台线程调用 unifiedMicroPay
         /// </summary>
         private void DoPay()
         {
@@ -258,16 +256,6 @@ namespace DalneVia.dialog
                 DialogsUtil.ShowMessageBoxTips(ResourceCulture.GetString("TORDARIA000315"));
                 textBox_code.Text = "";
                 textBox_code.Focus();
-                return;
-            }
-            if (payMoneyModel.moneyFen < 1L)
-            {
-                DialogsUtil.ShowMessageBoxTips(ResourceCulture.GetString("TORDARIA000267"));
-                return;
-            }
-            if (payMoneyModel.moneyFen > 5000000L)
-            {
-                DialogsUtil.ShowMessageBoxTips(ResourceCulture.GetString("TORDARIA000268"));
                 return;
             }
 
@@ -599,21 +587,6 @@ namespace DalneVia.dialog
             {
                 DialogsUtil.ShowMessageBoxTips(msg);
                 ConfigConstantUtil.CloseDialog(this);
-            }
-        }
-
-        private void RunOnUi(MethodInvoker method)
-        {
-            try
-            {
-                if (!IsDisposed && IsHandleCreated)
-                {
-                    BeginInvoke(method);
-                }
-            }
-            catch (Exception ex)
-            {
-                LogHelper.WriteLog("MicropayDialog.RunOnUi============" + ex);
             }
         }
     }

@@ -302,20 +302,5 @@ namespace DalneVia.dialog
                 LogHelper.WriteLog("NativePayDialog.PrintNativePay============" + ex);
             }
         }
-
-        private void RunOnUi(MethodInvoker method)
-        {
-            try
-            {
-                if (!IsDisposed && IsHandleCreated)
-                {
-                    BeginInvoke(method);
-                }
-            }
-            catch (Exception ex)
-            {
-                LogHelper.WriteLog("NativePayDialog.RunOnUi============" + ex);
-            }
-        }
     }
 }

@@ -201,6 +201,24 @@ namespace DalneVia.widget
             return false;
         }
 
+        /// <summary>
+        /// Runs method on the window's thread, from a background thread; nothing once the window is gone.
+        /// </summary>
+        protected void RunOnUi(MethodInvoker method)
+        {
+            try
+            {
+                if (!IsDisposed && IsHandleCreated)
+                {
+                    BeginInvoke(method);
+                }
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog("Widget_BorderForm.RunOnUi============" + ex);
+            }
+        }
+
         protected override void OnShown(EventArgs e)
         {
             base.OnShown(e);
