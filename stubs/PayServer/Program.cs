@@ -73,8 +73,7 @@ namespace PayServer
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add(baseUrl);
             listener.Start();
-            Console.WriteLine("PayServer stand-in listening on " + baseUrl + " (type 'help' for console commands)");
-            new Thread(ConsoleLoop) { IsBackground = true }.Start();
+            Console.WriteLine("PayServer stand-in listening on " + baseUrl);
             while (true)
             {
                 HttpListenerContext ctx = listener.GetContext();
@@ -218,45 +217,6 @@ namespace PayServer
         public static string Time(DateTime? t)
         {
             return t.HasValue ? t.Value.ToString("yyyy-MM-dd HH:mm:ss") : "";
-        }
-
-        /// <summary>Console commands doing what the payer's and phone's endpoints do.</summary>
-        private static void ConsoleLoop()
-        {
-            string line;
-            while ((line = Console.ReadLine()) != null)
-            {
-                string[] w = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-                if (w.Length == 0)
-                {
-                    continue;
-                }
-                string arg1 = w.Length > 1 ? w[1] : "", arg2 = w.Length > 2 ? w[2] : "";
-                string output;
-                lock (store)
-                {
-                    try
-                    {
-                        switch (w[0])
-                    {
-                            case "orders": output = ListOrders(); break;
-                            case "sms": output = ListSms(arg1); break;
-                            case "pay": output = PayNative(arg1); break;
-                            case "confirm": output = MicropayEnd(arg1, true); break;
-                            case "cancel": output = MicropayEnd(arg1, false); break;
-                            case "qr": output = QrLoginEnd(arg1, arg2, true); break;
-                            default:
-                                output = "commands: orders | sms [phone] | pay <outTradeNo> (native order) | confirm <outTradeNo> | cancel <outTradeNo> (waiting micropay) | qr <loginSeq> <mchId or phone> (confirm a QR login)";
-                                break;
-                        }
-                    }
-                    catch (Fail f)
-                    {
-                        output = f.Message;
-                    }
-                }
-                Console.WriteLine(output);
-            }
         }
     }
 }
