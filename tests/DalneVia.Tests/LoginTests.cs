@@ -18,6 +18,7 @@ using DalneVia.page;
 using DalneVia.result;
 using DalneVia.tools;
 using Xunit;
+using static DalneVia.Tests.Ui;
 
 namespace DalneVia.Tests
 {
@@ -56,16 +57,6 @@ namespace DalneVia.Tests
         {
             ConfigUtil.setValue(new Dictionary<string, string>(saved));
             ConfigUtil.getAgainClearConfigModel();
-        }
-
-        private static string Msg(string key)
-        {
-            return ResourceCulture.GetString(key);
-        }
-
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
         private static void Link(Form f, string name)
@@ -143,16 +134,19 @@ namespace DalneVia.Tests
             }
         }
 
-        /// <summary>L2: the login button opens the main window and remembers the password, which a new login window fills back and the auto-login (PAY_ISOPEN=1) uses.</summary>
+        /// <summary>L2: the login button opens the main window, saves the channel list's MD5 and remembers the password, which a new login window fills back and the auto-login (PAY_ISOPEN=1) uses.</summary>
         [Fact]
         public void AccountLogin_OpensTheMainWindow_RemembersThePassword_AndAutoLogsIn()
         {
             ConfigUtil.setValue("IS_QRLOGIN", "0");
+            ConfigUtil.setValue("APISHOWLISTMD5", "");
+            ConfigUtil.getAgainClearConfigModel();
             Form_Login login = ShowLogin("100001", "admin123");
             login.checkBox_rempass.Checked = true;
             Assert.Empty(ClickLogin(login));
             MainForm main = NewMainWindow(mainBefore);
             Assert.False(login.Visible);
+            Assert.True(Ui.WaitFor(() => CommonUtil.mchModel.apiShowListMd5 == ConfigUtil.getValue("APISHOWLISTMD5"), 10));
             Assert.Equal("100001", ConfigUtil.getValue("LOGIN_USERNAME"));
             Assert.NotEqual("", ConfigUtil.getValue("LOGIN_PASSWORD"));
 
@@ -193,7 +187,7 @@ namespace DalneVia.Tests
             Assert.False(login.Visible);
             string text = new ZXing.BarcodeReader().Decode((Bitmap)Field<PictureBox>(qr, "pictureBox_qrcode").Image)?.Text;
             Assert.StartsWith("tordaria://qr_login?loginSeq=", text);
-            ServiceTests.Get("standin/qrlogin/confirm?loginSeq=" + text.Split('=').Last() + "&user=100001");
+            TestApp.Get("standin/qrlogin/confirm?loginSeq=" + text.Split('=').Last() + "&user=100001");
             NewMainWindow(mainBefore);
             Assert.True(qr.IsDisposed);
             Assert.Equal("1", ConfigUtil.getValue("IS_QRLOGIN"));
@@ -203,7 +197,7 @@ namespace DalneVia.Tests
         [Fact]
         public void ForgotPassword_SmsCodeSetsANewPassword_ThatLogsIn()
         {
-            MchModel admin = ServiceTests.Login();
+            MchModel admin = TestApp.Login();
             string phone = "139" + (DateTime.Now.Ticks % 100000000).ToString("D8");
             BaseResult added = TordariaService.getInstance().saveOrUpdateTordariaUser(new AddCashierForm { mchId = admin.mchId, signKey = admin.signKey, phone = phone, realname = "李四", enabled = true });
             Assert.Equal(Contant.RESULT_SUCCESS, added.result);
@@ -216,7 +210,7 @@ namespace DalneVia.Tests
                 Button getCode = Field<Button>(d, "button_getcode");
                 tips = Ui.Tips(() => Ui.Click(getCode));
                 Assert.False(getCode.Enabled);
-                Field<TextBox>(d, "textBox_code").Text = ServiceTests.Get("standin/sms?phone=" + phone);
+                Field<TextBox>(d, "textBox_code").Text = TestApp.Get("standin/sms?phone=" + phone);
                 Field<TextBox>(d, "textBox_pwd").Text = "newpass123";
                 Field<TextBox>(d, "textBox_reppwd").Text = "newpass123";
                 tips.AddRange(Ui.Tips(() => Ui.Click(Field<Button>(d, "button_save"))));

@@ -49,7 +49,7 @@ namespace DalneVia.Tests
         private static MicroPayClass Paid(string money, string prefix = "13")
         {
             string code = prefix + (DateTime.Now.Ticks % 1000000000000L).ToString("D12") + (Interlocked.Increment(ref codeNo) % 1000).ToString("D3") + "1";
-            MicroPayResult r = ServiceTests.MicroPay(CommonUtil.mchModel, money, code);
+            MicroPayResult r = TestApp.MicroPay(CommonUtil.mchModel, money, code);
             Assert.Equal(Contant.RESULT_SUCCESS, r.result);
             return r.microPayClass;
         }
@@ -84,11 +84,11 @@ namespace DalneVia.Tests
         }
 
         /// <summary>Searches on the order page, as typed in its box and sent by its button; returns the tips shown.</summary>
-        private string Search(string orderNoMch)
+        private List<string> Search(string orderNoMch)
         {
             Select(main.tabPage_Left_SearchOrder);
             main.textBox_searchorder.Text = orderNoMch;
-            string tips = Tips(() => Ui.Click(main.button_searchorder_search));
+            List<string> tips = Ui.Tips(() => Ui.Click(main.button_searchorder_search));
             BarcodeLoaded(main.pictureBox_success_barcode);
             return tips;
         }
@@ -103,11 +103,6 @@ namespace DalneVia.Tests
             {
                 Assert.True(Ui.WaitFor(() => box.Image != null, 10), "barcode not loaded");
             }
-        }
-
-        private static string Tips(Action step)
-        {
-            return string.Join("\n", Ui.Tips(step));
         }
 
         /// <summary>
@@ -173,7 +168,7 @@ namespace DalneVia.Tests
         public void M4_SearchOrder_ShowsPaidOrUnpaidPanel()
         {
             MicroPayClass paid = Paid("1288");
-            Assert.Equal("", Search(paid.orderNoMch));
+            Assert.Empty(Search(paid.orderNoMch));
             Assert.True(main.panel_order_success.Visible);
             Assert.Equal(paid.orderNoMch, main.label_pay_show_6.Text);
             Assert.Equal(Fen(1288), main.label_pay_show_1.Text);
@@ -182,15 +177,15 @@ namespace DalneVia.Tests
             Assert.True(main.panel_searchorder.Visible);
 
             string[] unpaid = Unpaid("300");
-            Assert.Equal("", Search(unpaid[1]));
+            Assert.Empty(Search(unpaid[1]));
             Assert.True(main.panel_order_nopay.Visible);
             Assert.False(main.panel_order_success.Visible);
             Assert.Equal(unpaid[1], main.textBox_nopay_show_1.Text);
             Assert.Equal(Fen(300), main.label_nopay_show_1.Text);
             Ui.Click(main.button_order_nopay_back);
 
-            Assert.Contains(ResourceCulture.GetString("TORDARIA000286"), Search("999999"));
-            Assert.Contains(ResourceCulture.GetString("TORDARIA000296"), Search(""));
+            Assert.Contains(ResourceCulture.GetString("TORDARIA000286"), Search("999999").Single());
+            Assert.Contains(ResourceCulture.GetString("TORDARIA000296"), Search("").Single());
         }
 
         /// <summary>M5: verifying a paid order marks it verified on screen and on the server.</summary>
@@ -201,7 +196,7 @@ namespace DalneVia.Tests
             Search(paid.orderNoMch);
             Assert.Equal(ResourceCulture.GetString("TORDARIA000107"), main.label_pay_show_8.Text);
             Assert.True(main.button_order_success_affirm.Visible);
-            Assert.Equal("", Tips(() => Ui.Click(main.button_order_success_affirm)));
+            Assert.Empty(Ui.Tips(() => Ui.Click(main.button_order_success_affirm)));
             Assert.Equal(ResourceCulture.GetString("TORDARIA000108"), main.label_pay_show_8.Text);
             Assert.False(main.button_order_success_affirm.Visible);
             Assert.Equal("1", Api.queryOrderDetail(Signed(new SearchOrderForm { orderNoMch = paid.orderNoMch })).searchOrderClass.affirm);
@@ -214,9 +209,9 @@ namespace DalneVia.Tests
             string[] order = Unpaid("660");
             Search(order[1]);
             Assert.True(main.button_order_nopay_tongbu.Visible);
-            Assert.Contains(ResourceCulture.GetString("TORDARIA000300"), Tips(() => Ui.Click(main.button_order_nopay_tongbu)));
-            ServiceTests.Get("standin/native/pay?outTradeNo=" + order[0] + "&act=1");
-            Assert.Contains(ResourceCulture.GetString("TORDARIA000301"), Tips(() => Ui.Click(main.button_order_nopay_tongbu)));
+            Assert.Contains(ResourceCulture.GetString("TORDARIA000300"), Ui.Tips(() => Ui.Click(main.button_order_nopay_tongbu)).Single());
+            TestApp.Get("standin/native/pay?outTradeNo=" + order[0] + "&act=1");
+            Assert.Contains(ResourceCulture.GetString("TORDARIA000301"), Ui.Tips(() => Ui.Click(main.button_order_nopay_tongbu)).Single());
             Assert.True(main.button_order_nopay_tongbu.Enabled);
         }
 
@@ -297,7 +292,7 @@ namespace DalneVia.Tests
             Assert.Equal(count.countTotalRefundCount.ToString(), main.label_flow_refund_count.Text);
             Assert.Equal(Fen(count.countTotalRefundFee), main.label_flow_refund_money.Text);
 
-            Assert.Equal("", Tips(() => Ui.Click(main.label_flow_refund_data_1_5)));
+            Assert.Empty(Ui.Tips(() => Ui.Click(main.label_flow_refund_data_1_5)));
             Assert.True(main.panel_refund_detail.Visible);
             BarcodeLoaded(main.pictureBox_refund_detail_no);
             Assert.Equal(refund.messageClass.refundNo, main.label_refund_detail_show_7.Text);
@@ -317,7 +312,7 @@ namespace DalneVia.Tests
             Select(main.tabPage_Left_Banlance);
             main.textBox_balance_searchcontent.Text = "";
             main.label_total_fee.Text = "";
-            Assert.Equal("", Tips(() => Ui.Click(main.button_banlance_search)));
+            Assert.Empty(Ui.Tips(() => Ui.Click(main.button_banlance_search)));
             OrderCountResult expected = Api.orderCount(Signed(new OrderCountForm { startTime = Today + " 00:00:00", endTime = Today + " 23:59:59", countMethod = "2", freeQueryTime = "0" }));
             OrderCountClass c = expected.orderCountClass;
             Assert.Equal(Fen(c.countTotalFee), main.label_total_fee.Text);
@@ -430,16 +425,16 @@ namespace DalneVia.Tests
             {
                 main.dateTimePicker_banlance_begin.Text = Today + " 00:00";
                 main.dateTimePicker_banlance_end.Text = DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd") + " 23:59";
-                Assert.Contains(ResourceCulture.GetString("TORDARIA000289"), Tips(() => Ui.Click(main.button_banlance_search)));
+                Assert.Contains(ResourceCulture.GetString("TORDARIA000289"), Ui.Tips(() => Ui.Click(main.button_banlance_search)).Single());
                 Assert.False(main.button_banlance_print.Enabled);
 
                 main.dateTimePicker_banlance_end.Text = Today + " 23:59";
                 main.dateTimePicker_banlance_begin.Text = DateTime.Today.AddDays(-91).ToString("yyyy-MM-dd") + " 00:00";
-                Assert.Contains(ResourceCulture.GetString("TORDARIA000290"), Tips(() => Ui.Click(main.button_banlance_search)));
+                Assert.Contains(ResourceCulture.GetString("TORDARIA000290"), Ui.Tips(() => Ui.Click(main.button_banlance_search)).Single());
 
                 main.dateTimePicker_banlance_begin.Text = DateTime.Today.AddDays(-89).ToString("yyyy-MM-dd") + " 00:00";
                 Paid("130");
-                Assert.Equal("", Tips(() => Ui.Click(main.button_banlance_search)));
+                Assert.Empty(Ui.Tips(() => Ui.Click(main.button_banlance_search)));
                 Assert.Equal(Fen(TodayCount().countTotalFee), main.label_total_fee.Text);
             }
             finally

@@ -14,6 +14,7 @@ using DalneVia.result;
 using DalneVia.tools;
 using DalneVia.widget;
 using Xunit;
+using static DalneVia.Tests.Ui;
 
 namespace DalneVia.Tests
 {
@@ -60,11 +61,6 @@ namespace DalneVia.Tests
             return prefix + (DateTime.Now.Ticks % 1000000000000L).ToString("D12") + (Interlocked.Increment(ref codeNo) % 1000).ToString("D3") + last;
         }
 
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
         private static void Key(Control c, Keys key)
         {
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { new KeyEventArgs(key) });
@@ -84,7 +80,7 @@ namespace DalneVia.Tests
         private static string Order(string outTradeNo)
         {
             Assert.False(string.IsNullOrEmpty(outTradeNo));
-            return ServiceTests.Get("standin/orders").Split('\n').Single(l => l.Contains("outTradeNo=" + outTradeNo + " "));
+            return TestApp.Get("standin/orders").Split('\n').Single(l => l.Contains("outTradeNo=" + outTradeNo + " "));
         }
 
         private static string Text(Form d, string label)
@@ -95,11 +91,6 @@ namespace DalneVia.Tests
         private static string Status(Form d)
         {
             return Text(d, "label_status");
-        }
-
-        private static string Msg(string key)
-        {
-            return ResourceCulture.GetString(key);
         }
 
         /// <summary>What a QR picture holds, read as the payer's phone reads it.</summary>
@@ -166,7 +157,7 @@ namespace DalneVia.Tests
                 Key(d, Keys.Enter);
                 Assert.True(Ui.WaitFor(() => Status(d).Contains(Msg("TORDARIA000271").Replace("{msg}", "1"))));
                 no = Field<string>(d, "outTradeNo");
-                ServiceTests.Get("standin/micropay/confirm?outTradeNo=" + no);
+                TestApp.Get("standin/micropay/confirm?outTradeNo=" + no);
                 paid = Ui.WaitFor(() => d.isPaySuccess);
                 d.Close();
             });

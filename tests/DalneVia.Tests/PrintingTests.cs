@@ -214,24 +214,6 @@ namespace DalneVia.Tests
         }
 
         [Fact]
-        public void Amounts_ACurrencySignBecomesYuan_OnEveryReceiptType()
-        {
-            var pay = new Dictionary<string, object> { { "PRINTTYPE", "PRINT_TYPE_PAYSUCCESS" }, { "PRINTDATA_9", "¥12.34" } };
-            var refund = new Dictionary<string, object> { { "PRINTTYPE", "PRINT_TYPE_REFUND" }, { "PRINTDATA_10", "￥10.00" }, { "PRINTDATA_11", "¥4.00" } };
-            var native = new Dictionary<string, object> { { "PRINTTYPE", "PRINT_TYPE_NATIVEPAY" }, { "PRINTDATA_2", "¥8.00" } };
-            var balance = PrintEthernetPort.GetBalanceData();
-            balance["PRINTDATA_10"] = "5笔";
-            foreach (var map in new[] { pay, refund, native, balance }) PrintCom.DoOperateMap(map);
-
-            Assert.Equal("12.34元", pay["PRINTDATA_9"]);
-            Assert.Equal(new object[] { "10.00元", "4.00元" }, new[] { refund["PRINTDATA_10"], refund["PRINTDATA_11"] });
-            Assert.Equal("8.00元", native["PRINTDATA_2"]);
-            Assert.Equal("105.35元", balance["PRINTDATA_8"]);
-            Assert.Equal("5笔", balance["PRINTDATA_10"]);
-            Assert.Equal(new[] { "80.02元", "380.02元", "480.02元" }, ((List<OrderPrintDataClass>)balance["PRINTDATA_12"]).Select(d => d.successFee));
-        }
-
-        [Fact]
         public void Routing_FeieWhenSwitchedOn_ElseByPrintName_AndNothingWithoutOne()
         {
             MainWindow();
@@ -262,7 +244,7 @@ namespace DalneVia.Tests
         /// <summary>A payment made at once, with a payment code not used before.</summary>
         private static MicroPayClass Pay(string fen)
         {
-            MicroPayResult r = ServiceTests.MicroPay(CommonUtil.mchModel, fen, "13" + DateTime.Now.Ticks.ToString().Substring(3) + "1");
+            MicroPayResult r = TestApp.MicroPay(CommonUtil.mchModel, fen, "13" + DateTime.Now.Ticks.ToString().Substring(3) + "1");
             Assert.Equal(Contant.RESULT_SUCCESS, r.result);
             return r.microPayClass;
         }

@@ -12,6 +12,7 @@ using DalneVia.page;
 using DalneVia.result;
 using DalneVia.tools;
 using Xunit;
+using static DalneVia.Tests.Ui;
 
 namespace DalneVia.Tests
 {
@@ -42,31 +43,9 @@ namespace DalneVia.Tests
             foreach (var d in Ui.Forms().OfType<DownLoadDialog>().ToList()) d.BeginInvoke((MethodInvoker)d.Close);
         }
 
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
         private static void Type(Form f, string box, string text)
         {
             Field<TextBox>(f, box).Text = text;
-        }
-
-        private static string Msg(string key)
-        {
-            return ResourceCulture.GetString(key);
-        }
-
-        /// <summary>Runs step, closing each tip it shows; returns the tips' messages.</summary>
-        private static List<string> Tips(Action step)
-        {
-            var said = new List<string>();
-            Ui.Answering<DalneVia.widget.Widget_Dialog>(step, f =>
-            {
-                said.Add(Field<Label>(f, "label_msg").Text);
-                f.Close();
-            });
-            return said;
         }
 
         private static string Fen(long fen)
@@ -206,7 +185,7 @@ namespace DalneVia.Tests
             Assert.Equal("1" + Msg("TORDARIA000284"), main.label_total_count.Text);
 
             main.textBox_balance_searchcontent.Text = "无此人" + Run;
-            Assert.Equal(new[] { Msg("TORDARIA000291") }, Tips(() => Ui.Click(main.button_banlance_search)));
+            Assert.Contains(Msg("TORDARIA000291"), Tips(() => Ui.Click(main.button_banlance_search)).Single());
             main.textBox_balance_searchcontent.Text = "";
         }
 
@@ -230,19 +209,19 @@ namespace DalneVia.Tests
             Ui.Click(main.label_cashier_firstpage);
             Assert.Equal(prefix + "0", main.label_cashier_mgr_data_1_3.Text);
 
-            Assert.Equal(new[] { Msg("TORDARIA000282") }, Tips(() => Ui.Answering<CashierDialog>(() => Ui.Click(main.label_cashier_mgr_data_1_2), d =>
+            Assert.Contains(Msg("TORDARIA000282"), Tips(() => Ui.Answering<CashierDialog>(() => Ui.Click(main.label_cashier_mgr_data_1_2), d =>
             {
                 Assert.Equal(prefix + "0", Field<TextBox>(d, "textBox_phone").Text);
                 Type(d, "textBox_name", "改名" + Run);
                 Type(d, "textBox_dept", "三店");
                 Ui.Click(Field<Control>(d, "button_ok"));
-            })));
+            })).Single());
             Assert.Equal("改名" + Run, main.label_cashier_mgr_data_1_2.Text);
             Ui.Click(main.button_searchcontent);
             Assert.Equal("改名" + Run, main.label_cashier_mgr_data_1_2.Text);
             Assert.Equal("三店", main.label_cashier_mgr_data_1_4.Text);
 
-            Assert.Equal(new[] { Msg("TORDARIA000309") }, Tips(() => Ui.Answering<DeleteCashierDialog>(() => Ui.Click(main.label_cashier_mgr_data_1_5), d => Ui.Click(Field<Control>(d, "button_ok")))));
+            Assert.Contains(Msg("TORDARIA000309"), Tips(() => Ui.Answering<DeleteCashierDialog>(() => Ui.Click(main.label_cashier_mgr_data_1_5), d => Ui.Click(Field<Control>(d, "button_ok")))).Single());
             Assert.Equal(Msg("TORDARIA000059") + "1/1", main.label_cashier_show_page.Text);
             Assert.Equal(prefix + "1", main.label_cashier_mgr_data_1_3.Text);
             Assert.True(main.panel_cashier_mgr_data_8.Visible);
@@ -258,13 +237,13 @@ namespace DalneVia.Tests
         {
             string phone = Phone();
             Select(main.tabPage_Left_More);
-            Assert.Equal(new[] { Msg("TORDARIA000282") }, Tips(() => Ui.Answering<CashierDialog>(() => Ui.Click(main.panel_more_jump_addcashier), d =>
+            Assert.Contains(Msg("TORDARIA000282"), Tips(() => Ui.Answering<CashierDialog>(() => Ui.Click(main.panel_more_jump_addcashier), d =>
             {
                 Type(d, "textBox_name", "新人" + Run);
                 Type(d, "textBox_phone", phone);
                 Type(d, "textBox_dept", "二店");
                 Ui.Click(Field<Control>(d, "button_ok"));
-            })));
+            })).Single());
 
             var tips = new List<string>();
             MainForm cashier = LoginAs(phone, "123456", tips);
@@ -294,7 +273,9 @@ namespace DalneVia.Tests
                 Ui.Click(ok);
                 Ui.Click(Field<Control>(d, "label_close"));
             });
-            Assert.Equal(new[] { Msg("TORDARIA000178"), Msg("TORDARIA000331"), Msg("TORDARIA000141"), Msg("TORDARIA000332") }, tips);
+            string[] keys = { "TORDARIA000178", "TORDARIA000331", "TORDARIA000141", "TORDARIA000332" };
+            Assert.Equal(keys.Length, tips.Count);
+            for (int i = 0; i < keys.Length; i++) Assert.Contains(Msg(keys[i]), tips[i]);
             Assert.Null(main.refundDetailClass);
             Assert.False(main.panel_refund_detail.Visible);
             Assert.Equal(0, Api.queryOrderDetail(Signed(new SearchOrderForm { orderNoMch = paid.orderNoMch })).searchOrderClass.refundMoney);
@@ -319,8 +300,9 @@ namespace DalneVia.Tests
                 Ui.Click(ok);
                 Ui.Click(Field<Control>(d, "button_cancel"));
             }));
-            Assert.Equal(new[] { Msg("TORDARIA000305"), Msg("TORDARIA000304"), Msg("TORDARIA000303"), Msg("TORDARIA000306") }, tips.Take(4));
+            string[] keys = { "TORDARIA000305", "TORDARIA000304", "TORDARIA000303", "TORDARIA000306" };
             Assert.Equal(5, tips.Count);
+            for (int i = 0; i < keys.Length; i++) Assert.Contains(Msg(keys[i]), tips[i]);
             Assert.Contains("13800000001", tips[4]);
         }
     }

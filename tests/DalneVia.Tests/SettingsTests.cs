@@ -14,6 +14,7 @@ using DalneVia.inter;
 using DalneVia.page;
 using DalneVia.tools;
 using Xunit;
+using static DalneVia.Tests.Ui;
 
 namespace DalneVia.Tests
 {
@@ -45,19 +46,9 @@ namespace DalneVia.Tests
             ConfigUtil.getAgainClearConfigModel();
         }
 
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
         private static void Call(Control c, string method, params object[] args)
         {
             typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, args);
-        }
-
-        private static string Msg(string key)
-        {
-            return ResourceCulture.GetString(key);
         }
 
         private static string Config(string key)

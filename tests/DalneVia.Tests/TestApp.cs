@@ -3,10 +3,15 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DalneVia.contant;
+using DalneVia.form;
+using DalneVia.inter;
+using DalneVia.result;
 using DalneVia.tools;
 using Xunit;
 
@@ -74,6 +79,28 @@ namespace DalneVia.Tests
         public static bool Listening(int port)
         {
             try { using (var c = new TcpClient("127.0.0.1", port)) return true; } catch (Exception) { return false; }
+        }
+
+        /// <summary>Logs the seeded admin in through TordariaService and keeps the session as LoginUtil.successLogin does.</summary>
+        public static MchModel Login()
+        {
+            LoginResult r = TordariaService.getInstance().login(new LoginForm { username = "100001", password = "admin123", bankCode = ConfigConstantUtil.GetBankCode() });
+            Assert.Equal(Contant.RESULT_SUCCESS, r.result);
+            CommonUtil.setMchModel(r.data);
+            CommonUtil.setHttpCook(r.data.cookieMap.SKEY, r.data.cookieMap.SAUTHID);
+            return r.data;
+        }
+
+        /// <summary>A GET of the stand-in's path (the payer's and the phone's side).</summary>
+        public static string Get(string path)
+        {
+            using (var c = new WebClient { Encoding = System.Text.Encoding.UTF8 }) return c.DownloadString(ServerUrl + path);
+        }
+
+        /// <summary>A micropay of money fen by the payment code authCode for the merchant m.</summary>
+        public static MicroPayResult MicroPay(MchModel m, string money, string authCode)
+        {
+            return TordariaService.getInstance().unifiedMicroPay(new MicroPayForm { money = money, authCode = authCode, body = "test", client = CommonUtil.DEVICE_TORDARIA_TYPE_PC, mchId = m.mchId, signKey = m.signKey });
         }
 
         /// <summary>
@@ -179,6 +206,18 @@ namespace DalneVia.Tests
         public static List<string> Tips(Action step)
         {
             return Answering<DalneVia.widget.Widget_Dialog>(step, f => f.Close());
+        }
+
+        /// <summary>A field of o, private ones included (the controls of a window).</summary>
+        public static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        /// <summary>The program's text of key.</summary>
+        public static string Msg(string key)
+        {
+            return ResourceCulture.GetString(key);
         }
 
         public static string TextOf(Control c)
