@@ -1,7 +1,8 @@
 #!/bin/sh
 # Stand-in for the driver printer (P1): a CUPS queue whose "printer" writes each job as a PDF.
 #   driver_printer.sh QUEUE OUTDIR
-# Installs Debian's cups, printer-driver-cups-pdf, fonts-wqy-zenhei (a CJK font for "宋体")
+# Installs Debian's cups, printer-driver-cups-pdf, fonts-arphic-uming (AR PL UMing CN,
+# which fonts.conf draws "宋体" in)
 # and poppler-utils (pdftoppm, to look at a page) when missing, starts cupsd when it is not
 # running, and sets up QUEUE on the cups-pdf backend writing into OUTDIR. Set the client's
 # PRINT_NAME to QUEUE (it is listed among the installed printers). Returns once the queue is
@@ -10,7 +11,7 @@ set -e
 QUEUE=${1:?usage: driver_printer.sh QUEUE OUTDIR}
 OUT=${2:?usage: driver_printer.sh QUEUE OUTDIR}
 missing=
-for p in cups printer-driver-cups-pdf fonts-wqy-zenhei poppler-utils; do
+for p in cups printer-driver-cups-pdf fonts-arphic-uming poppler-utils; do
     dpkg -s "$p" >/dev/null 2>&1 || missing="$missing $p"
 done
 if [ -n "$missing" ]; then
