@@ -59,13 +59,14 @@ namespace DalneVia.inter
 
                 string resultMsg = HttpsUtil.httpsPost(TORDARIA_SERVICE_URL + "tordaria/user/tordariaLogin", requestContent);
 
-                LogHelper.WriteLog("TordariaService.login response============" + resultMsg);
                 if (StringsUtil.IsNullOrEmptyStr(resultMsg))
                 {
                     return null;
                 }
 
                 LoginResult loginResult = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<LoginResult>(resultMsg);
+                // Only the outcome is logged: a successful reply's message holds the merchant's signKey.
+                LogHelper.WriteLog("TordariaService.login response============" + loginResult?.result + "=======" + loginResult?.code);
                 // On success the server puts the merchant as a JSON string inside message, so it
                 // is parsed a second time into data. On failure data stays unset.
                 if (loginResult != null && Contant.RESULT_SUCCESS == loginResult.result)
@@ -253,13 +254,14 @@ namespace DalneVia.inter
 
                 string resultMsg = HttpsUtil.httpsPost(TORDARIA_SERVICE_URL + "tordaria/user/checkQrLogin", requestContent);
 
-                LogHelper.WriteLog("TordariaService.checkQrLogin response============" + resultMsg);
                 if (StringsUtil.IsNullOrEmptyStr(resultMsg))
                 {
                     return null;
                 }
 
                 LoginQrSearchResult loginQrSearchResult = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<LoginQrSearchResult>(resultMsg);
+                // As at login: a confirmed reply's message holds the merchant's signKey.
+                LogHelper.WriteLog("TordariaService.checkQrLogin response============" + loginQrSearchResult?.result + "=======" + loginQrSearchResult?.code);
 
                 if (loginQrSearchResult != null && Contant.RESULT_SUCCESS == loginQrSearchResult.result)
                 {

@@ -303,7 +303,8 @@ namespace DalneVia.page
                                 // GetFocus only returns a handle for windows on the calling
                                 // thread's input queue. Attaching our thread to the foreground
                                 // window's thread is what lets it return the till's focused
-                                // control instead of zero. The attachment is not undone here.
+                                // control instead of zero. PayAssistantForm undoes the attachment
+                                // when it closes, after handing the focus back to that control.
                                 Win32Api.AttachThreadInput(tptr, cth, 1);
                                 IntPtr fptr = Win32Api.GetFocus();
                                 StringBuilder sb = new StringBuilder(1024);

@@ -87,6 +87,8 @@ namespace DalneVia.page
                 try
                 {
                     SetFocus(new IntPtr(focusHandle));
+                    // Detaches the input queue that MainForm attached to the till's thread for GetFocus.
+                    Win32Api.AttachThreadInput(Win32Api.GetWindowThreadProcessId(new IntPtr(focusHandle), IntPtr.Zero), Win32Api.GetCurrentThreadId(), 0);
                 }
                 catch (Exception ex)
                 {

@@ -96,6 +96,7 @@ namespace DalneVia.page
 
                         CashierListDialog cashierListDialog = new CashierListDialog(qryChasierForm, qryChasierResult);
                         cashierListDialog.ShowDialog();
+                        cashierListDialog.Dispose();
 
                         // No selection means the dialog was closed without a pick; the search
                         // stops and the current page stays as it is.

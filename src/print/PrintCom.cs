@@ -477,9 +477,9 @@ namespace DalneVia.print
                 cmd[3] = (byte)(bmp.Width % 256);
                 cmd[4] = (byte)(bmp.Width / 256);
 
-                // Runs Height/24+1 strips. For a height of 48 that is 3, and the last strip has no
-                // rows, so it is sent blank.
-                for (int i = 0; i < (bmp.Height / 24) + 1; i++)
+                // Runs one strip per 24 rows, rounded up. For a height of 48 that is 2, and for 50
+                // it is 3, the last one padded.
+                for (int i = 0; i < (bmp.Height + 23) / 24; i++)
                 {
                     _serialPort.Write(cmd, 0, cmd.Length);
 

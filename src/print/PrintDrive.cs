@@ -185,9 +185,9 @@ namespace DalneVia.print
                     // logged.
                     fontSize = "8";
                 }
-                Font font = new Font("宋体", int.Parse(fontSize), FontStyle.Bold);
-                Brush brush = new SolidBrush(Color.Black);
-                Pen pen = new Pen(Color.Black);
+                using Font font = new Font("宋体", int.Parse(fontSize), FontStyle.Bold);
+                using Brush brush = new SolidBrush(Color.Black);
+                using Pen pen = new Pen(Color.Black);
                 Point locationOri = new Point(1, 1);
                 String type = Convert.ToString(_map["PRINTTYPE"]);
                 //支付完成打印
@@ -324,8 +324,9 @@ namespace DalneVia.print
                 {
                     e.Graphics.DrawString(PrintHelper.GetNativeTopPrintTemplate(_map), font, brush, locationOri);
                     Image img = _map["PRINTPIC"] as Image;
-                    // Y is where the footer text starts. The QR code always starts at Y 150.
-                    int Y = 0;
+                    // Y is where the footer text starts. The QR code always starts at Y 150, and
+                    // without one the footer starts there.
+                    int Y = 150;
                     if (img != null)
                     {
                         if (ConfigConstantUtil.GetPrintQrcodeWidth()>0)
@@ -371,9 +372,9 @@ namespace DalneVia.print
                 {
                     fontSize = "8";
                 }
-                Font font = new Font("宋体", int.Parse(fontSize), FontStyle.Bold);
-                Brush brush = new SolidBrush(Color.Black);
-                Pen pen = new Pen(Color.Black);
+                using Font font = new Font("宋体", int.Parse(fontSize), FontStyle.Bold);
+                using Brush brush = new SolidBrush(Color.Black);
+                using Pen pen = new Pen(Color.Black);
                 Point locationOri = new Point(1, 1);
                 String type = Convert.ToString(_map["PRINTTYPE"]);
                 //支付成功

@@ -34,7 +34,7 @@ namespace DalneVia.print
 				{
 					PrintCom.DoOperateMap(map);
 					byte[] printDataMerchant = PrintEthernetPort.GetPrintDataMerchant(map);
-					Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+					using Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 					// InterNetwork limits the endpoint to IPv4. int.Parse can still throw for a
 					// numeric string out of Int32 range, and IPEndPoint rejects ports above 65535.
 					// Both are caught below.
@@ -57,8 +57,8 @@ namespace DalneVia.print
 							socket.Send(printDataClient);
 						}
 					}
-					// The socket is closed only on the success path. An exception from Connect or
-					// Send jumps to the outer catch, which only logs.
+					// An exception from Connect or Send jumps to the outer catch, which only logs; the
+					// using closes the socket on that path too.
 					socket.Close();
 				}
 			}
@@ -201,7 +201,7 @@ namespace DalneVia.print
 					Image image = map["PRINTPIC"] as Image;
 					if (image != null)
 					{
-						Bitmap bitmap = new Bitmap(image);
+						using Bitmap bitmap = new Bitmap(image);
 						// The resolution override applies only when both configured values are
 						// positive. Zero or negative keeps the image's own DPI.
 						if (DalneVia.tools.ConfigConstantUtil.GetPrintPicPixelWidth() > 0 && DalneVia.tools.ConfigConstantUtil.GetPrintPicPixelHeight() > 0)
@@ -285,7 +285,7 @@ namespace DalneVia.print
 					Image image = map["PRINTPIC"] as Image;
 					if (image != null)
 					{
-						Bitmap bitmap = new Bitmap(image);
+						using Bitmap bitmap = new Bitmap(image);
 						if (DalneVia.tools.ConfigConstantUtil.GetPrintPicPixelWidth() > 0 && DalneVia.tools.ConfigConstantUtil.GetPrintPicPixelHeight() > 0)
 						{
 							bitmap.SetResolution((float)DalneVia.tools.ConfigConstantUtil.GetPrintPicPixelWidth(), (float)DalneVia.tools.ConfigConstantUtil.GetPrintPicPixelHeight());
@@ -422,7 +422,7 @@ namespace DalneVia.print
 					Image image = map["PRINTPIC"] as Image;
 					if (image != null)
 					{
-						Bitmap bitmap = new Bitmap(image);
+						using Bitmap bitmap = new Bitmap(image);
 						bList.Add(PrinterRowUtils.GetQrCode(bitmap));
 					}
 				}

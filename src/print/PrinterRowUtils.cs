@@ -59,9 +59,16 @@ namespace DalneVia.print
             writer.Format = BarcodeFormat.ITF;//设置条码格式。
             writer.Options = options;
             var bp = writer.Write(text); //解释：以content内容生成条码，  
-            Graphics g = Graphics.FromImage(bp);
-            g.DrawImage(bp, 0, 30);
-            return bp;
+            // The code goes 30 pixels down on a new white image; drawn onto itself it would cover
+            // its own digits.
+            Bitmap code = new Bitmap(bp.Width, bp.Height + 30);
+            using (Graphics g = Graphics.FromImage(code))
+            {
+                g.Clear(Color.White);
+                g.DrawImage(bp, 0, 30);
+            }
+            bp.Dispose();
+            return code;
         }
         /// <summary>
         /// 标题
@@ -86,7 +93,7 @@ namespace DalneVia.print
             // that one-pixel row.
             g.FillRectangle(Brushes.White, 0, 0, 576, 5);
             g.FillRectangle(Brushes.White, 0, 6, 576, 5);
-            return PrinterCmdUtils.bmpToByte(bp);
+            using (bp) using (g) return PrinterCmdUtils.bmpToByte(bp);
         }
         /// <summary>
         /// 一维条码部分
@@ -99,7 +106,7 @@ namespace DalneVia.print
             Graphics g = Graphics.FromImage(bp);
             g.FillRectangle(Brushes.White, 0, 0, 576, 140);
             g.DrawImage(codeImage, new PointF(10, 5));
-            return PrinterCmdUtils.bmpToByte(bp);
+            using (bp) using (g) return PrinterCmdUtils.bmpToByte(bp);
         }
         /// <summary>
         /// 文本部分
@@ -133,7 +140,7 @@ namespace DalneVia.print
             Graphics g = Graphics.FromImage(bp);
             g.FillRectangle(Brushes.White, 0, 0, 576, bp.Height);
             g.DrawImage(c2d, 10, 10, c2d.Width, c2d.Height);
-            return PrinterCmdUtils.bmpToByte(bp);
+            using (bp) using (g) return PrinterCmdUtils.bmpToByte(bp);
         }
 
         /// <summary>

@@ -78,7 +78,7 @@ namespace DalneVia.tools
                 int _v = (int)Math.Ceiling((double)_str.Length / 8) * 8;
                 byte[] str1 = new byte[_v];
                 Array.Copy(_str, str1, _str.Length);
-                strReturn = System.Text.Encoding.UTF8.GetString(str1);//以字符串的格式返回解密后的字符串 
+                strReturn = System.Text.Encoding.UTF8.GetString(str1).TrimEnd('\0');//以字符串的格式返回解密后的字符串，去掉加密时补齐的0
 
                 if (strReturn.Equals(""))
                 {

@@ -103,6 +103,7 @@ namespace DalneVia.tools
             }
             catch
             {
+                return false;
             }
             return true;
         }
@@ -126,6 +127,7 @@ namespace DalneVia.tools
             }
             catch
             {
+                return false;
             }
 
             return true;

@@ -48,7 +48,7 @@ namespace DalneVia.tools
 
                 foreach (string fp in fileList)
                 {
-                    if (File.Exists(fp) && fp.Contains(likes))
+                    if (File.Exists(fp) && Path.GetFileName(fp).Contains(likes))
                     {
                         File.Delete(fp);
                     }
@@ -78,7 +78,7 @@ namespace DalneVia.tools
                     return string.Empty;
                 }
 
-                FileStream file = new FileStream(fileName, FileMode.Open);
+                FileStream file = new FileStream(fileName, FileMode.Open, FileAccess.Read);
                 System.Security.Cryptography.MD5 md5 = new System.Security.Cryptography.MD5CryptoServiceProvider();
                 byte[] retVal = md5.ComputeHash(file);
 

@@ -513,8 +513,15 @@ namespace DalneVia.tools
                 DalneVia.model.ConfigModel configModel = ConfigUtil.getConfigModel();
                 if (configModel != null && "1".Equals(configModel.IsQrLogin))
                 {
-                    JumpQrlogin(loginForm);
-                    loginForm.Hide();
+                    if (JumpQrlogin(loginForm))
+                    {
+                        loginForm.Hide();
+                    }
+                    else
+                    {
+                        loginForm.ShowInTaskbar = true;
+                        loginForm.Show();
+                    }
                 }
                 else
                 {

@@ -198,7 +198,7 @@ namespace DalneVia.tools
                         engine.SetVariable("tessedit_char_whitelist", ".,0123456789");
                         using (var pixImg = PixConverter.ToPix(bmp))
                         {
-                            var page = engine.Process(pixImg);
+                            using var page = engine.Process(pixImg);
                             bmp.Dispose();
                             string text = StringsUtil.WipeOffEmptyString(page.GetText().Trim());
                             LogHelper.WriteLog("OcrUtil 图片识别结果：" + text);

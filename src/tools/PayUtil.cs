@@ -291,6 +291,7 @@ namespace DalneVia.tools
                 {
                     NativePayDialog nativePayDialog = new NativePayDialog(nativePayClass, nativePayR);
                     nativePayDialog.ShowDialog();
+                    nativePayDialog.Dispose();
                 }
                 else
                 {
@@ -300,6 +301,7 @@ namespace DalneVia.tools
                         Location = new System.Drawing.Point(payMoneyModel.locationX, payMoneyModel.locationY),
                     };
                     nativePayDialog.ShowDialog();
+                    nativePayDialog.Dispose();
                 }
             }
             catch (Exception e)

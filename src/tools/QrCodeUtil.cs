@@ -56,7 +56,7 @@ namespace DalneVia.tools
             try
             {
                 // An empty picture type gives a plain GUID file name.
-                return SaveImg(path, "", QrCodeUtil.GetQrCode(msg));
+                using (Bitmap bitmap = QrCodeUtil.GetQrCode(msg)) return SaveImg(path, "", bitmap);
             }
             catch (Exception e)
             {
@@ -73,7 +73,7 @@ namespace DalneVia.tools
         {
             try
             {
-                return SaveImg(path, pictype, QrCodeUtil.GetQrCode(msg));
+                using (Bitmap bitmap = QrCodeUtil.GetQrCode(msg)) return SaveImg(path, pictype, bitmap);
             }
             catch (Exception e)
             {
@@ -90,7 +90,7 @@ namespace DalneVia.tools
         {
             try
             {
-                return SaveImg(path, pictype, QrCodeUtil.GetQrCode(msg, width, height));
+                using (Bitmap bitmap = QrCodeUtil.GetQrCode(msg, width, height)) return SaveImg(path, pictype, bitmap);
             }
             catch (Exception e)
             {
@@ -231,7 +231,7 @@ namespace DalneVia.tools
 
                 writer.Options = options;
 
-                Bitmap map = writer.Write(text); //生成条码图片
+                using Bitmap map = writer.Write(text); //生成条码图片
 
                 if (!System.IO.Directory.Exists(CommonUtil.PIC_PATH_QRCODE))
                 {
@@ -440,8 +440,8 @@ namespace DalneVia.tools
                 string filepath = CreateRandomPicName(CommonUtil.DESKTOP_DIRECTORY, "");
                 Directory.CreateDirectory(CommonUtil.DESKTOP_DIRECTORY);
                 // 宽高
-                Bitmap img = new Bitmap(control.Width, control.Height);
-                Graphics graphics = Graphics.FromImage(img);
+                using Bitmap img = new Bitmap(control.Width, control.Height);
+                using Graphics graphics = Graphics.FromImage(img);
                 graphics.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
                 graphics.CopyFromScreen(control.PointToScreen(Point.Empty),
                    Point.Empty, control.Size);

@@ -20,14 +20,14 @@ namespace DalneVia.widget
             base.OnMouseDown(e);
 
             // Capture is true while the button is held on this control. Releasing it first lets
-            // Windows run its own move loop. Sending WM_NCLBUTTONDOWN with HTCAPTION (0xA1, 2)
-            // makes Windows treat the press as a click on the title bar.
+            // Windows run its own move loop. Sending WM_NCLBUTTONDOWN with HTCAPTION (0xA1, 2) to
+            // the form makes Windows treat the press as a click on its title bar.
             if (Capture && e.Button == MouseButtons.Left)
             {
                 try
                 {
                     ReleaseCapture();
-                    SendMessage(Handle, 0xa1, 0x2, 0);
+                    SendMessage(FindForm().Handle, 0xa1, 0x2, 0);
                 }
                 catch (Exception)
                 {

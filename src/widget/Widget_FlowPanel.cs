@@ -20,13 +20,13 @@ namespace DalneVia.widget
             base.OnMouseDown(e);
 
             // Releasing mouse capture before posting a title-bar click (WM_NCLBUTTONDOWN with
-            // HTCAPTION) hands the drag to Windows, which then moves the window.
+            // HTCAPTION) to the form hands the drag to Windows, which then moves the window.
             if (Capture && e.Button == MouseButtons.Left)
             {
                 try
                 {
                     ReleaseCapture();
-                    SendMessage(Handle, 0xa1, 0x2, 0);
+                    SendMessage(FindForm().Handle, 0xa1, 0x2, 0);
                 }
                 catch (Exception)
                 {

@@ -72,6 +72,8 @@ namespace DalneVia.widget
                     r1 = new RectangleF(r1.X + 127, r1.Y, r1.Width, r1.Height + 5); //这里微调标签文本位置
 
                     g.DrawString(this.TabPages[i].Text, font, fontbrush, r1, sf);
+                    sb.Dispose();
+                    fontbrush.Dispose();
 
                     // The border is drawn one pixel shorter so it sits inside the fill rectangle
                     // instead of on its bottom edge.
@@ -151,7 +153,7 @@ namespace DalneVia.widget
                         // Bounds is in parent coordinates, so the transform is shifted back by
                         // Location to put the fill at the control's own origin.
                         g.TranslateTransform(-Location.X, -Location.Y);
-                        LinearGradientBrush brush = new LinearGradientBrush(Bounds, Color.White, Color.White, LinearGradientMode.Vertical);
+                        using LinearGradientBrush brush = new LinearGradientBrush(Bounds, Color.White, Color.White, LinearGradientMode.Vertical);
                         g.FillRectangle(brush, Bounds);
                     }
                     finally

@@ -88,6 +88,16 @@ namespace DalneVia.Tests
             return LoginUtil.mainForm;
         }
 
+        /// <summary>Runs step and returns what the program wrote to its info log meanwhile.</summary>
+        private static string LoggedBy(Action step)
+        {
+            var memory = new log4net.Appender.MemoryAppender();
+            var logger = (log4net.Repository.Hierarchy.Logger)LogHelper.loginfo.Logger;
+            logger.AddAppender(memory);
+            try { step(); } finally { logger.RemoveAppender(memory); }
+            return string.Join("\n", memory.GetEvents().Select(e => e.RenderedMessage));
+        }
+
         /// <summary>The X windows named text (xwininfo gives the UTF-8 names).</summary>
         private static List<string> XWindows(string text)
         {
@@ -143,10 +153,14 @@ namespace DalneVia.Tests
             ConfigUtil.getAgainClearConfigModel();
             Form_Login login = ShowLogin("100001", "admin123");
             login.checkBox_rempass.Checked = true;
-            Assert.Empty(ClickLogin(login));
+            string log = LoggedBy(() => Assert.Empty(ClickLogin(login)));
             MainForm main = NewMainWindow(mainBefore);
             Assert.False(login.Visible);
+            Assert.Contains("TordariaService.login response", log);
+            Assert.DoesNotContain(CommonUtil.mchModel.signKey, log);
             Assert.True(Ui.WaitFor(() => CommonUtil.mchModel.apiShowListMd5 == ConfigUtil.getValue("APISHOWLISTMD5"), 10));
+            // the channel list is kept encrypted; it decrypts to the reply without the cipher's zero padding
+            Assert.Equal('}', DESCryptoUtil.Decrypt(ConfigUtil.getValue("APISHOWLIST")).Last());
             Assert.Equal("100001", ConfigUtil.getValue("LOGIN_USERNAME"));
             Assert.NotEqual("", ConfigUtil.getValue("LOGIN_PASSWORD"));
 
@@ -187,10 +201,22 @@ namespace DalneVia.Tests
             Assert.False(login.Visible);
             string text = new ZXing.BarcodeReader().Decode((Bitmap)Field<PictureBox>(qr, "pictureBox_qrcode").Image)?.Text;
             Assert.StartsWith("tordaria://qr_login?loginSeq=", text);
-            TestApp.Get("standin/qrlogin/confirm?loginSeq=" + text.Split('=').Last() + "&user=100001");
-            NewMainWindow(mainBefore);
+            string log = LoggedBy(() =>
+            {
+                TestApp.Get("standin/qrlogin/confirm?loginSeq=" + text.Split('=').Last() + "&user=100001");
+                NewMainWindow(mainBefore);
+            });
             Assert.True(qr.IsDisposed);
             Assert.Equal("1", ConfigUtil.getValue("IS_QRLOGIN"));
+            Assert.Contains("TordariaService.checkQrLogin response", log);
+            Assert.DoesNotContain(CommonUtil.mchModel.signKey, log);
+
+            // logging out with no QR to be had (the proxy refuses) says so and shows the login window
+            ConfigUtil.setValue(new Dictionary<string, string> { { "IS_PROXY", "1" }, { "PROXY_IP", "127.0.0.1" }, { "PROXY_PORT", TestApp.FreePort().ToString() } });
+            ConfigUtil.getAgainClearConfigModel();
+            Assert.Contains(Msg("TORDARIA000366"), Ui.Tips(() => LoginUtil.AgainLogin(LoginUtil.mainForm, login)).Single());
+            Assert.True(login.Visible);
+            login.Hide();
         }
 
         /// <summary>L4: a cashier gets the SMS code by the dialog's button, sets a new password twice and logs in with it.</summary>

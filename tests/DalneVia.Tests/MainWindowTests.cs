@@ -438,6 +438,9 @@ namespace DalneVia.Tests
                 main.dateTimePicker_banlance_end.Text = Today + " 23:59";
                 main.dateTimePicker_banlance_begin.Text = DateTime.Today.AddDays(-91).ToString("yyyy-MM-dd") + " 00:00";
                 Assert.Contains(ResourceCulture.GetString("TORDARIA000290"), Ui.Tips(() => Ui.Click(main.button_banlance_search)).Single());
+                // a date that does not parse passes neither check
+                Assert.False(DateUtil.CompareDate("not a date", Today + " 23:59"));
+                Assert.False(DateUtil.DaysDiff(Today + " 23:59", "not a date", 90));
 
                 main.dateTimePicker_banlance_begin.Text = DateTime.Today.AddDays(-89).ToString("yyyy-MM-dd") + " 00:00";
                 Paid("130");

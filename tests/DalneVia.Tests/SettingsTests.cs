@@ -423,6 +423,11 @@ namespace DalneVia.Tests
             Assert.True(offers.Count == 1 && tips.Count == 0, "offers: " + string.Join(";", offers) + " tips: " + string.Join(";", tips));
             Assert.Contains("1.0.1", offers[0]);
             Assert.True(File.Exists(rar));
+            // the package already there is checked and offered again, also while another reader holds it open
+            using (File.Open(rar, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                Assert.Single(Ui.Answering<DownLoadDialog>(() => Click(f, "button_checkversion"), d => d.Close()));
+            }
 
             // the update button's first step (it then starts the updater and ends the program)
             Assert.True(FileUtil.unRAR(UpdateUtil.UPDATE_TEMP_PATH, rar));
