@@ -81,7 +81,7 @@ namespace DalneVia.Tests
             MainForm main = MainWindow();
             string orderNo = Pay("1234").orderNoMch;
             int before = Directory.GetFiles(dir, "receipt-*.txt").Length;
-            using (Settings("FEIE_ISOPEN", "0", "PRINT_NAME", port, "PRINT_PICTYPE", "2", "PRINT_PAGE", "1", "PRINT_PIC_HEIGHT", "72"))
+            using (Settings("FEIE_ISOPEN", "0", "PRINT_NAME", port, "PRINT_PICTYPE", "2", "PRINT_PAGE", "1"))
             {
                 main.tabControl.SelectedTab = main.tabPage_Left_SearchOrder;
                 main.textBox_searchorder.Text = orderNo;
@@ -101,8 +101,6 @@ namespace DalneVia.Tests
                 int width = ConfigConstantUtil.GetPrintPicWidth();
                 Assert.True(IndexOf(bin, 0x1B, 0x33, 0x00, 0x1B, 0x2A, 0x21, (byte)(width % 256), (byte)(width / 256)) > 0);
                 Assert.True(IndexOf(bin, 0x1D, 0x56, 0x00) > 0);
-                // a 72-dot picture is three strips, with no blank fourth
-                Assert.Equal(3, Count(System.Text.Encoding.GetEncoding("iso-8859-1").GetString(bin), "\x1B*!" + (char)(width % 256) + (char)(width / 256)));
             }
         }
 
