@@ -69,7 +69,8 @@ namespace DalneVia.Tests
                 ConfigUtil.setValue("SERVERURL", ServerUrl);
                 ConfigUtil.getAgainClearConfigModel();
                 ContantLanguage.SetZhCnLanguage();
-                log4net.Config.XmlConfigurator.Configure();
+                // read from the file: the section is not found when the host read its config before the copy
+                log4net.Config.XmlConfigurator.Configure(new FileInfo(Path.Combine(Root, "App.config")));
             }
         }
 
