@@ -247,24 +247,24 @@ namespace DalneVia.page
             if (cashierData == null) {
                 return;
             }
-            ModifyCashierModel payData = new ModifyCashierModel();
-            // The dialog fills payData, and isUpdateSuccess becomes true only when the edit
+            ModifyCashierModel modifyModel = new ModifyCashierModel();
+            // The dialog fills modifyModel, and isUpdateSuccess becomes true only when the edit
             // succeeds. Starting it at false means closing the dialog changes nothing.
-            payData.isUpdateSuccess = false;
-            new CashierDialog(cashierData, payData).ShowDialog();
+            modifyModel.isUpdateSuccess = false;
+            new CashierDialog(cashierData, modifyModel).ShowDialog();
 
-            if (payData.isUpdateSuccess) {
+            if (modifyModel.isUpdateSuccess) {
                 // The entry is removed and added again under the same id. cashierData is the same
                 // object, so the values set below are already reflected in the stored entry.
                 CASHIER_DICTIONARY.Remove(id);
 
-                cashierData.realname = payData.realname;
-                cashierData.phone = payData.phone;
-                cashierData.deptname = payData.deptname;
-                cashierData.isOrderAuth = payData.isOrderAuth;
-                cashierData.isTotalAuth = payData.isTotalAuth;
-                cashierData.enabled = payData.enabled;
-                cashierData.isRefundAuth = payData.isRefundAuth;
+                cashierData.realname = modifyModel.realname;
+                cashierData.phone = modifyModel.phone;
+                cashierData.deptname = modifyModel.deptname;
+                cashierData.isOrderAuth = modifyModel.isOrderAuth;
+                cashierData.isTotalAuth = modifyModel.isTotalAuth;
+                cashierData.enabled = modifyModel.enabled;
+                cashierData.isRefundAuth = modifyModel.isRefundAuth;
 
                 CASHIER_DICTIONARY.Add(id, cashierData);
 
@@ -780,11 +780,11 @@ namespace DalneVia.page
             try {
                 // The button's look on mouse leave depends on the selected pay type. With any
                 // other value it keeps the hover look set on MouseEnter.
-                string paysth = label_select_paytype.Text;//当前选择的支付方式：刷卡条码支付、刷卡二维码支付
-                if (PayUtil.MICROPAY.Equals(paysth)) {
+                string payType = label_select_paytype.Text;//当前选择的支付方式：刷卡条码支付、刷卡二维码支付
+                if (PayUtil.MICROPAY.Equals(payType)) {
                     button_pay_saoyisao.BackgroundImage = CustomPic.GetPicScanSelect();
                     button_pay_saoyisao.ForeColor = ContantColor.COLOR_255_255_255;
-                } else if (PayUtil.NATIVE.Equals(paysth)) {
+                } else if (PayUtil.NATIVE.Equals(payType)) {
                     button_pay_saoyisao.BackgroundImage = CustomPic.GetPicScanNoSelect();
                     button_pay_saoyisao.ForeColor = CustomStyle.GetFontColor();
                 }
@@ -810,11 +810,11 @@ namespace DalneVia.page
         private void button_pay_fixdcode_MouseLeave(object sender, EventArgs e)
         {
             try {
-                string paysth = label_select_paytype.Text;//当前选择的支付方式：刷卡条码支付、刷卡二维码支付
-                if (PayUtil.MICROPAY.Equals(paysth)) {
+                string payType = label_select_paytype.Text;//当前选择的支付方式：刷卡条码支付、刷卡二维码支付
+                if (PayUtil.MICROPAY.Equals(payType)) {
                     button_pay_fixdcode.BackgroundImage = CustomPic.GetPicQrCodeNoSelect();
                     button_pay_fixdcode.ForeColor = CustomStyle.GetFontColor();
-                } else if (PayUtil.NATIVE.Equals(paysth)) {
+                } else if (PayUtil.NATIVE.Equals(payType)) {
                     button_pay_fixdcode.BackgroundImage = CustomPic.GetPicQrCodeSelect();
                     button_pay_fixdcode.ForeColor = ContantColor.COLOR_255_255_255;
                 }
@@ -906,10 +906,10 @@ namespace DalneVia.page
             }
         }
 
-        private void SearchList(object obj)
+        private void SearchList(object flowModelArg)
         {
             try {
-                FlowModel flowModel = obj as FlowModel;
+                FlowModel flowModel = flowModelArg as FlowModel;
                 MchModel mchModel = CommonUtil.mchModel;
                 if (OrderUtil.FLOW_LIST_PAY.Equals(flowModel.type)) {
                     SearchPayListForm form = new SearchPayListForm();
