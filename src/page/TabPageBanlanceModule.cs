@@ -85,7 +85,7 @@ namespace DalneVia.page
                     // A single match is used directly without asking the user.
                     if(qryChasierResult.list.Count == 1)
                     {
-                        orderCountForm.userId = Convert.ToString(qryChasierResult.list[0].id);
+                        orderCountForm.userId = qryChasierResult.list[0].id;
                     }
                     else
                     {
