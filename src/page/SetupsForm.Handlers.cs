@@ -488,14 +488,14 @@ namespace DalneVia.page
         {
             // The control shows one decimal only when it is needed. For example, 3.0 sets zero
             // decimal places and stores "3", while 2.5 keeps one place and stores "2.5".
-            String num = Convert.ToString(numericUpDown_printtimeinterval.Value);
-            if (num.Contains("."))
+            String interval = Convert.ToString(numericUpDown_printtimeinterval.Value);
+            if (interval.Contains("."))
             {
-                String[] dot = num.Split('.');
+                String[] dot = interval.Split('.');
                 if (dot != null && dot.Length == 2 && "0".Equals(dot[1]))
                 {
                     numericUpDown_printtimeinterval.DecimalPlaces = 0;
-                    num = dot[0];
+                    interval = dot[0];
                 }
                 else
                 {
@@ -506,7 +506,7 @@ namespace DalneVia.page
             {
                 numericUpDown_printtimeinterval.DecimalPlaces = 0;
             }
-            ConfigUtil.setValue("PRINT_TIME_INTERVAL", num);
+            ConfigUtil.setValue("PRINT_TIME_INTERVAL", interval);
         }
 
         private void numericUpDown_printtop_ValueChanged(object sender, EventArgs e)

@@ -284,7 +284,7 @@ namespace DalneVia.page
             {
                 // There is no break, so if several printers share the stored name, the last match
                 // wins. If nothing matches, index 0 set above stays selected.
-                for (int i = printNameList.Count,k=0; k <i; k++)
+                for (int count = printNameList.Count,k=0; k <count; k++)
                 {
                     if (printNameList[k].name.Equals(configModel.PRINT_NAME))
                     {
@@ -532,7 +532,7 @@ namespace DalneVia.page
                 {
                     // The port is matched by display name, and the last match wins. A stored port
                     // that is no longer present leaves index 0 selected.
-                    for (int i = listViewComList.Count,k=0; k < i; k++)
+                    for (int count = listViewComList.Count,k=0; k < count; k++)
                     {
                         if (listViewComList[k].name.Equals(configModel.PAY_KEXIANCOM))
                         {
