@@ -56,17 +56,17 @@ namespace DalneVia.tools
                         // A non-numeric part throws FormatException, which sends control to the
                         // fallback in the catch.
                         Keys vk = (Keys)Convert.ToInt32(keyCodes[1]);
-                        if ("16".Equals(keyCodes[0]))
+                        if (ConfigConstantUtil.KEY_SHIFT.Equals(keyCodes[0]))
                         {
                             // Win32 modifier flags: MOD_ALT=1, MOD_CONTROL=2, MOD_SHIFT=4. The
                             // left-hand code is the virtual key of the modifier, not the flag.
                             RegisterHotKey(control.Handle, wparam, 4, vk);  //shift
                         }
-                        else if ("17".Equals(keyCodes[0]))
+                        else if (ConfigConstantUtil.KEY_CTRL.Equals(keyCodes[0]))
                         {
                             RegisterHotKey(control.Handle, wparam, 2, vk);  //ctrl
                         }
-                        else if ("18".Equals(keyCodes[0]))
+                        else if (ConfigConstantUtil.KEY_ALT.Equals(keyCodes[0]))
                         {
                             RegisterHotKey(control.Handle, wparam, 1, vk);  //alt
                         }
