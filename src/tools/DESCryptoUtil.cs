@@ -32,11 +32,11 @@ namespace DalneVia.tools
                 //                                                       engine from BouncyCastle library (Java encryption library)
 
                 //以下代码是解决长度必须是8的倍数
-                int _v = (int)Math.Ceiling((double)byStr.Length / 8) * 8;
-                byte[] _str = new byte[_v];
-                Array.Copy(byStr, _str, byStr.Length);
+                int paddedLength = (int)Math.Ceiling((double)byStr.Length / 8) * 8;
+                byte[] paddedBytes = new byte[paddedLength];
+                Array.Copy(byStr, paddedBytes, byStr.Length);
 
-                strReturn = Convert.ToBase64String(des.CreateEncryptor().TransformFinalBlock(_str, 0, _str.Length));//对字符串进行加密，并以Base64编码的形式返回加密字符串
+                strReturn = Convert.ToBase64String(des.CreateEncryptor().TransformFinalBlock(paddedBytes, 0, paddedBytes.Length));//对字符串进行加密，并以Base64编码的形式返回加密字符串
                 if (StringsUtil.IsNullOrEmptyStr(strReturn))
                 {
                     strReturn = "";
@@ -72,13 +72,13 @@ namespace DalneVia.tools
                 //                                                       engine from BouncyCastle library (Java encryption library)
 
 
-                byte[] _str = des.CreateDecryptor().TransformFinalBlock(byStr, 0, byStr.Length);
+                byte[] decryptedBytes = des.CreateDecryptor().TransformFinalBlock(byStr, 0, byStr.Length);
 
                 //以下代码是解决长度必须是8的倍数
-                int _v = (int)Math.Ceiling((double)_str.Length / 8) * 8;
-                byte[] str1 = new byte[_v];
-                Array.Copy(_str, str1, _str.Length);
-                strReturn = System.Text.Encoding.UTF8.GetString(str1).TrimEnd('\0');//以字符串的格式返回解密后的字符串，去掉加密时补齐的0
+                int paddedLength = (int)Math.Ceiling((double)decryptedBytes.Length / 8) * 8;
+                byte[] paddedBytes = new byte[paddedLength];
+                Array.Copy(decryptedBytes, paddedBytes, decryptedBytes.Length);
+                strReturn = System.Text.Encoding.UTF8.GetString(paddedBytes).TrimEnd('\0');//以字符串的格式返回解密后的字符串，去掉加密时补齐的0
 
                 if (strReturn.Equals(""))
                 {

@@ -131,11 +131,11 @@ namespace DalneVia.tools
             int size = APIPAY_FIXDCODE_LIST.Count;
             for (int i = 0; i < size; i++)
             {
-                ApiShowListClass apiMicropay = APIPAY_FIXDCODE_LIST[i];
-                string apiProviderName = GetMapsValue(PAY_TYPE_MAP, apiMicropay.apiCode);
+                ApiShowListClass apiFixdCode = APIPAY_FIXDCODE_LIST[i];
+                string apiProviderName = GetMapsValue(PAY_TYPE_MAP, apiFixdCode.apiCode);
                 if (StringsUtil.IsNullOrEmptyStr(apiProviderName))
                 {
-                    apiProviderName = apiMicropay.providerName;
+                    apiProviderName = apiFixdCode.providerName;
                 }
                 strMsg.Append(apiProviderName);
                 if (i != size - 1)

@@ -28,15 +28,15 @@ namespace DalneVia.tools
             return fen;
         }
 
-        public static long formatMoneyYuanZhFen(string fen)
+        public static long formatMoneyYuanZhFen(string yuan)
         {
             try
             {
-                if (StringsUtil.IsNullOrEmptyStr(fen) || !StringsUtil.IsNumeric(fen))
+                if (StringsUtil.IsNullOrEmptyStr(yuan) || !StringsUtil.IsNumeric(yuan))
                 {
                     return 0;
                 }
-                return Convert.ToInt64(double.Parse(fen) * 100);
+                return Convert.ToInt64(double.Parse(yuan) * 100);
             }
             catch (Exception ex)
             {
