@@ -268,7 +268,7 @@ namespace DalneVia.dialog
                 MicroPayResult microPayResult = null;
                 try
                 {
-                    MicroPayForm microPayForm = PayUtil.GetMirocPayModel(code, moneyFen);
+                    MicroPayForm microPayForm = PayUtil.GetMicroPayModel(code, moneyFen);
                     microPayResult = TordariaService.getInstance().unifiedMicroPay(microPayForm);
                 }
                 catch (Exception ex)

@@ -316,7 +316,7 @@ namespace DalneVia.tools
         /// <param name="code">付款码</param>
         /// <param name="moneyFen">金额（小写分）</param>
         /// <returns></returns>
-        public static MicroPayForm GetMirocPayModel(string code, string moneyFen)
+        public static MicroPayForm GetMicroPayModel(string code, string moneyFen)
         {
             try
             {
@@ -351,7 +351,7 @@ namespace DalneVia.tools
             }
             catch (Exception e)
             {
-                LogHelper.WriteLog("PayUtil.GetMirocPayModel============" + e);
+                LogHelper.WriteLog("PayUtil.GetMicroPayModel============" + e);
             }
             return null;
         }
