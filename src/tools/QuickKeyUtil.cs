@@ -93,7 +93,7 @@ namespace DalneVia.tools
                     }
                     else
                     {
-                        keyCode = Convert.ToString((Keys)Convert.ToInt32(keynum));
+                        keyCode = Convert.ToString((Keys)keynum);
                     }
                 }
             }
