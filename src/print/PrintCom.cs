@@ -506,8 +506,8 @@ namespace DalneVia.print
                         cmdData[1] = (byte)0;
                         cmdData[2] = (byte)0;//通过像素位是1还是0判断是否打印，切复位cmdData
                     }
-                    byte[] a1 = { 10 };//打印完一行换行
-                    _serialPort.Write(a1, 0, a1.Length);
+                    byte[] lineFeed = { PrinterCmdUtils.LF };//打印完一行换行
+                    _serialPort.Write(lineFeed, 0, lineFeed.Length);
 
 
                 }

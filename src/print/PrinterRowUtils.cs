@@ -179,7 +179,7 @@ namespace DalneVia.print
                 // Counts two-byte characters that start on the last byte of a 48-byte line. One
                 // fill character is dropped for each, so the right part still ends at the line
                 // end.
-                if (totalByteCount % 48 == 47 && len == 2)
+                if (totalByteCount % LINE_BYTE_SIZE == 47 && len == 2)
                 {
                     chineseCount++;
                 }
