@@ -389,8 +389,8 @@ namespace DalneVia.print
             {
                 sb.AppendLine(ResourceCulture.GetString("TORDARIA000376"));
                 sb.AppendLine("-------------------------------");
-                int refundInfoListcount = orderPrintDataClassList.Count;
-                for (int i = 0; i < refundInfoListcount; i++)
+                int orderPrintDataCount = orderPrintDataClassList.Count;
+                for (int i = 0; i < orderPrintDataCount; i++)
                 {
                     OrderPrintDataClass orderPrintDataClass = orderPrintDataClassList[i];
                     sb.AppendLine(ResourceCulture.GetString("TORDARIA000090") + "：" + orderPrintDataClass.payTypeName);

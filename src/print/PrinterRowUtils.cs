@@ -73,13 +73,13 @@ namespace DalneVia.print
         /// <summary>
         /// 标题
         /// </summary>
-        public static byte[] GetHeadRow(String orderNo)
+        public static byte[] GetHeadRow(String title)
         {
-            int len = System.Text.Encoding.GetEncoding("gbk").GetByteCount(orderNo);
+            int len = System.Text.Encoding.GetEncoding("gbk").GetByteCount(title);
             // Centres the text. For example, a 20-byte text gets (48 - 20) / 2 = 14 leading
             // spaces; text over 48 bytes gets none.
             int pad = (LINE_BYTE_SIZE - len) / 2;
-            String line = GetFillText(' ', pad) + orderNo;
+            String line = GetFillText(' ', pad) + title;
             return System.Text.Encoding.GetEncoding("gbk").GetBytes(line);
         }
         /// <summary>
@@ -156,8 +156,8 @@ namespace DalneVia.print
             String priceStr = price.ToString("N2"); //100.00             
             String right = " x" + count + GetFillText(' ', 7 - priceStr.Length) + priceStr;
 
-            int left1 = System.Text.Encoding.Default.GetByteCount(left);
-            int right1 = System.Text.Encoding.Default.GetByteCount(right);
+            int leftBytes = System.Text.Encoding.Default.GetByteCount(left);
+            int rightBytes = System.Text.Encoding.Default.GetByteCount(right);
 
             int space = 0; int enter = 0;
             // Finds the smallest multiple of 48 strictly above the row length. For example, a
@@ -167,9 +167,9 @@ namespace DalneVia.print
             {
                 enter++;
                 space = enter * LINE_BYTE_SIZE;
-            } while (space <= left1 + right1);
+            } while (space <= leftBytes + rightBytes);
 
-            space = space - left1 - right1;
+            space = space - leftBytes - rightBytes;
 
 
             int chineseCount = 0, totalByteCount = 0;
