@@ -211,12 +211,12 @@ namespace DalneVia.feie
                 int outCount = payTypeInfo.Count;
                 for (int outIndex = 0; outIndex < outCount; outIndex++)
                 {
-                    OrderPrintDataClass typeMap = payTypeInfo[outIndex];
-                    sbTemplate.Append(ResourceCulture.GetString("TORDARIA000090") + "：" + typeMap.payTypeName + "<BR>");
-                    sbTemplate.Append("  " + ResourceCulture.GetString("TORDARIA000089") + "：" + typeMap.successCount + ResourceCulture.GetString("TORDARIA000284") + "<BR>");
+                    OrderPrintDataClass payTypeData = payTypeInfo[outIndex];
+                    sbTemplate.Append(ResourceCulture.GetString("TORDARIA000090") + "：" + payTypeData.payTypeName + "<BR>");
+                    sbTemplate.Append("  " + ResourceCulture.GetString("TORDARIA000089") + "：" + payTypeData.successCount + ResourceCulture.GetString("TORDARIA000284") + "<BR>");
                     // successFee goes through the same currency prefixing as the totals, so every
                     // amount on the summary shows the merchant's currency.
-                    sbTemplate.Append("  " + ResourceCulture.GetString("TORDARIA000088") + "：" + ChangeMoneyUnit(typeMap.successFee) + "<BR>");
+                    sbTemplate.Append("  " + ResourceCulture.GetString("TORDARIA000088") + "：" + ChangeMoneyUnit(payTypeData.successFee) + "<BR>");
                 }
                 sbTemplate.Append("-------------------------------<BR>");
 
@@ -239,7 +239,7 @@ namespace DalneVia.feie
                 sbTemplate.Replace("{7}", Convert.ToString(map["PRINTDATA_7"]));
                 sbTemplate.Replace("{8}", Convert.ToString(map["PRINTDATA_8"]));
                 // The template's "{9}" is filled from PRINTDATA_13, not PRINTDATA_9. This value
-                // becomes the QR content printed on line 229.
+                // becomes the QR content.
                 sbTemplate.Replace("{9}", Convert.ToString(map["PRINTDATA_13"]));
             }
             catch
