@@ -486,10 +486,10 @@ namespace DalneVia.inter
 
                     // The same message is parsed again as a JObject to reach wxVcardsList, which
                     // SearchOrderClass does not carry.
-                    JObject huskam = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<JObject>(searchOrderResult.message);
+                    JObject jo = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<JObject>(searchOrderResult.message);
                     // If wxVcardsList is absent, this throws and the whole detail call returns
                     // null even though the order itself parsed.
-                    JArray wxVcardsList = JArray.Parse(huskam["wxVcardsList"].ToString());
+                    JArray wxVcardsList = JArray.Parse(jo["wxVcardsList"].ToString());
                     if (wxVcardsList != null && wxVcardsList.Count > 0)
                     {
                         // Only the first card is kept, and any further entries are ignored.
@@ -968,8 +968,8 @@ namespace DalneVia.inter
                         string payGateway = tokenId.Substring(0, tokenId.LastIndexOf("pay"));
                         // Takes everything after the last "=". Without any "=", LastIndexOf is -1
                         // and the whole string is taken.
-                        string formalreturnstyle = tokenId.Substring(tokenId.LastIndexOf("=") + 1);
-                        string qrCodeUrl = payGateway + "pay/qqpay?token_id=" + formalreturnstyle;
+                        string token = tokenId.Substring(tokenId.LastIndexOf("=") + 1);
+                        string qrCodeUrl = payGateway + "pay/qqpay?token_id=" + token;
                         messageClass.uuid = qrCodeUrl;
                     }
                     // Unlike the QQ branch, this runs even when uuid is empty. Example:
@@ -1202,8 +1202,8 @@ namespace DalneVia.inter
 
                     // dataList is read from a second parse of message. A missing dataList throws,
                     // and the whole call returns null.
-                    JObject huskam = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<JObject>(orderCountResult.message);
-                    JArray dataList = JArray.Parse(huskam["dataList"].ToString());
+                    JObject jo = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<JObject>(orderCountResult.message);
+                    JArray dataList = JArray.Parse(jo["dataList"].ToString());
                     // An empty dataList leaves orderCountResult.dataList unset.
                     if (dataList != null && dataList.Count > 0)
                     {
