@@ -112,9 +112,7 @@ namespace DalneVia.inter
                     return null;
                 }
 
-                BaseResult result = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
-
-                return result;
+                return NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
 
 
             }
@@ -149,9 +147,7 @@ namespace DalneVia.inter
                     return null;
                 }
 
-                BaseResult result = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
-
-                return result;
+                return NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
 
 
             }
@@ -187,9 +183,7 @@ namespace DalneVia.inter
                     return null;
                 }
 
-                BaseResult result = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
-
-                return result;
+                return NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
 
 
             }
@@ -668,9 +662,7 @@ namespace DalneVia.inter
                     return null;
                 }
 
-                BaseResult getBaseResult = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
-
-                return getBaseResult;
+                return NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
 
 
             }
@@ -792,9 +784,7 @@ namespace DalneVia.inter
                     return null;
                 }
 
-                BaseResult baseResult = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
-
-                return baseResult;
+                return NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
 
 
             }
@@ -1312,9 +1302,7 @@ namespace DalneVia.inter
                     return null;
                 }
 
-                BaseResult baseResult = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
-
-                return baseResult;
+                return NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
 
 
             }
@@ -1362,9 +1350,7 @@ namespace DalneVia.inter
                     return null;
                 }
 
-                BaseResult baseResult = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
-
-                return baseResult;
+                return NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
 
 
             }
@@ -1496,9 +1482,7 @@ namespace DalneVia.inter
                     return null;
                 }
 
-                BaseResult baseResult = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
-
-                return baseResult;
+                return NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
 
 
             }
@@ -1544,9 +1528,7 @@ namespace DalneVia.inter
                     return null;
                 }
 
-                BaseResult baseResult = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
-
-                return baseResult;
+                return NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
 
 
             }
@@ -1656,9 +1638,7 @@ namespace DalneVia.inter
                     return null;
                 }
 
-                BaseResult baseResult = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
-
-                return baseResult;
+                return NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
 
 
             }
