@@ -112,9 +112,7 @@ namespace DalneVia.inter
                     return null;
                 }
 
-                BaseResult result = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
-
-                return result;
+                return NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
 
 
             }
@@ -149,9 +147,7 @@ namespace DalneVia.inter
                     return null;
                 }
 
-                BaseResult result = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
-
-                return result;
+                return NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
 
 
             }
@@ -187,9 +183,7 @@ namespace DalneVia.inter
                     return null;
                 }
 
-                BaseResult result = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
-
-                return result;
+                return NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
 
 
             }
@@ -486,10 +480,10 @@ namespace DalneVia.inter
 
                     // The same message is parsed again as a JObject to reach wxVcardsList, which
                     // SearchOrderClass does not carry.
-                    JObject huskam = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<JObject>(searchOrderResult.message);
+                    JObject jo = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<JObject>(searchOrderResult.message);
                     // If wxVcardsList is absent, this throws and the whole detail call returns
                     // null even though the order itself parsed.
-                    JArray wxVcardsList = JArray.Parse(huskam["wxVcardsList"].ToString());
+                    JArray wxVcardsList = JArray.Parse(jo["wxVcardsList"].ToString());
                     if (wxVcardsList != null && wxVcardsList.Count > 0)
                     {
                         // Only the first card is kept, and any further entries are ignored.
@@ -668,9 +662,7 @@ namespace DalneVia.inter
                     return null;
                 }
 
-                BaseResult getBaseResult = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
-
-                return getBaseResult;
+                return NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
 
 
             }
@@ -792,9 +784,7 @@ namespace DalneVia.inter
                     return null;
                 }
 
-                BaseResult baseResult = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
-
-                return baseResult;
+                return NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
 
 
             }
@@ -968,8 +958,8 @@ namespace DalneVia.inter
                         string payGateway = tokenId.Substring(0, tokenId.LastIndexOf("pay"));
                         // Takes everything after the last "=". Without any "=", LastIndexOf is -1
                         // and the whole string is taken.
-                        string formalreturnstyle = tokenId.Substring(tokenId.LastIndexOf("=") + 1);
-                        string qrCodeUrl = payGateway + "pay/qqpay?token_id=" + formalreturnstyle;
+                        string token = tokenId.Substring(tokenId.LastIndexOf("=") + 1);
+                        string qrCodeUrl = payGateway + "pay/qqpay?token_id=" + token;
                         messageClass.uuid = qrCodeUrl;
                     }
                     // Unlike the QQ branch, this runs even when uuid is empty. Example:
@@ -1202,8 +1192,8 @@ namespace DalneVia.inter
 
                     // dataList is read from a second parse of message. A missing dataList throws,
                     // and the whole call returns null.
-                    JObject huskam = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<JObject>(orderCountResult.message);
-                    JArray dataList = JArray.Parse(huskam["dataList"].ToString());
+                    JObject jo = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<JObject>(orderCountResult.message);
+                    JArray dataList = JArray.Parse(jo["dataList"].ToString());
                     // An empty dataList leaves orderCountResult.dataList unset.
                     if (dataList != null && dataList.Count > 0)
                     {
@@ -1312,9 +1302,7 @@ namespace DalneVia.inter
                     return null;
                 }
 
-                BaseResult baseResult = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
-
-                return baseResult;
+                return NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
 
 
             }
@@ -1362,9 +1350,7 @@ namespace DalneVia.inter
                     return null;
                 }
 
-                BaseResult baseResult = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
-
-                return baseResult;
+                return NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
 
 
             }
@@ -1496,9 +1482,7 @@ namespace DalneVia.inter
                     return null;
                 }
 
-                BaseResult baseResult = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
-
-                return baseResult;
+                return NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
 
 
             }
@@ -1544,9 +1528,7 @@ namespace DalneVia.inter
                     return null;
                 }
 
-                BaseResult baseResult = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
-
-                return baseResult;
+                return NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
 
 
             }
@@ -1656,9 +1638,7 @@ namespace DalneVia.inter
                     return null;
                 }
 
-                BaseResult baseResult = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
-
-                return baseResult;
+                return NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<BaseResult>(resultMsg);
 
 
             }
