@@ -73,9 +73,8 @@ namespace DalneVia.model
                 }
                 else
                 {
-                    foreach (string obj in DynamicDataUtil.APIPROVIDER_MAP.Keys)
+                    foreach (string key in DynamicDataUtil.APIPROVIDER_MAP.Keys)
                     {
-                        string key = Convert.ToString(obj);
                         string value = DynamicDataUtil.GetMapsValue(DynamicDataUtil.PAY_TYPE_MAP, key);
                         if (!StringsUtil.IsNullOrEmptyStr(value))
                         {
@@ -207,13 +206,13 @@ namespace DalneVia.model
             comboboxModel0.name = ResourceCulture.GetString("TORDARIA000196");
             printNameList.Add(comboboxModel0);
 
-            List<string> printNameMap = PrintHelper.GetPrinter();
-            if (printNameMap != null && printNameMap.Count > 0)
+            List<string> printNames = PrintHelper.GetPrinter();
+            if (printNames != null && printNames.Count > 0)
             {
-                int size = printNameMap.Count;
+                int size = printNames.Count;
                 for (int i = 0; i < size; i++)
                 {
-                    string printName = printNameMap[i];
+                    string printName = printNames[i];
                     ComboboxModel comboboxModel = new ComboboxModel();
                     // The id is the printer's position in the GetPrinter result, not its name, so
                     // it only holds while that order stays the same.
