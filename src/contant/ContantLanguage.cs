@@ -42,7 +42,7 @@ namespace DalneVia.contant
 
             //登录页面
             LANGUAGE_ZHCN_MAP.Add("TORDARIA000001", "请输入登录账号");
-            // This text is the same as TORDARIA000049, and other groups repeat texts too. Each key can
+            // This text is the same as TORDARIA000141, and other groups repeat texts too. Each key can
             // be referenced on its own, so matching texts must not be merged into one key or
             // deleted as duplicates.
             LANGUAGE_ZHCN_MAP.Add("TORDARIA000002", "请输入登录密码");
@@ -104,9 +104,6 @@ namespace DalneVia.contant
             LANGUAGE_ZHCN_MAP.Add("TORDARIA000046", "退款");
             LANGUAGE_ZHCN_MAP.Add("TORDARIA000047", "汇总");
             LANGUAGE_ZHCN_MAP.Add("TORDARIA000048", "更多");
-            // The two tokens are replaced by name, not by position. A translation can put {msg2}
-            // before {msg1} and still get the right key names in each slot. The token names must
-            // not be renamed.
             LANGUAGE_ZHCN_MAP.Add("TORDARIA000049", "设置");
             LANGUAGE_ZHCN_MAP.Add("TORDARIA000050", "上下键切换菜单");
 
@@ -143,6 +140,9 @@ namespace DalneVia.contant
             //收款界面
             LANGUAGE_ZHCN_MAP.Add("TORDARIA000075", "扫一扫收款");
             LANGUAGE_ZHCN_MAP.Add("TORDARIA000076", "二维码收款");
+            // The two tokens are replaced by name, not by position. A translation can put {msg2}
+            // before {msg1} and still get the right key names in each slot. The token names must
+            // not be renamed.
             LANGUAGE_ZHCN_MAP.Add("TORDARIA000077", "提示：扫一扫收款为聚合支付；{msg1}键确认支付方式，{msg2}键切换支付方式");
 
             //退款界面
@@ -514,16 +514,16 @@ namespace DalneVia.contant
             LANGUAGE_ZHCN_MAP.Add("TORDARIA000374", "打印时间");
             LANGUAGE_ZHCN_MAP.Add("TORDARIA000375", "总计");
             LANGUAGE_ZHCN_MAP.Add("TORDARIA000376", "支付类型收款明细");
-            // TORDARIA000453 and TORDARIA000454 form one receipt sentence split across two keys. Edit them
+            // TORDARIA000377 and TORDARIA000378 form one receipt sentence split across two keys. Edit them
             // as a pair so the printed wording stays whole.
             LANGUAGE_ZHCN_MAP.Add("TORDARIA000377", "该小票仅用于付款二维码付款，");
             LANGUAGE_ZHCN_MAP.Add("TORDARIA000378", "不能作为付款凭证");
             LANGUAGE_ZHCN_MAP.Add("TORDARIA000379", "顾客签名");
-            // TORDARIA000456 and TORDARIA000457 together make one receipt sentence, with the first part
+            // TORDARIA000380 and TORDARIA000381 together make one receipt sentence, with the first part
             // ending in a comma so the second part continues it.
             LANGUAGE_ZHCN_MAP.Add("TORDARIA000380", "退款将原路返回支付账户或银行卡，");
             LANGUAGE_ZHCN_MAP.Add("TORDARIA000381", "到账时间以第三方为准。");
-            // TORDARIA000458 to TORDARIA000460 form one receipt sentence in three parts. Each part ends
+            // TORDARIA000382 to TORDARIA000384 form one receipt sentence in three parts. Each part ends
             // where the next begins, so rewording one usually means rewording the others.
             LANGUAGE_ZHCN_MAP.Add("TORDARIA000382", "退款正在审核,审核成功金额将原路");
             LANGUAGE_ZHCN_MAP.Add("TORDARIA000383", "返回支付账户或银行卡，");
