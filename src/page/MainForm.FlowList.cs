@@ -204,8 +204,8 @@ namespace DalneVia.page
             IsEnterSearchList = false;
             // Both the list cache and the totals cache are removed, so the search button always
             // fetches fresh rows and totals for page 1. Paging leaves these caches in place.
-            CacheUtil.RemoveCache("CACHEKEY_FLOWLIST_PAY");
-            CacheUtil.RemoveCache("CACHEKEY_FLOWTOTAL_PAY");
+            CacheUtil.RemoveCache(CacheUtil.CACHEKEY_FLOWLIST_PAY);
+            CacheUtil.RemoveCache(CacheUtil.CACHEKEY_FLOWTOTAL_PAY);
             ToSearchList(1, OrderUtil.FLOW_LIST_PAY);
             
         }
@@ -283,8 +283,8 @@ namespace DalneVia.page
             IsEnterSearchList = false;
             // The refund list cache and refund totals cache are cleared together. This stops page
             // 1 from showing cached rows beside fresh totals, or fresh rows beside cached totals.
-            CacheUtil.RemoveCache("CACHEKEY_FLOWLIST_REFUND");
-            CacheUtil.RemoveCache("CACHEKEY_FLOWTOTAL_REFUND");
+            CacheUtil.RemoveCache(CacheUtil.CACHEKEY_FLOWLIST_REFUND);
+            CacheUtil.RemoveCache(CacheUtil.CACHEKEY_FLOWTOTAL_REFUND);
             ToSearchList(1, OrderUtil.FLOW_LIST_REFUND);
             
         }

@@ -596,7 +596,7 @@ namespace DalneVia.page
                 TabPageFlowModule.RestorePayRowDataColorEffect(this);
 
                 //如果无收款数据
-                if (CacheUtil.GetCache("CACHEKEY_FLOWLIST_PAY") == null)
+                if (CacheUtil.GetCache(CacheUtil.CACHEKEY_FLOWLIST_PAY) == null)
                 {
                     TabPageFlowModule.ClearFlowPayData(this);
                     label_flow_pay_money.Text = MoneyUtil.formatSymbolMoneyFenZhYuan("0");
@@ -646,7 +646,7 @@ namespace DalneVia.page
                 textBox_balance_searchcontent.Focus();
 
                 //之前没有核对此次统计的交易额和交易笔数时触发
-                if (CacheUtil.GetCache("CACHEKEY_BANLANCE_TOTAL") == null)
+                if (CacheUtil.GetCache(CacheUtil.CACHEKEY_BANLANCE_TOTAL) == null)
                 {
                     button_banlance_print.Enabled = false;
 

@@ -836,7 +836,7 @@ namespace DalneVia.page
 
                 // A request is sent only when nothing is cached under this key. A cached list is
                 // shown again without calling the service.
-                if (CacheUtil.GetCache("CACHEKEY_FLOWLIST_PAY") == null) {
+                if (CacheUtil.GetCache(CacheUtil.CACHEKEY_FLOWLIST_PAY) == null) {
                     //模拟第一页 显示 支付列表数据
                     this.ToSearchList(1, OrderUtil.FLOW_LIST_PAY);
                 }
@@ -848,7 +848,7 @@ namespace DalneVia.page
                 // When nothing is cached, the old refund rows are cleared and paging is disabled
                 // first. This stops stale rows and buttons from being used while the first page
                 // loads.
-                if (CacheUtil.GetCache("CACHEKEY_FLOWLIST_REFUND") == null) {
+                if (CacheUtil.GetCache(CacheUtil.CACHEKEY_FLOWLIST_REFUND) == null) {
                     TabPageFlowModule.ClearFlowRefundData(this);
 
                     button_flow_refund_pgup.Enabled = false;
@@ -937,7 +937,7 @@ namespace DalneVia.page
                     // The cache key here must match the one tabcontrol_flow_SelectedIndexChanged
                     // checks. While this entry lives, switching back to the pay tab does not send
                     // a new request.
-                    CacheUtil.SetCache("CACHEKEY_FLOWLIST_PAY", searchPayListResult, 10);
+                    CacheUtil.SetCache(CacheUtil.CACHEKEY_FLOWLIST_PAY, searchPayListResult, 10);
 
                     if (this.InvokeRequired) {
                         MethodInvoker invoker = new MethodInvoker(UpdatePayList);
@@ -968,7 +968,7 @@ namespace DalneVia.page
                     }
 
                     // This key must match the one checked when the refund tab is selected.
-                    CacheUtil.SetCache("CACHEKEY_FLOWLIST_REFUND", searchRefundListResult, 10);
+                    CacheUtil.SetCache(CacheUtil.CACHEKEY_FLOWLIST_REFUND, searchRefundListResult, 10);
                     if (searchRefundListResult != null) {
                         if (this.InvokeRequired) {
                             MethodInvoker invoker = new MethodInvoker(UpdateRefundList);

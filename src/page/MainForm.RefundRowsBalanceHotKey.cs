@@ -215,7 +215,7 @@ namespace DalneVia.page
         {
             // The cached balance total is dropped first so that an explicit search always fetches
             // fresh data instead of the cached figure.
-            CacheUtil.RemoveCache("CACHEKEY_BANLANCE_TOTAL");
+            CacheUtil.RemoveCache(CacheUtil.CACHEKEY_BANLANCE_TOTAL);
             TabPageBanlanceModule.SearchBanlanceData(this);
         }
 
