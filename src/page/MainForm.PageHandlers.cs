@@ -364,14 +364,14 @@ namespace DalneVia.page
         private void button_cashier_pgup_Click(object sender, EventArgs e)
         {
             try {
-                string pageCount = label_cashierlist_page.Text;//当前第几页
+                string currentPage = label_cashierlist_page.Text;//当前第几页
                 // The page label counts from 0, so "0" is the first page and there is nothing
                 // before it. Text that is not a number throws here and is swallowed, which leaves
                 // the list unchanged.
-                if ("0".Equals(pageCount)) {
+                if ("0".Equals(currentPage)) {
                     return;
                 }
-                TabPageMoreModule.GetCachierList(Convert.ToInt32(pageCount) - 1, false, this);
+                TabPageMoreModule.GetCachierList(Convert.ToInt32(currentPage) - 1, false, this);
             } catch {
             }
         }
@@ -889,9 +889,9 @@ namespace DalneVia.page
                     if (!StringsUtil.IsNullOrEmptyStr(comPayTypeModel.id)) {
                         flowModel.apiProvider = comPayTypeModel.id;
                     }
-                    ComboboxModel comPayStatusModel = comboBox_refundliststatus.SelectedItem as ComboboxModel;
-                    if (!StringsUtil.IsNullOrEmptyStr(comPayStatusModel.id)) {
-                        flowModel.status = comPayStatusModel.id;
+                    ComboboxModel comRefundStatusModel = comboBox_refundliststatus.SelectedItem as ComboboxModel;
+                    if (!StringsUtil.IsNullOrEmptyStr(comRefundStatusModel.id)) {
+                        flowModel.status = comRefundStatusModel.id;
                     }
 
                     flowModel.date = dtPicker_flow_refund.Text;

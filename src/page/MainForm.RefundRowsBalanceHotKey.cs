@@ -272,7 +272,7 @@ namespace DalneVia.page
                         #region
 
                         string payMoneyText = string.Empty;
-                        int isSetBackFocus = 0;//是否执行了抓取焦点操作
+                        int focusHandle = 0;//是否执行了抓取焦点操作
 
                         // The config is read again on every hotkey press, so changes to the
                         // capture mode, unit or opacity apply on the next press without a restart.
@@ -311,11 +311,11 @@ namespace DalneVia.page
                                 // The focused handle is kept as an int and passed to
                                 // PayAssistantForm, which can use it to return focus to the till
                                 // field. It stays 0 when mode "1" did not run.
-                                isSetBackFocus = fptr.ToInt32();
+                                focusHandle = fptr.ToInt32();
                                 // 0x000D is WM_GETTEXT. It copies at most 1024 characters,
                                 // including the terminator, into sb. The buffer is sized to match,
                                 // so a longer text is cut off rather than overrunning the buffer.
-                                Win32Api.SendMessage(isSetBackFocus, 0x000D, 1024, sb);//WM_GETTEXT
+                                Win32Api.SendMessage(focusHandle, 0x000D, 1024, sb);//WM_GETTEXT
                                 payMoneyText = MainForm.JudgeMoneyUnit(configModel.PAY_MONEYUNIT, sb.ToString());
 
                             }
@@ -357,7 +357,7 @@ namespace DalneVia.page
                         }
 
 
-                        PayAssistantForm form = new PayAssistantForm(this, payMoneyText, isSetBackFocus);
+                        PayAssistantForm form = new PayAssistantForm(this, payMoneyText, focusHandle);
 
                         // Opacity comes from a percentage string. A missing or non-numeric value
                         // is replaced with "90" and written back into the config object. For
