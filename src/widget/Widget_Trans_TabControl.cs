@@ -146,7 +146,7 @@ namespace DalneVia.widget
                 {
                     clipRect.Offset(Location);
                     PaintEventArgs e = new PaintEventArgs(g, clipRect);
-                    GraphicsState transform = g.Save();
+                    GraphicsState state = g.Save();
                     g.SmoothingMode = SmoothingMode.HighSpeed;
                     try
                     {
@@ -160,7 +160,7 @@ namespace DalneVia.widget
                     {
                         // Restores the Graphics state so the following border drawing is not
                         // translated.
-                        g.Restore(transform);
+                        g.Restore(state);
                         clipRect.Offset(-Location.X, -Location.Y);
                     }
                 }
