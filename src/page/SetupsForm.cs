@@ -479,8 +479,8 @@ namespace DalneVia.page
             label_getpoint_show.Text = "";
 
             //加载串口信息
-            List<ComboboxModel> listViewComList = ComboboxModel.GetComList();
-            comboBox_kexiancom.DataSource = listViewComList;
+            List<ComboboxModel> comList = ComboboxModel.GetComList();
+            comboBox_kexiancom.DataSource = comList;
             comboBox_kexiancom.ValueMember = "id";
             comboBox_kexiancom.DisplayMember = "name";
             // Index 0 is the default port. It is replaced below only in mode "3", and only when a
@@ -528,13 +528,13 @@ namespace DalneVia.page
                 comboBox_kexiancom.Enabled = true;//开启串口设置
                 button_kexian_setup.Enabled = true;//开启设置
                 comboBox_screenlevel.Enabled = false;//屏蔽屏幕等级
-                if (!StringsUtil.IsNullOrEmptyStr(configModel.PAY_KEXIANCOM) && listViewComList != null && listViewComList.Count > 0)
+                if (!StringsUtil.IsNullOrEmptyStr(configModel.PAY_KEXIANCOM) && comList != null && comList.Count > 0)
                 {
                     // The port is matched by display name, and the last match wins. A stored port
                     // that is no longer present leaves index 0 selected.
-                    for (int count = listViewComList.Count,k=0; k < count; k++)
+                    for (int count = comList.Count,k=0; k < count; k++)
                     {
-                        if (listViewComList[k].name.Equals(configModel.PAY_KEXIANCOM))
+                        if (comList[k].name.Equals(configModel.PAY_KEXIANCOM))
                         {
                             comboBox_kexiancom.SelectedIndex =k;
                         }
