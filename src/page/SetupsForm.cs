@@ -589,8 +589,7 @@ namespace DalneVia.page
             if (!StringsUtil.IsNullOrEmptyStr(configModel.Type) && ContantSystem.TORDARIA_TYPE_NORDARA.Equals(configModel.Type))
             {
                 //设置是否打开飞蛾打印机下拉列表
-                List<ComboboxModel> listViewFeieIsOpen = ComboboxModel.GetFeieIsOpenList();
-                comboBox_feieisopen.DataSource = listViewFeieIsOpen;
+                comboBox_feieisopen.DataSource = ComboboxModel.GetFeieIsOpenList();
                 comboBox_feieisopen.ValueMember = "id";
                 comboBox_feieisopen.DisplayMember = "name";
                 // Index 1 with the controls disabled is the default. Only a stored FEIE_ISOPEN of
