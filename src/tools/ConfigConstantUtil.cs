@@ -325,9 +325,9 @@ namespace DalneVia.tools
             try
             {
                
-                if (pressKey.Contains("@"))
+                if (pressKey.Contains(QuickKeyUtil.SIGN_STRING))
                 {
-                    string[] keys = pressKey.Split('@');
+                    string[] keys = pressKey.Split(QuickKeyUtil.SIGN_CHAR);
                     Keys lastKey = (Keys)Convert.ToInt32(keys[1]);
                     if (KEY_SHIFT.Equals(keys[0]))
                     {

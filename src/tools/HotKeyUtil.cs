@@ -48,9 +48,9 @@ namespace DalneVia.tools
             {
                 // Format "modifier@key", e.g. "17@79" registers Ctrl+O. Any other count of parts,
                 // or a modifier other than 16, 17 or 18, registers nothing and throws nothing.
-                if (keyCode.Contains("@"))
+                if (keyCode.Contains(QuickKeyUtil.SIGN_STRING))
                 {
-                    string[] keyCodes = keyCode.Split('@');
+                    string[] keyCodes = keyCode.Split(QuickKeyUtil.SIGN_CHAR);
                     if (keyCodes != null && keyCodes.Length == 2)
                     {
                         // A non-numeric part throws FormatException, which sends control to the
