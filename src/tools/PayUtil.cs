@@ -282,20 +282,20 @@ namespace DalneVia.tools
                     return;
                 }
                 // 生成原生的二维码响应状态，查询订单状态用
-                NativePayModel nativePayR = new NativePayModel();
-                nativePayR.apiCode = nativePayForm.apiCode;
-                nativePayR.qrPath = qrPath;
+                NativePayModel nativePayModel = new NativePayModel();
+                nativePayModel.apiCode = nativePayForm.apiCode;
+                nativePayModel.qrPath = qrPath;
                 // Direct mode lets the dialog use its default position; otherwise it opens at the
                 // caller's saved coordinates.
                 if (payMoneyModel.isDirectShow)
                 {
-                    NativePayDialog nativePayDialog = new NativePayDialog(nativePayClass, nativePayR);
+                    NativePayDialog nativePayDialog = new NativePayDialog(nativePayClass, nativePayModel);
                     nativePayDialog.ShowDialog();
                     nativePayDialog.Dispose();
                 }
                 else
                 {
-                    NativePayDialog nativePayDialog = new NativePayDialog(nativePayClass, nativePayR)
+                    NativePayDialog nativePayDialog = new NativePayDialog(nativePayClass, nativePayModel)
                     {
                         StartPosition = FormStartPosition.Manual,
                         Location = new System.Drawing.Point(payMoneyModel.locationX, payMoneyModel.locationY),
