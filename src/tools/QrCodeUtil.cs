@@ -231,7 +231,7 @@ namespace DalneVia.tools
 
                 writer.Options = options;
 
-                using Bitmap map = writer.Write(text); //生成条码图片
+                using Bitmap bitmap = writer.Write(text); //生成条码图片
 
                 if (!System.IO.Directory.Exists(CommonUtil.PIC_PATH_QRCODE))
                 {
@@ -239,7 +239,7 @@ namespace DalneVia.tools
                 }
 
                 string picPath = QrCodeUtil.CreateRandomPicName(CommonUtil.PIC_PATH_QRCODE, PIC_TYPE_BARCODE);
-                map.Save(picPath, ImageFormat.Png);
+                bitmap.Save(picPath, ImageFormat.Png);
                 return picPath;
             }
             catch (Exception e)
