@@ -45,22 +45,22 @@ namespace DalneVia.inter
         /// A null or empty input gives an empty map. Values become strings, and null, empty, "sign"
         /// and "nns" entries are dropped, so these never affect the signature.
         /// </summary>
-        public static Dictionary<string, object> paraFilter(Dictionary<string, object> sArray)
+        public static Dictionary<string, object> paraFilter(Dictionary<string, object> map)
         {
 
-            Dictionary<string, object> result = new Dictionary<string, object>(sArray == null ? 0 : sArray.Count);
+            Dictionary<string, object> result = new Dictionary<string, object>(map == null ? 0 : map.Count);
 
-            if (sArray == null || sArray.Count <= 0)
+            if (map == null || map.Count <= 0)
             {
                 return result;
             }
 
-            foreach (string key in sArray.Keys)
+            foreach (string key in map.Keys)
             {
 
                 // Convert.ToString turns a null object into an empty string, so null values fall
                 // out through the empty check.
-                string value = Convert.ToString(sArray[key]);
+                string value = Convert.ToString(map[key]);
                 if ((value != null) && !value.Equals("") && !key.Equals("sign", StringComparison.CurrentCultureIgnoreCase) && !key.Equals("nns", StringComparison.CurrentCultureIgnoreCase))
                 {
 

@@ -407,15 +407,15 @@ namespace DalneVia.inter
                         try
                         {
                             ApiShowListClass apiShowListClass = new ApiShowListClass();
-                            JObject jo1 = JObject.Parse(commonshowlist[i].ToString());
-                            apiShowListClass.apiCode = jo1["apiCode"].ToString();
-                            apiShowListClass.bigIconUrl = jo1["bigIconUrl"].ToString();
-                            apiShowListClass.color = jo1["color"].ToString();
-                            apiShowListClass.nativeTradeType = jo1["nativeTradeType"].ToString();
-                            apiShowListClass.providerName = jo1["providerName"].ToString();
-                            apiShowListClass.smallIconUrl = jo1["smallIconUrl"].ToString();
-                            apiShowListClass.micropayTradeType = jo1["micropayTradeType"].ToString();
-                            apiShowListClass.fixedCodeTradeType = jo1["fixedCodeTradeType"].ToString();
+                            JObject itemJo = JObject.Parse(commonshowlist[i].ToString());
+                            apiShowListClass.apiCode = itemJo["apiCode"].ToString();
+                            apiShowListClass.bigIconUrl = itemJo["bigIconUrl"].ToString();
+                            apiShowListClass.color = itemJo["color"].ToString();
+                            apiShowListClass.nativeTradeType = itemJo["nativeTradeType"].ToString();
+                            apiShowListClass.providerName = itemJo["providerName"].ToString();
+                            apiShowListClass.smallIconUrl = itemJo["smallIconUrl"].ToString();
+                            apiShowListClass.micropayTradeType = itemJo["micropayTradeType"].ToString();
+                            apiShowListClass.fixedCodeTradeType = itemJo["fixedCodeTradeType"].ToString();
                             list.Add(apiShowListClass);
                         }
                         catch (Exception ex)
@@ -536,13 +536,13 @@ namespace DalneVia.inter
                     return null;
                 }
 
-                QueryOrderStatusResult qosResultForm = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<QueryOrderStatusResult>(resultMsg);
-                if (qosResultForm != null && Contant.RESULT_SUCCESS == qosResultForm.result)
+                QueryOrderStatusResult queryOrderStatusResult = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<QueryOrderStatusResult>(resultMsg);
+                if (queryOrderStatusResult != null && Contant.RESULT_SUCCESS == queryOrderStatusResult.result)
                 {
-                    QueryOrderStatusClass messageClass = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<QueryOrderStatusClass>(qosResultForm.message);
-                    qosResultForm.messageClass = messageClass;
+                    QueryOrderStatusClass messageClass = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<QueryOrderStatusClass>(queryOrderStatusResult.message);
+                    queryOrderStatusResult.messageClass = messageClass;
                 }
-                return qosResultForm;
+                return queryOrderStatusResult;
 
 
             }
@@ -723,17 +723,17 @@ namespace DalneVia.inter
                 messageBaseResult.pageCount = Convert.ToInt32(jo["pageCount"]);
                 messageBaseResult.totalRows = Convert.ToInt32(jo["totalRows"]);
                 // When data is empty, list is left unset rather than set to an empty list.
-                JArray commonshowlist = JArray.Parse(jo["data"].ToString());
+                JArray dataList = JArray.Parse(jo["data"].ToString());
 
-                if (commonshowlist != null && commonshowlist.Count > 0)
+                if (dataList != null && dataList.Count > 0)
                 {
 
                     List<MchModel> messageMchModels = new List<MchModel>();
-                    for (int i = 0; i < commonshowlist.Count; i++)
+                    for (int i = 0; i < dataList.Count; i++)
                     {
                         // Each row is a cashier and is parsed with the same MchModel type that
                         // login uses.
-                        MchModel messageMchModel = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<MchModel>(commonshowlist[i].ToString());
+                        MchModel messageMchModel = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<MchModel>(dataList[i].ToString());
                         messageMchModels.Add(messageMchModel);
                     }
                     messageBaseResult.list = messageMchModels;
@@ -952,13 +952,13 @@ namespace DalneVia.inter
                 {
                     if (!StringsUtil.IsNullOrEmptyStr(messageClass.uuid) && "pay.qq.jspay".Equals(messageClass.service))
                     {
-                        string tokenId = messageClass.codeImg;
+                        string codeImg = messageClass.codeImg;
                         // If codeImg has no "pay", LastIndexOf gives -1 and Substring throws,
                         // which the catch below absorbs, leaving uuid unchanged.
-                        string payGateway = tokenId.Substring(0, tokenId.LastIndexOf("pay"));
+                        string payGateway = codeImg.Substring(0, codeImg.LastIndexOf("pay"));
                         // Takes everything after the last "=". Without any "=", LastIndexOf is -1
                         // and the whole string is taken.
-                        string token = tokenId.Substring(tokenId.LastIndexOf("=") + 1);
+                        string token = codeImg.Substring(codeImg.LastIndexOf("=") + 1);
                         string qrCodeUrl = payGateway + "pay/qqpay?token_id=" + token;
                         messageClass.uuid = qrCodeUrl;
                     }
@@ -966,8 +966,8 @@ namespace DalneVia.inter
                     // "...?token_id=T" gives uuid "T".
                     if ("pay.alipay.nativev2".Equals(messageClass.service))
                     {
-                        string tokenId = messageClass.codeImg;
-                        messageClass.uuid = tokenId.Substring(tokenId.LastIndexOf("=") + 1);
+                        string codeImg = messageClass.codeImg;
+                        messageClass.uuid = codeImg.Substring(codeImg.LastIndexOf("=") + 1);
                     }
                 }
                 catch
@@ -1039,15 +1039,15 @@ namespace DalneVia.inter
                 // order lists.
                 searchPayListResult.currentPage = Convert.ToInt32(jo["currentPage"]);//当前页
 
-                JArray commonshowlist = JArray.Parse(jo["data"].ToString());
+                JArray dataList = JArray.Parse(jo["data"].ToString());
 
-                if (commonshowlist != null && commonshowlist.Count > 0)
+                if (dataList != null && dataList.Count > 0)
                 {
 
                     List<SearchPayListClass> list = new List<SearchPayListClass>();
-                    for (int i = 0; i < commonshowlist.Count; i++)
+                    for (int i = 0; i < dataList.Count; i++)
                     {
-                        SearchPayListClass getSearchPayListClass = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<SearchPayListClass>(commonshowlist[i].ToString());
+                        SearchPayListClass getSearchPayListClass = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<SearchPayListClass>(dataList[i].ToString());
                         list.Add(getSearchPayListClass);
                     }
 
@@ -1119,13 +1119,13 @@ namespace DalneVia.inter
                 JObject jo = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<JObject>(searchRefundListResult.message);
                 searchRefundListResult.currentPage = Convert.ToInt32(jo["currentPage"]);//当前页
 
-                JArray commonshowlist = JArray.Parse(jo["data"].ToString());
-                if (commonshowlist != null && commonshowlist.Count > 0)
+                JArray dataList = JArray.Parse(jo["data"].ToString());
+                if (dataList != null && dataList.Count > 0)
                 {
                     List<SearchRefundListClass> list = new List<SearchRefundListClass>();
-                    for (int i = 0; i < commonshowlist.Count; i++)
+                    for (int i = 0; i < dataList.Count; i++)
                     {
-                        SearchRefundListClass getSearchRefundListClass = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<SearchRefundListClass>(commonshowlist[i].ToString());
+                        SearchRefundListClass getSearchRefundListClass = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<SearchRefundListClass>(dataList[i].ToString());
                         list.Add(getSearchRefundListClass);
                     }
                     searchRefundListResult.list = list;
@@ -1197,13 +1197,13 @@ namespace DalneVia.inter
                     // An empty dataList leaves orderCountResult.dataList unset.
                     if (dataList != null && dataList.Count > 0)
                     {
-                        List<OrderDataClass> orderDataClass = new List<OrderDataClass>();
+                        List<OrderDataClass> orderDataList = new List<OrderDataClass>();
                         for (int i = 0; i < dataList.Count; i++)
                         {
                             OrderDataClass orderData = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<OrderDataClass>(dataList[i].ToString());
-                            orderDataClass.Add(orderData);
+                            orderDataList.Add(orderData);
                         }
-                        orderCountResult.dataList = orderDataClass;
+                        orderCountResult.dataList = orderDataList;
                     }
                 }
                 return orderCountResult;
@@ -1575,14 +1575,14 @@ namespace DalneVia.inter
                 }
                 JObject jo = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<JObject>(noticeResult.message);
                 // A message without "data" throws, and the call returns null.
-                JArray commonshowlist = JArray.Parse(jo["data"].ToString());
-                if (commonshowlist != null && commonshowlist.Count > 0)
+                JArray dataList = JArray.Parse(jo["data"].ToString());
+                if (dataList != null && dataList.Count > 0)
                 {
 
                     List<NoticeClass> noticeList = new List<NoticeClass>();
-                    for (int i = 0; i < commonshowlist.Count; i++)
+                    for (int i = 0; i < dataList.Count; i++)
                     {
-                        NoticeClass noticeClass = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<NoticeClass>(commonshowlist[i].ToString());
+                        NoticeClass noticeClass = NewtonsoftJsonUtil.NewtonsoftJsonDeserialize<NoticeClass>(dataList[i].ToString());
                         noticeList.Add(noticeClass);
                     }
 
