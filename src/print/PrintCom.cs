@@ -348,8 +348,8 @@ namespace DalneVia.print
         {
             try
             {
-                byte[] toHex = ToHex(strBuf, GetComCode());
-                _serialPort.Write(toHex, 0, toHex.Length);
+                byte[] bytes = ToBytes(strBuf, GetComCode());
+                _serialPort.Write(bytes, 0, bytes.Length);
 
             }
             catch (Exception e)
@@ -364,7 +364,7 @@ namespace DalneVia.print
         /// <param name="str"></param>
         /// <param name="charset"></param>
         /// <returns></returns>
-        private static byte[] ToHex(string str, string charset)
+        private static byte[] ToBytes(string str, string charset)
         {
             try
             {
@@ -377,7 +377,7 @@ namespace DalneVia.print
             }
             catch (Exception e)
             {
-                LogHelper.WriteLog("PrintCom.ToHex" + e.ToString());
+                LogHelper.WriteLog("PrintCom.ToBytes" + e.ToString());
             }
             return null;
         }

@@ -463,7 +463,7 @@ namespace DalneVia.print
 		/// </summary>
 		public static Dictionary<string, object> GetTestMap()
 		{
-			Dictionary<string, object> dictionary = new Dictionary<string, object>
+			Dictionary<string, object> map = new Dictionary<string, object>
 			{
 
 				{
@@ -524,8 +524,8 @@ namespace DalneVia.print
 			// The test QR code is generated at 250x250 pixels and written under the QR picture
 			// path.
 			Bitmap qrBitmap = DalneVia.tools.QrCodeUtil.GetQrBitmap("555555755100000111565464654646", DalneVia.tools.CommonUtil.PIC_PATH_QRCODE, "11111111755100000111565464654646", 250, 250);
-			dictionary.Add("PRINTPIC", qrBitmap);
-			return dictionary;
+			map.Add("PRINTPIC", qrBitmap);
+			return map;
 		}
 		/// <summary>
 		/// Sample settlement map. The per-type refund fields are filled in, but GetBalanceData
@@ -533,7 +533,7 @@ namespace DalneVia.print
 		/// </summary>
 		public static Dictionary<string, object> GetBalanceData()
 		{
-			Dictionary<string, object> dictionary = new Dictionary<string, object>
+			Dictionary<string, object> map = new Dictionary<string, object>
 			{
 
 				{
@@ -618,8 +618,8 @@ namespace DalneVia.print
 			qqPayData.refundCount = "18";
 			qqPayData.refundFee = "￥8.02";
 			list.Add(qqPayData);
-			dictionary.Add("PRINTDATA_12", list);
-			return dictionary;
+			map.Add("PRINTDATA_12", list);
+			return map;
 		}
 		/// <summary>
 		/// Sample pending QR payment map. It has no PRINTDATA_0 or PRINTDATA_1 because
@@ -627,7 +627,7 @@ namespace DalneVia.print
 		/// </summary>
 		public static Dictionary<string, object> GetNativeMap()
 		{
-			Dictionary<string, object> dictionary = new Dictionary<string, object>
+			Dictionary<string, object> map = new Dictionary<string, object>
 			{
 
 				{
@@ -671,8 +671,8 @@ namespace DalneVia.print
 				}
 			};
 			Bitmap qrBitmap = DalneVia.tools.QrCodeUtil.GetQrBitmap("555555755100000111565464654646", DalneVia.tools.CommonUtil.PIC_PATH_QRCODE, "11111111755100000111565464654646", 250, 250);
-			dictionary.Add("PRINTPIC", qrBitmap);
-			return dictionary;
+			map.Add("PRINTPIC", qrBitmap);
+			return map;
 		}
 		/// <summary>
 		/// Sample refund map. It uses a 300x100 barcode image, which prints only when PRINT_PICTYPE
@@ -680,7 +680,7 @@ namespace DalneVia.print
 		/// </summary>
 		public static Dictionary<string, object> GetRefundMap()
 		{
-			Dictionary<string, object> dictionary = new Dictionary<string, object>
+			Dictionary<string, object> map = new Dictionary<string, object>
 			{
 
 				{
@@ -744,8 +744,8 @@ namespace DalneVia.print
 				}
 			};
 			Bitmap barCodeBitmap = DalneVia.tools.QrCodeUtil.GetBarCodeBitmap("555555755100000111565464654646", 300, 100);
-			dictionary.Add("PRINTPIC", barCodeBitmap);
-			return dictionary;
+			map.Add("PRINTPIC", barCodeBitmap);
+			return map;
 		}
 	}
 }

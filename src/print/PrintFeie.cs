@@ -159,9 +159,9 @@ namespace DalneVia.print
             {
 
                 var bytes = Encoding.UTF8.GetBytes(user + ukey + stime);
-                var keyArray = SHA1.Create().ComputeHash(bytes);
+                var hash = SHA1.Create().ComputeHash(bytes);
                 StringBuilder sb = new StringBuilder();
-                foreach (var b in keyArray)
+                foreach (var b in hash)
                 {
                     // X2 pads each byte to two digits (0x0A gives "0A"), so the result is always
                     // 40 characters before lowercasing.

@@ -204,14 +204,14 @@ namespace DalneVia.print
         }
 
         /// <summary>
-        /// isflag adds three blank lines under the signature label to leave room for writing.
+        /// addBlankLines adds three blank lines under the signature label to leave room for writing.
         /// </summary>
-        public static String GetSellerPrintFoot(bool isflag)
+        public static String GetSellerPrintFoot(bool addBlankLines)
         {
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("-------------------------------");
             sb.AppendLine(ResourceCulture.GetString("TORDARIA000379") + "：");
-            if (isflag)
+            if (addBlankLines)
             {
                 //签名处下面多些空行
                 sb.AppendLine("   ");
@@ -221,11 +221,11 @@ namespace DalneVia.print
             return System.Convert.ToString(sb);
         }
 
-        public static String GetClientPrintFoot(bool isflag)
+        public static String GetClientPrintFoot(bool addBlankLines)
         {
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("-------------------------------");
-            if (isflag)
+            if (addBlankLines)
             {
                 //签名处下面多些空行
                 sb.AppendLine("  ");
