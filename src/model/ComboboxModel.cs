@@ -64,10 +64,10 @@ namespace DalneVia.model
                 {
                     for (int i = 0; i < DynamicDataUtil.APIPAY_ALL_LIST.Count; i++)
                     {
-                        result.ApiShowListClass apiShowList = DynamicDataUtil.APIPAY_ALL_LIST[i];
+                        result.ApiShowListClass apiShowListClass = DynamicDataUtil.APIPAY_ALL_LIST[i];
                         ComboboxModel comboboxModel1 = new ComboboxModel();
-                        comboboxModel1.id = apiShowList.apiCode;
-                        comboboxModel1.name = apiShowList.providerName;
+                        comboboxModel1.id = apiShowListClass.apiCode;
+                        comboboxModel1.name = apiShowListClass.providerName;
                         comboboxPayTypeList.Add(comboboxModel1);
                     }
                 }

@@ -33,9 +33,9 @@ namespace DalneVia.result
             {
                 // An empty or null apiCode still produces a name, so different providers can
                 // overwrite the same file.
-                String picUrl = QrCodeUtil.CreatePicName(CommonUtil.PIC_PATH_PAYTYPE, apiCode+"_trade");
-                LogHelper.WriteLog("ApiShowListClass===========download " + bigIconUrl + " ====" + picUrl);
-                HttpsUtil.DoGetImage(bigIconUrl, picUrl);
+                String picPath = QrCodeUtil.CreatePicName(CommonUtil.PIC_PATH_PAYTYPE, apiCode+"_trade");
+                LogHelper.WriteLog("ApiShowListClass===========download " + bigIconUrl + " ====" + picPath);
+                HttpsUtil.DoGetImage(bigIconUrl, picPath);
             }
             catch (Exception ex)
             {
