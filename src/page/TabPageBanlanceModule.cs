@@ -187,7 +187,7 @@ namespace DalneVia.page
                 }
 
                 // 缓存
-                CacheUtil.SetCache("CACHEKEY_BANLANCE_TOTAL", results);
+                CacheUtil.SetCache(CacheUtil.CACHEKEY_BANLANCE_TOTAL, results);
 
                 OrderCountClass orderData = results.orderCountClass;
 
@@ -428,13 +428,13 @@ namespace DalneVia.page
 
                 // 打印内存对象
                 Dictionary<string,object> dict = new Dictionary<string,object>();
-                dict.Add("PRINTTYPE", "PRINT_TYPE_BALANCE");
+                dict.Add(PrintHelper.PRINTTYPE, PrintHelper.PRINT_TYPE_BALANCE);
 
                 // 商户号
-                dict.Add("PRINTDATA_1", LoginUtil.GetMerchantName());
+                dict.Add(PrintHelper.PRINTDATA_1, LoginUtil.GetMerchantName());
                 
                 // 门店号
-                dict.Add("PRINTDATA_2", mchModel.mchId);
+                dict.Add(PrintHelper.PRINTDATA_2, mchModel.mchId);
 
                 // 收银员
                 if (StringsUtil.IsNullOrEmptyStr(mainForm.textBox_balance_searchcontent.Text))
@@ -443,32 +443,32 @@ namespace DalneVia.page
                     // merchant name.
                     if ("0".Equals(mchModel.isAdmin))
                     {
-                        dict.Add("PRINTDATA_3", mchModel.realname);
+                        dict.Add(PrintHelper.PRINTDATA_3, mchModel.realname);
                     }
                     else
                     {
-                        dict.Add("PRINTDATA_3", mchModel.mchName);
+                        dict.Add(PrintHelper.PRINTDATA_3, mchModel.mchName);
                     }
                 }
                 else
                 {
-                    dict.Add("PRINTDATA_3", mainForm.textBox_balance_searchcontent.Text);
+                    dict.Add(PrintHelper.PRINTDATA_3, mainForm.textBox_balance_searchcontent.Text);
                 }
 
                 // 日期
-                dict.Add("PRINTDATA_4", mainForm.dateTimePicker_banlance_begin.Text);
-                dict.Add("PRINTDATA_5", mainForm.dateTimePicker_banlance_end.Text);
-                dict.Add("PRINTDATA_6", DateUtil.GetYmdhhMMss());
+                dict.Add(PrintHelper.PRINTDATA_4, mainForm.dateTimePicker_banlance_begin.Text);
+                dict.Add(PrintHelper.PRINTDATA_5, mainForm.dateTimePicker_banlance_end.Text);
+                dict.Add(PrintHelper.PRINTDATA_6, DateUtil.GetYmdhhMMss());
 
                 // The slip takes its figures from the label texts, so it prints exactly what is on
                 // screen, units and currency sign included.
-                dict.Add("PRINTDATA_7", mainForm.label_total_count.Text);
-                dict.Add("PRINTDATA_8", mainForm.label_total_fee.Text);
+                dict.Add(PrintHelper.PRINTDATA_7, mainForm.label_total_count.Text);
+                dict.Add(PrintHelper.PRINTDATA_8, mainForm.label_total_fee.Text);
 
-                dict.Add("PRINTDATA_9", mainForm.label_total_refund_count.Text);
-                dict.Add("PRINTDATA_10", mainForm.label_total_refund_fee.Text);
+                dict.Add(PrintHelper.PRINTDATA_9, mainForm.label_total_refund_count.Text);
+                dict.Add(PrintHelper.PRINTDATA_10, mainForm.label_total_refund_fee.Text);
 
-                dict.Add("PRINTDATA_11", mainForm.label_total.Text);
+                dict.Add(PrintHelper.PRINTDATA_11, mainForm.label_total.Text);
 
                 List<OrderPrintDataClass> dataList = new List<OrderPrintDataClass>();
                 // Row 1 is always visible after InitBanlancePage, even with no data, so it is
@@ -543,7 +543,7 @@ namespace DalneVia.page
                     dataList.Add(data);
                 }
 
-                dict.Add("PRINTDATA_12", dataList);
+                dict.Add(PrintHelper.PRINTDATA_12, dataList);
                 PrintUtil.Print(dict);
             }
             catch (Exception e)
