@@ -51,7 +51,7 @@ namespace DalneVia.page
         /**
          * 搜索订单
          */
-        public static string ToSearchPayOrderDetail(string searchorderNo, string isFromPage, MainForm mainForm)
+        public static string ToSearchPayOrderDetail(string searchorderNo, string fromPage, MainForm mainForm)
         {
             // Returns Contant.MSG_SUCCESS once a panel is filled, or an empty string when no order
             // is found or an exception is caught.
@@ -76,12 +76,12 @@ namespace DalneVia.page
                 {
                     // The shared panel is re-parented into whichever tab asked for it, and that
                     // tab's list panel is hidden.
-                    if (OrderUtil.DETAIL_ORDER_PAY_LIST.Equals(isFromPage))
+                    if (OrderUtil.DETAIL_ORDER_PAY_LIST.Equals(fromPage))
                     {
                         mainForm.tabPage_Left_Flow.Controls.Add(mainForm.panel_order_success);
                         mainForm.panel_flowlist.Visible = false;
                     }
-                    else if (OrderUtil.DETAIL_SEARCH_ORDER.Equals(isFromPage))
+                    else if (OrderUtil.DETAIL_SEARCH_ORDER.Equals(fromPage))
                     {
                         mainForm.tabPage_Left_SearchOrder.Controls.Add(mainForm.panel_order_success);
                         mainForm.panel_searchorder.Visible = false;
@@ -170,18 +170,18 @@ namespace DalneVia.page
 
                         if (isAffirm)
                         {
-                            string isAffirms = ResourceCulture.GetString("TORDARIA000107");
+                            string affirmText = ResourceCulture.GetString("TORDARIA000107");
                             // An already-confirmed order shows the confirmed text with no button;
                             // otherwise the confirm button is shown.
                             if (!StringsUtil.IsNullOrEmptyStr(search.affirm) && "1".Equals(search.affirm))
                             {
-                                isAffirms = ResourceCulture.GetString("TORDARIA000108");
+                                affirmText = ResourceCulture.GetString("TORDARIA000108");
                             }
                             else
                             {
                                 mainForm.button_order_success_affirm.Visible = true;
                             }
-                            pageDataModel = setPayLabelValue(pageDataModel, ResourceCulture.GetString("TORDARIA000106"), isAffirms, mainForm);
+                            pageDataModel = setPayLabelValue(pageDataModel, ResourceCulture.GetString("TORDARIA000106"), affirmText, mainForm);
                         }
 
                         // The amount of a refund in progress is shown in brackets before the
@@ -218,12 +218,12 @@ namespace DalneVia.page
                 }
                 else
                 {
-                    if (OrderUtil.DETAIL_ORDER_PAY_LIST.Equals(isFromPage))
+                    if (OrderUtil.DETAIL_ORDER_PAY_LIST.Equals(fromPage))
                     {
                         mainForm.tabPage_Left_Flow.Controls.Add(mainForm.panel_order_nopay);
                         mainForm.panel_flowlist.Visible = false;
                     }
-                    else if (OrderUtil.DETAIL_SEARCH_ORDER.Equals(isFromPage))
+                    else if (OrderUtil.DETAIL_SEARCH_ORDER.Equals(fromPage))
                     {
                         // The search tab branch does not hide panel_searchorder; the line after
                         // this if/else hides it for both branches.
@@ -313,29 +313,29 @@ namespace DalneVia.page
         /// call overwrites row 11. The refund, confirm, refunding, original-price, discount and
         /// attach rows can therefore exceed the four slots.
         /// </summary>
-        public static PageDataModel setPayLabelValue(PageDataModel pageDataModel, string text,string value, MainForm mainForm)
+        public static PageDataModel setPayLabelValue(PageDataModel pageDataModel, string title,string value, MainForm mainForm)
         {
             if (!pageDataModel.used_1)
             {
-                mainForm.label_pay_title_8.Text = text;
+                mainForm.label_pay_title_8.Text = title;
                 mainForm.label_pay_show_8.Text = value;
                 pageDataModel.used_1 = true;
             }
             else if (!pageDataModel.used_2)
             {
-                mainForm.label_pay_title_9.Text = text;
+                mainForm.label_pay_title_9.Text = title;
                 mainForm.label_pay_show_9.Text = value;
                 pageDataModel.used_2 = true;
             }
             else if (!pageDataModel.used_3)
             {
-                mainForm.label_pay_title_10.Text = text;
+                mainForm.label_pay_title_10.Text = title;
                 mainForm.label_pay_show_10.Text = value;
                 pageDataModel.used_3 = true;
             }
             else 
             {
-                mainForm.label_pay_title_11.Text = text;
+                mainForm.label_pay_title_11.Text = title;
                 mainForm.label_pay_show_11.Text = value;
                 pageDataModel.used_4 = true;
             } 
